@@ -7,7 +7,6 @@ using System.Drawing;
 
 using System.Windows.Forms;
 
-using BancoDados;
 
 namespace FenraTec
 {

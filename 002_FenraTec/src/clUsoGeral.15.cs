@@ -616,35 +616,6 @@ namespace FenraTec
 
         public static partial class bdInterfaceEmTransacao
         {
-            /// <summary>
-            /// Global flag shared by all code. Nothing here sets or clears it automatically.
-            /// </summary>
-            static private bool emTransa;
-            public static bool emTransacao
-            {
-                get { return emTransa; }
-                set { emTransa = value; }
-            }
-
-            /// <summary>
-            /// Variáveis de transação Sql
-            /// </summary>
-            public static SqlConnection connTransacaoSql { get; set; }
-            public static SqlTransaction transaSql { get; set; }
-            public static SqlCommand cmdSql { get; set; }
-
-            /// <summary>
-            /// variáveis de transação Oracle
-            /// </summary>
-            public static OracleConnection connTransacaoOra { get; set; }
-            public static OracleTransaction transaOra { get; set; }
-            public static OracleCommand cmdOra { get; set; }
-
-            /// <summary>
-            /// variáveis de transação MySql
-            /// </summary>
-            public static MySqlConnection connTransacaoMySql { get; set; }
-            public static MySqlTransaction transaMySql { get; set; }
         }
 
         public static class ConectaPadrao

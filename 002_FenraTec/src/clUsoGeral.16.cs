@@ -143,7 +143,7 @@ namespace FenraTec
         /// one transaction can be open at a time. Each method picks the provider from
         /// ServidorBDFennotra and touches only that provider's members.
         /// </summary>
-        public static class bdInterfaceEmTransacao
+        public static partial class bdInterfaceEmTransacao
         {
           public static bool emTransacao { get; set; }
           public static SqlConnection connTransacaoSql { get; set; }

@@ -27,8 +27,7 @@ namespace FenraTec
 
     public static partial class clUsoGeral
     {
-        public static TJCubo JCubo = null; // instancia do cubo de dados
-        public static TContexto contexto = null;  // Instancia contexto do usuario
+        public static TJCubo JCubo; // instancia do cubo de dados
         private static DataTable schema;
         private static MySqlConnection mySqlConn;
         private static string conexaoCorrente;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using FenraTec;
 using System.IO;
 using System.Text;
-using FenraTec.UserClasses;
 using Modelos;
 
 namespace Fennotra

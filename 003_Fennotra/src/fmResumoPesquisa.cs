@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using FenraTec;
-using static FenraTec.clUltilitarios;
 using static FenraTec.clUsoGeral;
-using static FenraTec.clBD;
-using static Fennotra.fmModeloPadrao;
 
 namespace Fennotra
 {
