@@ -87,7 +87,7 @@ namespace FenraTec
             // file is fully written when the viewer starts.
             layout.Close();
             fd.Close();
-            System.Diagnostics.Process.Start(sfdPDF.FileName);
+            fnAbrirArquivo(sfdPDF.FileName);
         }
 
         /// <summary>
@@ -152,7 +152,25 @@ namespace FenraTec
 
             layout.Close();
             fd.Close();
-            System.Diagnostics.Process.Start(sfdPDF.FileName);
+            fnAbrirArquivo(sfdPDF.FileName);
+        }
+
+        /// <summary>
+        /// Abre o arquivo com o programa associado. No Mono (Linux) a associação é a do xdg-open;
+        /// sem ele, o arquivo fica gravado e nada se abre.
+        /// </summary>
+        public static void fnAbrirArquivo(string arquivo)
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start(arquivo);
+                return;
+            }
+            try
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + arquivo + "\"");
+            }
+            catch (System.ComponentModel.Win32Exception) { }
         }
 
         /// <summary>
@@ -191,7 +209,7 @@ namespace FenraTec
             {
                 // A missing source file or any other copy error shows a message naming the file
                 // and opens nothing.
-                System.IO.File.Copy(userMan + "\\" + manPT, manDisponivel);
+                System.IO.File.Copy(System.IO.Path.Combine(userMan, manPT), manDisponivel);
             }
             catch (Exception)
             {
@@ -200,7 +218,7 @@ namespace FenraTec
             }
 
             //Exibe Manual Usuario
-            System.Diagnostics.Process.Start(manDisponivel);
+            fnAbrirArquivo(manDisponivel);
         }
 
         /// <summary>
@@ -235,7 +253,7 @@ namespace FenraTec
             //Copia arquivos-fontes para pasta temporária
             try
             {
-                System.IO.File.Copy(userMan + "\\" + ppsxPT, ppsxDisponivel);
+                System.IO.File.Copy(System.IO.Path.Combine(userMan, ppsxPT), ppsxDisponivel);
             }
             catch (Exception)
             {
@@ -244,7 +262,7 @@ namespace FenraTec
             }
 
             //Exibe Apresentação
-            System.Diagnostics.Process.Start(ppsxDisponivel);
+            fnAbrirArquivo(ppsxDisponivel);
         }
 
         /// <summary>
@@ -278,7 +296,7 @@ namespace FenraTec
             //Copia arquivos-fontes para pasta temporária
             try
             {
-                System.IO.File.Copy(userMan + "\\" + manPT, manDisponivel);
+                System.IO.File.Copy(System.IO.Path.Combine(userMan, manPT), manDisponivel);
             }
             catch (Exception)
             {
@@ -287,7 +305,7 @@ namespace FenraTec
             }
 
             //Exibe Manual Configuração
-            System.Diagnostics.Process.Start(manDisponivel);
+            fnAbrirArquivo(manDisponivel);
         }
 
         /// <summary>
@@ -321,7 +339,7 @@ namespace FenraTec
             //Copia arquivos-fontes para pasta temporária
             try
             {
-                System.IO.File.Copy(userMan + "\\" + manPT, manDisponivel);
+                System.IO.File.Copy(System.IO.Path.Combine(userMan, manPT), manDisponivel);
             }
             catch (Exception)
             {
@@ -330,7 +348,7 @@ namespace FenraTec
             }
 
             //Exibe Manual Instalação
-            System.Diagnostics.Process.Start(manDisponivel);
+            fnAbrirArquivo(manDisponivel);
         }
 
 
