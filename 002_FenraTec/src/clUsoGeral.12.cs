@@ -199,7 +199,7 @@ namespace FenraTec
         /// Abort/Retry/Ignore. Otherwise it shows a normal box with the given buttons and default
         /// button.
         /// </summary>
-        public static DialogResult mensagemFennotra(string mensagem, string complemento, string assunto, MessageBoxButtons botao, MessageBoxIcon icone, MessageBoxDefaultButton defbot)
+        public static DialogResult mensagemFennotra(string mensagem, string complemento, string assunto, MessageBoxButtons botao = MessageBoxButtons.OK, MessageBoxIcon icone = MessageBoxIcon.Error, MessageBoxDefaultButton defbot = MessageBoxDefaultButton.Button1)
         {
             // When usrCancel is set, the button the user picks is ignored: the application always
             // exits and Abort is returned.
@@ -268,7 +268,7 @@ namespace FenraTec
         /// Same as the other overloads, but with no complement text. In the error case this
         /// overload does not cancel an open transaction.
         /// </summary>
-        public static DialogResult mensagemFennotra(string mensagem, string assunto, MessageBoxButtons botao, MessageBoxIcon icone)
+        public static DialogResult mensagemFennotra(string mensagem, string assunto, MessageBoxButtons botao = MessageBoxButtons.OK, MessageBoxIcon icone = MessageBoxIcon.Error)
         {
             if (clUsoGeral.usrCancel)
             {

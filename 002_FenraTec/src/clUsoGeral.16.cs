@@ -36,9 +36,10 @@ namespace FenraTec
 
         /// <summary>
         /// Numbering starts at 1, so a default (zero) value matches no provider and falls into the
-        /// default branch of every switch below.
+        /// default branch of every switch below. DB2_400 (IBM DB2 for i) is only named by the
+        /// schema rule of fmSchema; no connection code handles it.
         /// </summary>
-        public enum ServidorBD { SQLServer = 1, Oracle = 2, MySql = 3, PgSql = 4 };
+        public enum ServidorBD { SQLServer = 1, Oracle = 2, MySql = 3, PgSql = 4, DB2_400 = 5 };
 
         public enum IndicadorHiperTema { SubTema = 0, Tema = 1, SuperTema = 2 };
 

@@ -324,7 +324,7 @@ namespace FenraTec
         /// <param name="qry">Comando de consulta para obter os dados.</param>
         /// <param name="itemDefault"></param>
         /// <returns></returns>
-        static public bool fnPovoarCombo(ComboBox cbo, string qry, string itemDefault)
+        static public bool fnPovoarCombo(ComboBox cbo, string qry, string itemDefault = "")
         {
             List<ComboItem> lst = new List<ComboItem>();
 

@@ -310,7 +310,7 @@ namespace FenraTec
             }
         }
 
-        public static string caminhoObjeto(ObjetoBD objeto, string chave, ObjetoBD retorno, RepositorioObjeto repositorio, string servidor)
+        public static string caminhoObjeto(ObjetoBD objeto, string chave, ObjetoBD retorno, RepositorioObjeto repositorio = RepositorioObjeto.Logico, string servidor = "")
         {
             clUsoGeral.objeto.servidor = "";
             clUsoGeral.objeto.banco = "";
@@ -487,7 +487,7 @@ namespace FenraTec
             return camingoReturno;
         }
 
-        public static string validaPadraoNome(System.Windows.Forms.Label rotulo, System.Windows.Forms.TextBox caixa, bool obrigatorio, bool aceitaEspaco, bool aceitaAspa)
+        public static string validaPadraoNome(System.Windows.Forms.Label rotulo, System.Windows.Forms.TextBox caixa, bool obrigatorio = true, bool aceitaEspaco = false, bool aceitaAspa = false)
         {
             string msg = "";
 
