@@ -112,7 +112,7 @@ namespace Fennotra
 
       if (classeAtributo == null) return;
 
-      if (Convert.ToInt16(classeAtributo) == (int)clDefsCubo.classeAtributos.Metrico)
+      if (Convert.ToInt16(classeAtributo) == (int)clUsoGeral.TipoAtributo.Métrica)
       {
         foreach (DataRow row in clUsoGeral.JCubo.extracao.Rows)
         {
@@ -137,7 +137,7 @@ namespace Fennotra
 
       // Outside the demo the extract is loaded from the file. The demo instead re-runs the saved
       // extraction query through a format string.
-      if (clUsoGeral.executavel != (int)clDefsCubo.tipoExecutavel.Demo)
+      if (clUsoGeral.executavel != clUsoGeral.modoOperacao.Demo)
       {
         if (!clUsoGeral.fnPovoarExtratoPesquisa(nomeArquivoExtracao, numLinha)) return;        
       }
@@ -171,7 +171,7 @@ namespace Fennotra
       ajustarAtributosTema(cboColunas, cboTipoDataColuna, "codColuna");
       ajustarAtributosTema(cboLinhas, cboTipoDataLinha, "codLinha");
 
-      if (Convert.ToInt16(classeAtributo) == (int)clDefsCubo.classeAtributos.Metrico)
+      if (Convert.ToInt16(classeAtributo) == (int)clUsoGeral.TipoAtributo.Métrica)
       {
         valores = clUsoGeral.bdInterfaceDataReader(string.Format(qryAtributoMetricaLinCol, codAtributoTransversal()));
         linhaTotal = clUsoGeral.bdInterfaceDataReader(string.Format(qryAtributoMetricaLinTot, codAtributoTransversal()));
@@ -253,8 +253,8 @@ namespace Fennotra
       if (tipoAtributo == null) return;
 
       // como salvo pelo form ponteiroCubos, uma data no DW é salvo em dois atributos, então primeiro ajusta os tipos de atributo
-      if (classeAtributo == ((int)clDefsCubo.classeAtributos.Categorico).ToString())
-        if (Convert.ToInt16(tipoAtributo) == (int)clDefsCubo.tipoAtributo.Data)
+      if (classeAtributo == ((int)clUsoGeral.TipoAtributo.Filtro).ToString())
+        if (Convert.ToInt16(tipoAtributo) == (int)clUsoGeral.TipoColuna.Date)
         {
           // The length of the combo text is the number passed to qryAjustaTipoData.
           if (nomeAtualizar == "codAtributo")
@@ -264,7 +264,7 @@ namespace Fennotra
           if (!clUsoGeral.bdInterfaceExecuteNonQuery(string.Format(qryAjustaTipoData, nomeAtualizar, indexDim, clUsoGeral.JCubo.indNivel))) return;
         }
     
-        if (classeAtributo == ((int)clDefsCubo.classeAtributos.Dimensao).ToString())
+        if (classeAtributo == ((int)clUsoGeral.TipoAtributo.Dimensão).ToString())
         {
           if (referenciavel == "1")
           {

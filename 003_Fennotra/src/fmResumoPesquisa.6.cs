@@ -28,7 +28,7 @@ namespace Fennotra
                 clUsoGeral.JCubo.tipoElemento = cboTipoElemento.SelectedValue.ToString();
                 clUsoGeral.JCubo.codPesquisa = cboPesquisa.SelectedValue.ToString();
                 clUsoGeral.JCubo.atributo = cboAtributo.Tag.ToString();
-                clUsoGeral.JCubo.indNivel = clUsoGeral.JCubo.indNivel + 1;
+                clUsoGeral.JCubo.indNivel = (short)(clUsoGeral.JCubo.indNivel + 1);
                 dtgMultiSelecao.Rows.Clear();
                 // The drill-down opens another instance of this same form as a modal dialog, which
                 // works one level deeper because indNivel was raised just before.
@@ -36,9 +36,9 @@ namespace Fennotra
                 f.ShowDialog();
                 // Restores this form's level once the deeper form closes, so every later query
                 // here uses its own level again.
-                clUsoGeral.JCubo.indNivel = clUsoGeral.JCubo.indNivel - 1;
+                clUsoGeral.JCubo.indNivel = (short)(clUsoGeral.JCubo.indNivel - 1);
                 if (!clUsoGeral.bdInterfaceExecuteNonQuery(qryLimparTrabalhoWRK)) return;
-                if (clUsoGeral.executavel == clUsoGeral.modoOperacao.EXECUTAVEL_LOCAL)
+                if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo)
                 {
                     if (!clUsoGeral.bdInterfaceExecuteNonQuery(String.Format(qryCriarTrabalhoSelecionadoTodos, iNivelAtual))) return;
                 }
