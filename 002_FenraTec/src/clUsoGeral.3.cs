@@ -40,9 +40,9 @@ namespace FenraTec
             // With no public folder configured, only the local temp folder is cleared.
             if (pastaPublica.Trim() != "")
             {
-                // Outside Config mode the files are removed from the public folder on every active
-                // server; in Config mode only this station's own share is used.
-                if (executavel != modoOperacao.Config) //nesse caso é para apagar da estacao  local
+                // Outside Demo mode the files are removed from the public folder on every active
+                // server; in Demo mode only this station's own share is used.
+                if (executavel != modoOperacao.Demo) //nesse caso é para apagar da estacao  local
                 {
                     foreach (DataRow row in rsServer.Rows)
                     {

@@ -9,7 +9,7 @@ namespace Fennotra
 {
     /// <summary>
     /// Lists the collections with filter, insert, edit and delete, and opens a collection's themes
-    /// and server setup; in the demonstration mode at most four collections can be inserted.
+    /// and server setup; in the Free4x3 (Livre) mode at most four collections can be inserted.
     /// </summary>
     public class fmAcervo : fmModeloAlteracao
     {
@@ -110,9 +110,9 @@ namespace Fennotra
             base.btnIncluir_Click(sender, e);
             fmAcervoMan frmManutencao = new fmAcervoMan() { Owner = this };
 
-            // In demonstration mode the dialog is refused once four collections exist; a null
+            // In Free4x3 (Livre) mode the dialog is refused once four collections exist; a null
             // count aborts without a message.
-            if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demonstracao)
+            if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Free4x3)
             {
                 string qtdAcervos = clUsoGeral.bdInterfaceExecuteScalar(qryAcervo);
                 if (qtdAcervos == null) return;
@@ -131,7 +131,7 @@ namespace Fennotra
 
             // Counted again after the dialog so the user is warned as soon as the insert just made
             // reaches the cap.
-            if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demonstracao)
+            if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Free4x3)
             {
                 string qtdAcervos = clUsoGeral.bdInterfaceExecuteScalar(qryAcervo);
                 if (qtdAcervos == null) return;

@@ -83,9 +83,9 @@ namespace Fennotra
             labFuncionalidade.Tag = "0";
             string tipo = "";
             string tipo2 = "";
-            // On POSTGRES the second and third branches read ##codigoSelecionado2 and
+            // On MySQL the second and third branches read ##codigoSelecionado2 and
             // ##codigoSelecionado3. On any other server all three read ##codigoSelecionado.
-            if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.POSTGRES)
+            if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySql)
             {
                 tipo = "2";tipo2 = "3";
             }
@@ -93,11 +93,11 @@ namespace Fennotra
             labAcervo.Text = clUsoGeral.bdInterfaceExecuteScalar(string.Format(qryAcervo, Tag.ToString()));
             // This fills the temp tables that the grid query joins. On failure the grid and the
             // server combo stay empty.
-            if (!clUsoGeral.fnCriarEnderecosObjetosBD(qrySelecionaCodigosTabela,clUsoGeral.ObjetoBD.CATALOGO, 
-                                                    clUsoGeral.RepositorioObjeto.Banco_de_dados_Fennotra,
-                                                    clUsoGeral.ObjetoBD.CATALOGO))
+            if (!clUsoGeral.fnCriarEnderecosObjetosBD(qrySelecionaCodigosTabela,clUsoGeral.ObjetoBD.Tabela, 
+                                                    clUsoGeral.RepositorioObjeto.Logico,
+                                                    clUsoGeral.ObjetoBD.Tabela))
                 return;
-            // The arguments are codAcervo and the two suffixes. For example, on POSTGRES the
+            // The arguments are codAcervo and the two suffixes. For example, on MySQL the
             // second branch reads ##codigoSelecionado2.
             par = string.Format(qryObjetosAcervoLoad, Tag.ToString(), tipo, tipo2);
             // The server combo is filled only after the grid has loaded.
@@ -167,8 +167,8 @@ namespace Fennotra
             // The target's table, schema, database, server, connection and product are read from
             // clUsoGeral.objeto right after this call. The string the call returns is replaced by
             // objeto.tabela.
-            txtTabelaBD = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.CATALOGO, codTabela, clUsoGeral.ObjetoBD.CATALOGO,
-                                                    clUsoGeral.RepositorioObjeto.Servidor_Alternativo, codServidor);
+            txtTabelaBD = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Tabela, codTabela, clUsoGeral.ObjetoBD.Tabela,
+                                                    clUsoGeral.RepositorioObjeto.Fisico, codServidor);
             txtTabelaBD = clUsoGeral.objeto.tabela;
             txtEsquema = clUsoGeral.objeto.schema;
             txtCatalogoBD = clUsoGeral.objeto.banco;

@@ -19,7 +19,7 @@ namespace Fennotra
         private string qryFiltro = " and (upper (TE.txtNome) like '%{2}%' or upper(TE.txtDescricao) like '%{2}%') ";
 
         private string sqlInsertTemasAcervo
-        { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PostgreSQL || clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer)
+        { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql || clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer)
                     return "Insert  into fennotra.AcervoObjeto (indSituacao,codAcervo,indTipoObjeto,codTema,codServidor) Select {0}, {1}, {2}, {3}, {4}  where not exists (select * from fennotra.AcervoObjeto where codAcervo = {1} and codTema = {3} )";
                 else
                     return "Insert  into fennotra.AcervoObjeto (indSituacao,codAcervo,indTipoObjeto,codTema,codServidor) Select {0}, {1}, {2}, {3}, {4}  from dual where not exists (select * from fennotra.AcervoObjeto where codAcervo = {1} and codTema = {3} )"; }
@@ -47,15 +47,15 @@ namespace Fennotra
             labFuncionalidade.Text = clUsoGeral.fmtFuncionalidade + ":" + clDicionario.palTemasAcervo.ToUpper();
             labAcervo.Text = clUsoGeral.bdInterfaceExecuteScalar(string.Format(qryAcervo, Tag.ToString()));
 
-            var qryLoadTemasAcervo = string.Format(this.qryLoadTemasAcervo, Tag.ToString(),  (int)clUsoGeral.TipoObjetoBanco.tema);
+            var qryLoadTemasAcervo = string.Format(this.qryLoadTemasAcervo, Tag.ToString(),  (int)clUsoGeral.ObjetoFennotra.Tema);
 
             clUsoGeral.fnCarregaGrid(dtgTemas, qryLoadTemasAcervo, labFuncionalidade);
             for (int rowTema = 0; rowTema < dtgTemas.Rows.Count; rowTema++)
             {
                 
 
-                dtgTemas.Rows[rowTema].Cells["txtOrigem"].Value = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.tabelaBD, dtgTemas.Rows[rowTema].Cells["codTabelaBD"].Value.ToString(),
-                      clUsoGeral.ObjetoBD.tabelaBD, clUsoGeral.RepositorioObjeto.nomeCompleto, "");
+                dtgTemas.Rows[rowTema].Cells["txtOrigem"].Value = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Tabela, dtgTemas.Rows[rowTema].Cells["codTabelaBD"].Value.ToString(),
+                      clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.Logico, "");
             }
 
 
@@ -92,7 +92,7 @@ namespace Fennotra
                     if (dtgTemas.Rows[rowTema].Cells["chbSelecionar"].Value.ToString() == "1")
                 {
                     qrySalvar = string.Format(sqlInsertTemasAcervo, 1, Tag.ToString(),
-                        (int)clUsoGeral.TipoObjetoBanco.tema,
+                        (int)clUsoGeral.ObjetoFennotra.Tema,
                         dtgTemas.Rows[rowTema].Cells["codObjeto"].Value.ToString(),
                         dtgTemas.Rows[rowTema].Cells["codServidorOrigem"].Value.ToString());
 
@@ -101,23 +101,23 @@ namespace Fennotra
                 else
                 {
                     qrySalvar = string.Format(qryDeleteTemaAcervo, Tag.ToString(),  dtgTemas.Rows[rowTema].Cells["codObjeto"].Value.ToString(),
-                        (int)clUsoGeral.TipoObjetoBanco.tema);
+                        (int)clUsoGeral.ObjetoFennotra.Tema);
 
                     clUsoGeral.bdInterfaceEmTransacao.incluir(qrySalvar);
 
                 }
             }
 
-            qrySalvar = string.Format(qryDeleteDimensaoElementoAcervo, Tag.ToString(), (int)clUsoGeral.TipoObjetoBanco.tema);
+            qrySalvar = string.Format(qryDeleteDimensaoElementoAcervo, Tag.ToString(), (int)clUsoGeral.ObjetoFennotra.Tema);
             clUsoGeral.bdInterfaceEmTransacao.incluir(qrySalvar);
 
 
-            qrySalvar = string.Format(qryInsertDimensaoAcervo, (int)clUsoGeral.TipoObjetoBanco.dimensao, 
-                                                                (int)clUsoGeral.ClasseBanco.Dimensao, Tag.ToString());
+            qrySalvar = string.Format(qryInsertDimensaoAcervo, (int)clUsoGeral.ObjetoFennotra.Dimensão, 
+                                                                (int)clUsoGeral.TipoAtributo.Dimensão, Tag.ToString());
             clUsoGeral.bdInterfaceEmTransacao.incluir(qrySalvar);
 
-            qrySalvar = string.Format(qryInsertTipoElementoAcervo, (int)clUsoGeral.TipoObjetoBanco.tipoElemento,
-                                                                (int)clUsoGeral.ClasseBanco.Existencia, Tag.ToString());
+            qrySalvar = string.Format(qryInsertTipoElementoAcervo, (int)clUsoGeral.ObjetoFennotra.Elemento,
+                                                                (int)clUsoGeral.TipoAtributo.Elemento, Tag.ToString());
             clUsoGeral.bdInterfaceEmTransacao.incluir(qrySalvar);
 
 
@@ -186,15 +186,15 @@ namespace Fennotra
             base.btnFiltrar_Click(sender, e);
 
 
-            var qryLoadTemasAcervoFiltro = string.Format(this.qryLoadTemasAcervoFiltro, Tag.ToString(),  (int)clUsoGeral.TipoObjetoBanco.tema, txtPalavra.Text.Trim().ToUpper().Replace("'", "''"));
+            var qryLoadTemasAcervoFiltro = string.Format(this.qryLoadTemasAcervoFiltro, Tag.ToString(),  (int)clUsoGeral.ObjetoFennotra.Tema, txtPalavra.Text.Trim().ToUpper().Replace("'", "''"));
 
             clUsoGeral.fnCarregaGrid(dtgTemas, qryLoadTemasAcervoFiltro, labFuncionalidade);
             for (int rowTema = 0; rowTema < dtgTemas.Rows.Count; rowTema++)
             {
 
 
-                dtgTemas.Rows[rowTema].Cells["txtOrigem"].Value = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.tabelaBD, dtgTemas.Rows[rowTema].Cells["codTabelaBD"].Value.ToString(),
-                      clUsoGeral.ObjetoBD.tabelaBD, clUsoGeral.RepositorioObjeto.nomeCompleto, "");
+                dtgTemas.Rows[rowTema].Cells["txtOrigem"].Value = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Tabela, dtgTemas.Rows[rowTema].Cells["codTabelaBD"].Value.ToString(),
+                      clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.Logico, "");
             }
 
             fmAcervoTema_Shown(sender, e);

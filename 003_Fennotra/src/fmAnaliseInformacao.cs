@@ -21,61 +21,61 @@ namespace Fennotra
         #region Sql or Ora or MySql Processing
 	#region Static SQL Content
 
-        string qryAtualizaIndicadorSelecao     { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SqlServer)
+        string qryAtualizaIndicadorSelecao     { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer)
                                                      return qryAtualizaIndicadorSelecaoSql; 
-                                                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.OracleServer)
+                                                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle)
                                                      return qryAtualizaIndicadorSelecaoOra; 
-                                                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSqlServer)
+                                                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql)
                                                      return qryAtualizaIndicadorSelecaoPgSql;  
                                                  else return qryAtualizaIndicadorSelecaoMy; }}         
-        string qrySelecionarHistoricoPesquisa  { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SqlServer) 
+        string qrySelecionarHistoricoPesquisa  { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer) 
                                                      return qrySelecionarHistoricoPesquisaSql;
-                                                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.OracleServer)
+                                                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle)
                                                      return qrySelecionarHistoricoPesquisaOra; 
                                                  else return qrySelecionarHistoricoPesquisaMy; }} 
         string qrySelecionarHistoricoPesquisaFiltro 
-                                    { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SqlServer)
+                                    { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer)
                                                      return qrySelecionarHistoricoPesquisaFiltroSql;
-                                            else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.OracleServer)
+                                            else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle)
                                                      return qrySelecionarHistoricoPesquisaFiltroOra;
                                             else return qrySelecionarHistoricoPesquisaFiltroMy; }}       
         string qryCriarResumoSelecaoDetalhe   
-                                    { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySqlServer)
+                                    { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySql)
                                                      return qryCriarResumoSelecaoDetalheMy;
                                             return qryCriarResumoSelecaoDetalheSql; }}      
         string qryDesmarcarElementosNaoParticipantes
-                                    { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSqlServer)
+                                    { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql)
                                                 return qryDesmarcarElementosNaoParticipantesPgSql;
                                             return qryDesmarcarElementosNaoParticipantesPadrao; }}      
-        string qryAtualizaGrupoSelecionado     { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SqlServer)
+        string qryAtualizaGrupoSelecionado     { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer)
                                                      return qryAtualizaGrupoSelecionadoSql;
-                                                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.OracleServer)
+                                                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle)
                                                      return qryAtualizaGrupoSelecionadoOra;
-                                                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSqlServer)
+                                                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql)
                                                      return qryAtualizaGrupoSelecionadoPgSql;
                                                  else return qryAtualizaGrupoSelecionadoMy; }}       
-        string qryAjustaTotaisDetalhe          { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SqlServer)
+        string qryAjustaTotaisDetalhe          { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer)
                                                      return qryAjustaTotaisDetalheSql; 
-                                                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.OracleServer)
+                                                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle)
                                                      return qryAjustaTotaisDetalheOra;
-                                                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSqlServer)
+                                                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql)
                                                      return qryAjustaTotaisDetalhePgSql;
                                                  else return qryAjustaTotaisDetalheMy; }}      
-        string qryVisbilidade           { get { if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Executavel) 
+        string qryVisbilidade           { get { if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo) 
                                                     return string.Format( " and codUsuario in ({0},1) and codAcervo = {1} ", clUsoGeral.codUsrLogin , clUsoGeral.contexto.Acervo ) ;
                                                 else
                                                     switch (clUsoGeral.indVisibilidadeUsuario)
                                                     {     
-                                                        case clUsoGeral.Visbilidade.porUsuario:              return string.Format( " and codUsuario = {0} and codAcervo = {1} " , clUsoGeral.codUsrLogin , clUsoGeral.contexto.Acervo) ;
-                                                        case clUsoGeral.Visbilidade.porAdministrador:        return string.Format( " and codAcervo = {0} " , clUsoGeral.contexto.Acervo) ; 
-                                                        case clUsoGeral.Visbilidade.porUnidade:              return string.Format( " and codUnidadeAuditoria = {0} and codAcervo = {1} " , clUsoGeral.usrCodigoUnidade, clUsoGeral.contexto.Acervo ) ;
+                                                        case clUsoGeral.Visbilidade.Usuario:              return string.Format( " and codUsuario = {0} and codAcervo = {1} " , clUsoGeral.codUsrLogin , clUsoGeral.contexto.Acervo) ;
+                                                        case clUsoGeral.Visbilidade.MesmoAcervo:        return string.Format( " and codAcervo = {0} " , clUsoGeral.contexto.Acervo) ; 
+                                                        case clUsoGeral.Visbilidade.MesmaUnidadeAcervo:              return string.Format( " and codUnidadeAuditoria = {0} and codAcervo = {1} " , clUsoGeral.usrCodigoUnidade, clUsoGeral.contexto.Acervo ) ;
                                                     }
                                             return "Erro";  }}      
-        string qryAjustaTotais          { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SqlServer)
+        string qryAjustaTotais          { get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer)
                                                      return qryAjustaTotaisSql; 
-                                                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.OracleServer)
+                                                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle)
                                                      return qryAjustaTotaisOra;
-                                                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSqlServer)
+                                                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql)
                                                      return qryAjustaTotaisPgSql;
                                                 else return qryAjustaTotaisMy; }
                                         set { } }    
@@ -538,7 +538,7 @@ namespace Fennotra
             cboTipoElemento.Enabled = true;
             btnExibirQuem.Enabled = false;
             btnPesquisaBase.Enabled = false;
-            clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.nenhuma;
+            clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.Nova;
             clUsoGeral.contexto.OrdemSelecao = 0;
             btnExibirQuem.Enabled = dtgdetalhe.RowCount > 0;
             txtNomePesquisa.Text = "";
@@ -588,10 +588,10 @@ namespace Fennotra
                     if (dtgSelecao.CurrentRow.Cells["operacao"].Value != null)
                     {
                         if (dtgSelecao.CurrentRow.Cells["operacao"].Value.ToString() == clUsoGeral.contexto.OrdemSelecao.ToString())
-                            clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.alterar;
-                        else clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.incluir;
+                            clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.Corrente;
+                        else clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.Anterior;
                     }
-                    else clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.nenhuma;
+                    else clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.Nova;
                     fmSelecionaDimensao sd = new fmSelecionaDimensao();
                     sd.ShowDialog();
                     if (sd.retornoSalvo)
@@ -605,7 +605,7 @@ namespace Fennotra
                         qr = string.Format(qryContaElementosSelecaoWRK);
                         btnSalvar.Enabled = clUsoGeral.bdInterfaceEmTransacao.executeScalar(qr) != "0";
 
-                        if (clUsoGeral.contexto.UltimaSelecao != clUsoGeral.ControleSelecao.alterar)
+                        if (clUsoGeral.contexto.UltimaSelecao != clUsoGeral.ControleSelecao.Corrente)
                         {
                             clUsoGeral.contexto.OrdemSelecao++;
                             dtgSelecao.CurrentRow.Cells["operacao"].Value = clUsoGeral.contexto.OrdemSelecao.ToString();
@@ -621,10 +621,10 @@ namespace Fennotra
                     if (dtgSelecao.CurrentRow.Cells["operacao"].Value != null)
                     {
                         if (dtgSelecao.CurrentRow.Cells["operacao"].Value.ToString() == clUsoGeral.contexto.OrdemSelecao.ToString())
-                            clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.alterar;
-                        else clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.incluir;
+                            clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.Corrente;
+                        else clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.Anterior;
                     }
-                    else clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.nenhuma;
+                    else clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.Nova;
                     fmSelecionaFiltro sf = new fmSelecionaFiltro();
                     sf.ShowDialog();
                     if (sf.retornoSalvo)
@@ -636,7 +636,7 @@ namespace Fennotra
                         chbDetalhe.Checked = false;
                         qr = qryContaElementosSelecaoWRK;
                         btnSalvar.Enabled = clUsoGeral.bdInterfaceEmTransacao.executeScalar(qr) != "0";
-                        if (clUsoGeral.contexto.UltimaSelecao != clUsoGeral.ControleSelecao.alterar)
+                        if (clUsoGeral.contexto.UltimaSelecao != clUsoGeral.ControleSelecao.Corrente)
                         {
                             clUsoGeral.contexto.OrdemSelecao++;
                             dtgSelecao.CurrentRow.Cells["operacao"].Value = clUsoGeral.contexto.OrdemSelecao.ToString();
@@ -652,10 +652,10 @@ namespace Fennotra
                     if (dtgSelecao.CurrentRow.Cells["operacao"].Value != null)
                     {
                         if (dtgSelecao.CurrentRow.Cells["operacao"].Value.ToString() == clUsoGeral.contexto.OrdemSelecao.ToString())
-                            clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.alterar;
-                        else clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.incluir;
+                            clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.Corrente;
+                        else clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.Anterior;
                     }
-                    else clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.nenhuma;
+                    else clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.Nova;
                     fmSelecionaMetrica sm = new fmSelecionaMetrica();
                     sm.ShowDialog();
                     if (sm.retornoSalvo)
@@ -668,7 +668,7 @@ namespace Fennotra
                         qr = string.Format(qryContaElementosSelecaoWRK);
                         btnSalvar.Enabled = clUsoGeral.bdInterfaceEmTransacao.executeScalar(qr) != "0";
 
-                        if (clUsoGeral.contexto.UltimaSelecao != clUsoGeral.ControleSelecao.alterar)
+                        if (clUsoGeral.contexto.UltimaSelecao != clUsoGeral.ControleSelecao.Corrente)
                         {
                             clUsoGeral.contexto.OrdemSelecao++;
                             dtgSelecao.CurrentRow.Cells["operacao"].Value = clUsoGeral.contexto.OrdemSelecao.ToString();
@@ -775,7 +775,7 @@ namespace Fennotra
             cboTipoElemento.Enabled = true;
             btnExibirQuem.Enabled = false;
             btnPesquisaBase.Enabled = false;
-            clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.nenhuma;
+            clUsoGeral.contexto.UltimaSelecao = clUsoGeral.ControleSelecao.Nova;
             clUsoGeral.contexto.OrdemSelecao = 0;
 
             if(!clUsoGeral.bdInterfaceEmTransacao.iniciar()) return;
@@ -1188,7 +1188,7 @@ namespace Fennotra
                     string iCodAtributo  = "";
                     string sStringConexao = "";
                     string sServidor = "";
-                    clUsoGeral.ServidorBD iProduto = clUsoGeral.ServidorBD.MySqlServer;
+                    clUsoGeral.ServidorBD iProduto = clUsoGeral.ServidorBD.MySql;
                     foreach(DataRow dr1 in drc.Rows)
                     {
                         if (dr1["indTipo"].ToString()=="0")
@@ -1244,7 +1244,7 @@ namespace Fennotra
                     string iCodAtributo = "";
                     string sStringConexao = "";
                     string sServidor = "";
-                    clUsoGeral.ServidorBD iProduto = clUsoGeral.ServidorBD.MySqlServer;
+                    clUsoGeral.ServidorBD iProduto = clUsoGeral.ServidorBD.MySql;
                     foreach (DataRow dr1 in drc.Rows)
                     {
                         if (dr1["indTipo"].ToString() == "0")

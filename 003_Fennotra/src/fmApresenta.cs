@@ -75,7 +75,7 @@ namespace Fennotra
             DataRow dtRow;
             string indAlteraSenha = "";
             string txtSenhaGravada = "";
-            clUsoGeral.modoAutenticacao modoAuten = clUsoGeral.modoAutenticacao.Banco;
+            clUsoGeral.modoAutenticacao modoAuten = clUsoGeral.modoAutenticacao.Fennotra;
 
             if(dt.Rows.Count > 0)
             {
@@ -110,7 +110,7 @@ namespace Fennotra
 
             switch (modoAuten)
             {
-                case clUsoGeral.modoAutenticacao.Banco:
+                case clUsoGeral.modoAutenticacao.Fennotra:
 
                     if (txtSenhaGravada.ToUpper() != clUsoGeral.gerarMD5(txtSenha.Text))
                     {
@@ -147,7 +147,7 @@ namespace Fennotra
                     break;
 
 
-                case clUsoGeral.modoAutenticacao.Ale:
+                case clUsoGeral.modoAutenticacao.Windows:
 
                     if (txtLogin.Text.Trim() != Environment.UserName)
                     {
@@ -182,7 +182,7 @@ namespace Fennotra
                     }
                    break;
 
-                case clUsoGeral.modoAutenticacao.Other:
+                case clUsoGeral.modoAutenticacao.Others:
                     UserClasses.Autentica cAuten = new UserClasses.Autentica();
                     if (!cAuten.autenticaOther(txtLogin.Text, txtSenha.Text))
                     {
@@ -213,11 +213,11 @@ namespace Fennotra
                     clUsoGeral.Autoriza.frmSelecao = dtRow["frmSelecao"].ToString();
                     clUsoGeral.Autoriza.frmRelatorios = dtRow["frmRelatorios"].ToString();
 
-                    clUsoGeral.Autoriza.nivelAutorizacaoGrupoItens = clUsoGeral.NivelAutorizacao.SemNivel.ToString();
+                    clUsoGeral.Autoriza.nivelAutorizacaoGrupoItens = clUsoGeral.NivelAutorizacao.SemAcesso.ToString();
  
 
-                    String semAcesso = ((int)clUsoGeral.NivelAutorizacao.NoAccess).ToString();
-                    if (clUsoGeral.executavel == clUsoGeral.modoOperacao.demo && clUsoGeral.codUsrLogin != "1")
+                    String semAcesso = ((int)clUsoGeral.NivelAutorizacao.SemAcesso).ToString();
+                    if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo && clUsoGeral.codUsrLogin != "1")
                     {
                         clUsoGeral.Autoriza.frmAcesso = semAcesso;
                         clUsoGeral.Autoriza.frmAuditoria= semAcesso;
@@ -292,7 +292,7 @@ namespace Fennotra
             string sQry = "select * from fennotra.Registro";
             string sSQL = "insert into fennotra.registro values ({0},'{1}')";
 
-            if (clUsoGeral.executavel == clUsoGeral.modoOperacao.demo)
+            if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo)
                 return true;              
 
 
@@ -440,7 +440,7 @@ namespace Fennotra
             labLogin.Text = clDicionario.palLogin;           
             labSenha.Text = clDicionario.palSenha;
 
-            if (clUsoGeral.executavel == clUsoGeral.modoOperacao.demo)
+            if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo)
                 txtLogin.Text = clUsoGeral.loginAcessoDemo;
 
         }

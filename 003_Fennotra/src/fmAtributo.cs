@@ -56,7 +56,7 @@ namespace Fennotra
 
             base.fmModeloAlteracao_Load(sender, e);
 
-            if (clUsoGeral.fnCriarEnderecosObjetosBD(qrySelecionaCodigosTabela, clUsoGeral.ObjetoBD.ConstanteNumerica, clUsoGeral.RepositorioObjeto.Coluna, clUsoGeral.ObjetoBD.ConstanteNumerica))
+            if (clUsoGeral.fnCriarEnderecosObjetosBD(qrySelecionaCodigosTabela, clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.Logico, clUsoGeral.ObjetoBD.Tabela))
             {
                 if (!clUsoGeral.fnPovoarCombo(cboPesquisa, qrySelecionaTabela, clDicionario.palTodos))
                     return;
@@ -168,9 +168,9 @@ namespace Fennotra
             bool temDependencia = false;
             switch (tipoAtributo)
             {
-                case clUsoGeral.TipoAtributo.AtributoMedida:
+                case clUsoGeral.TipoAtributo.Métrica:
                     break;
-                case clUsoGeral.TipoAtributo.AtributoElemento:
+                case clUsoGeral.TipoAtributo.Elemento:
                     //texto da tabela (codigo da tabela)
 
                     //se existe algum elemento que esta em uso por essa dimensão (tabela)
@@ -179,16 +179,16 @@ namespace Fennotra
                     );
                     break;
 
-                case clUsoGeral.TipoAtributo.AtributoSugestao:
+                case clUsoGeral.TipoAtributo.Dimensão:
                     break;
-                case clUsoGeral.TipoAtributo.AtributoNumerico:
+                case clUsoGeral.TipoAtributo.Filtro:
                     break;
-                case clUsoGeral.TipoAtributo.AtributoPivot:
+                case clUsoGeral.TipoAtributo.Pivot:
                     //se esse atributo do tipo pivot esta em uso em qualquer atributo pivot
                     temDependencia = dependencias.existeDependenciaPivot(dtgAtributo.CurrentRow.Cells[dtgAtributo.Columns["codAtributo"].Index].Value.ToString());
                     break;
 
-                case clUsoGeral.TipoAtributo.AtributoPrivado:
+                case clUsoGeral.TipoAtributo.Pivotado:
                     break;
                 default:
                     break;

@@ -43,7 +43,7 @@ namespace Fennotra
 
                 FenraTec.clUsoGeral.ComboItem.posicionaSelectedIndex(cboProdutoBD, drCursor.Rows[0]["indProdutoBD"].ToString());
             }
-            if (FenraTec.clUsoGeral.executavel == clUsoGeral.modoOperacao.Fennotra)
+            if (FenraTec.clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo)
                 if (clUsoGeral.codUsrLogin != "1")
                     txtStringConexao.Visible = false;
 
@@ -163,15 +163,15 @@ namespace Fennotra
             if (!load)
                 return;
 
-            if (cboProdutoBD.SelectedValue.ToString() == ((int)clUsoGeral.ServidorBD.MsSql).ToString())
+            if (cboProdutoBD.SelectedValue.ToString() == ((int)clUsoGeral.ServidorBD.SQLServer).ToString())
             {
                 txtPastaUpLoad.Visible = true;
                 labUpLoad.Visible     = true;
                 chbPassagem.Visible   = true;
                 if (txtStringConexao.Text.Trim() == "")
-                    txtPastaUpLoad.Text = string.Format(fmtCaminho, FenraTec.clUsoGeral.fnNomeServidorConexao(FenraTec.clUsoGeral.ServidorBD.MsSql, FenraTec.clUsoGeral.bdStringConexao()), FenraTec.clUsoGeral.pastaPublica);
+                    txtPastaUpLoad.Text = string.Format(fmtCaminho, FenraTec.clUsoGeral.fnNomeServidorConexao(FenraTec.clUsoGeral.ServidorBD.SQLServer, FenraTec.clUsoGeral.bdStringConexao()), FenraTec.clUsoGeral.pastaPublica);
                 else
-                    txtPastaUpLoad.Text = string.Format(fmtCaminho, FenraTec.clUsoGeral.fnNomeServidorConexao(FenraTec.clUsoGeral.ServidorBD.MsSql, txtStringConexao.Text), FenraTec.clUsoGeral.pastaPublica);
+                    txtPastaUpLoad.Text = string.Format(fmtCaminho, FenraTec.clUsoGeral.fnNomeServidorConexao(FenraTec.clUsoGeral.ServidorBD.SQLServer, txtStringConexao.Text), FenraTec.clUsoGeral.pastaPublica);
             }
             else
             {
@@ -180,7 +180,7 @@ namespace Fennotra
                 chbPassagem.Visible = false;
                 txtPastaUpLoad.Text = "";
             }
-            if (cboProdutoBD.SelectedValue.ToString() == ((int)clUsoGeral.ServidorBD.PostgreSQL).ToString())
+            if (cboProdutoBD.SelectedValue.ToString() == ((int)clUsoGeral.ServidorBD.PgSql).ToString())
             {
                 chbPassagem.Visible = true;
             }

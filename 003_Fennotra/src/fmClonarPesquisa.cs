@@ -28,19 +28,19 @@ namespace Fennotra
         {
             get
             {
-                if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Debug)
+                if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo)
                     return string.Format(" and HP.codUsuario in ({0},1) ", clUsoGeral.codUsrLogin);
                 else
                 {
                     switch (clUsoGeral.indVisibilidadeUsuario)
                     {
-                        case clUsoGeral.Visbilidade.Proprietario:
+                        case clUsoGeral.Visbilidade.Usuario:
                             return string.Format(" and HP.codUsuario = {0} ", clUsoGeral.codUsrLogin);
-                        case clUsoGeral.Visbilidade.Acervo:
+                        case clUsoGeral.Visbilidade.MesmoAcervo:
                             {
                                 return string.Format(" and HP.codAcervo in (select codAcervo from fennotra.UsuarioAcervo where codUsuario = {0} and indSituacao = 1) ", clUsoGeral.codUsrLogin);
                             }
-                        case clUsoGeral.Visbilidade.ProprietarioAcervo:
+                        case clUsoGeral.Visbilidade.MesmaUnidadeAcervo:
                             {
                                 return string.Format(" and HP.codUnidadeAuditoria = {0} " +
                                     " and HP.codAcervo in (select codAcervo from fennotra.UsuarioAcervo where codUsuario = {1} and indSituacao = 1) ",

@@ -84,7 +84,7 @@ namespace Fennotra
             base.fmModeloAlteracao_Load(sender, e);
 
             //Carrega os endereços da tabela TabelaBD, para selecionar os que quiserem mostrar, no combo de filtro
-            if (clUsoGeral.fnCriarEnderecosObjetosBD(qrySelecionaCodigosTabela, clUsoGeral.ObjetoBD.TabelaBD, clUsoGeral.RepositorioObjeto.PopUpTodas, clUsoGeral.ObjetoBD.TabelaBD))
+            if (clUsoGeral.fnCriarEnderecosObjetosBD(qrySelecionaCodigosTabela, clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.Logico, clUsoGeral.ObjetoBD.Tabela))
                 if (clUsoGeral.fnPovoarCombo(cboPesquisa, qrySelecionaTabela, clDicionario.palTodos))
                     if(clUsoGeral.fnCarregaGrid(dtgColuna, qryLoadColunas, labCombo))
                     {

@@ -59,7 +59,7 @@ namespace Fennotra
             // needs an Owner holding those controls.
             owner = (TableLayoutPanel)base.Owner.Controls["tblSuperior"];
             this.labFuncionalidade.Text = $"{ clDicionario.palImportarColunas.ToUpper()} {owner.Controls["cboPesquisa"].Text.ToUpper()}";
-            string tag = clUsoGeral.caminhoObjeto(ObjetoBD.tabela, base.Tag.ToString(), ObjetoBD.tabela, RepositorioObjeto.Todos, "");
+            string tag = clUsoGeral.caminhoObjeto(ObjetoBD.Tabela, base.Tag.ToString(), ObjetoBD.Tabela, RepositorioObjeto.Fisico, "");
             tag = clUsoGeral.objeto.tabela;
             string schema = clUsoGeral.objeto.schema;
             string banco = clUsoGeral.objeto.banco;
@@ -259,11 +259,11 @@ namespace Fennotra
                                 // JDomain.
                                 if (this.dtgColuna.Rows[num2].Cells["indTipo"].Value.ToString() == 2.ToString())
                                 {
-                                    dt = clUsoGeral.TipoAtributo.AddAtributoJCubo;
+                                    dt = clUsoGeral.TipoAtributo.Métrica;
                                 }
                                 else
                                 {
-                                    dt = clUsoGeral.TipoAtributo.AddAtributoJDomain;
+                                    dt = clUsoGeral.TipoAtributo.Filtro;
                                 }
                                 // bdObterUltimoIdentity is read right after this row's column
                                 // insert, so the attribute links to the column just created. Keep

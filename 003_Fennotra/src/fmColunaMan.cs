@@ -66,11 +66,11 @@ namespace Fennotra
                 else
                     txtTabela.Tag = clUsoGeral.contexto.codTabela;
             }
-            txtTabela.Text = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.tabela, txtTabela.Tag.ToString(), clUsoGeral.ObjetoBD.tabela);
+            txtTabela.Text = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Tabela, txtTabela.Tag.ToString(), clUsoGeral.ObjetoBD.Tabela);
         }
         private void cboTipo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cboTipo.SelectedValue.ToString() == Convert.ToString((int)clUsoGeral.TipoConstante.TipoBool))
+            if (cboTipo.SelectedValue.ToString() == Convert.ToString((int)clUsoGeral.TipoColuna.Date))
             {
                 txtMaximo.Text = "";
                 txtMaximo.Enabled = false;
@@ -96,7 +96,7 @@ namespace Fennotra
                 txtAliasText = txtAlias.Text;
                 msgCritica += clUsoGeral.testeUnicidade("ColunaTabela", "txtNome", txtColuna.Text, "codColunaTabela", Tag.ToString(), "codTabelaBD", txtTabela.Tag.ToString());
                 msgCritica += clUsoGeral.testeUnicidade("ColunaTabela", "txtAlias", txtAliasText, "codColunaTabela", Tag.ToString(), "codTabelaBD", txtTabela.Tag.ToString());
-                if (cboTipo.SelectedValue.ToString() != Convert.ToString((int)clUsoGeral.TipoConstante.TipoBool))
+                if (cboTipo.SelectedValue.ToString() != Convert.ToString((int)clUsoGeral.TipoColuna.Date))
                 {
                     if (txtMaximo.Text.Trim() == "")
                         msgCritica += clUsoGeral.msgCampoObrigatorio;
@@ -111,7 +111,7 @@ namespace Fennotra
 				}
                 else
                 {
-                    string nomServidorBD = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.tabela, txtTabela.Tag.ToString(), clUsoGeral.ObjetoBD.tabela, clUsoGeral.RepositorioObjeto.servidor);
+                    string nomServidorBD = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Tabela, txtTabela.Tag.ToString(), clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.Fisico);
                     string nomTabelaBD = clUsoGeral.objeto.tabela;
                     string nomSchBD = clUsoGeral.objeto.schema;
                     string nomeBancoBD = clUsoGeral.objeto.banco;
@@ -137,11 +137,11 @@ namespace Fennotra
                         Int32 indSituacao = (radVigente.Checked ? 1 : 0);
                         if (Tag.ToString() != "0")
                         {
-                            SQL = String.Format(qryUpdateColuna, clUsoGeral.fnAspas(txtColuna.Text.Trim()), txtDescricaoText.Trim(), indSituacao.ToString(), Tag.ToString(), clUsoGeral.fnAspas(txtAliasText), cboTipo.SelectedValue.ToString(), cboTipo.SelectedValue.ToString() != Convert.ToString((int)clUsoGeral.TipoConstante.TipoBool) ? txtMaximo.Text : "Null");
+                            SQL = String.Format(qryUpdateColuna, clUsoGeral.fnAspas(txtColuna.Text.Trim()), txtDescricaoText.Trim(), indSituacao.ToString(), Tag.ToString(), clUsoGeral.fnAspas(txtAliasText), cboTipo.SelectedValue.ToString(), cboTipo.SelectedValue.ToString() != Convert.ToString((int)clUsoGeral.TipoColuna.Date) ? txtMaximo.Text : "Null");
                         }
                         else
                         {
-                            SQL = String.Format(qryInsertColuna, clUsoGeral.fnAspas(txtColuna.Text.Trim()), txtDescricaoText.Trim(), indSituacao.ToString(), txtTabela.Tag, clUsoGeral.fnAspas(txtAliasText), cboTipo.SelectedValue.ToString(), cboTipo.SelectedValue.ToString() != Convert.ToString((int)clUsoGeral.TipoConstante.TipoBool) ? txtMaximo.Text : "Null");
+                            SQL = String.Format(qryInsertColuna, clUsoGeral.fnAspas(txtColuna.Text.Trim()), txtDescricaoText.Trim(), indSituacao.ToString(), txtTabela.Tag, clUsoGeral.fnAspas(txtAliasText), cboTipo.SelectedValue.ToString(), cboTipo.SelectedValue.ToString() != Convert.ToString((int)clUsoGeral.TipoColuna.Date) ? txtMaximo.Text : "Null");
                         }
                         if (!clUsoGeral.bdInterfaceExecuteNonQuery(SQL))
                             return;

@@ -19,11 +19,11 @@ namespace Fennotra
             get
             {
                 switch (ServidorBDFennotra){
-                    case ServidorBD.SqlServer:
+                    case ServidorBD.SQLServer:
                         return TipoOperacaoSql;
                     case ServidorBD.Oracle:
                         return TipoOperacaoOra;
-                    case ServidorBD.PostgreSQL:
+                    case ServidorBD.PgSql:
                         return TipoOperacaoPgSql;
                     default:
                         return TipoOperacaoMy;
@@ -131,7 +131,7 @@ namespace Fennotra
             labFuncionalidade.Text = clDicionario.palCombinar.ToUpper() + ": " + s.ToUpper();
 
             //Exibe os botões da opção
-            btnAbaixo.Enabled = tipoCombinacao == TipoCombinacao.Subtrair;
+            btnAbaixo.Enabled = tipoCombinacao == TipoCombinacao.Subtracao;
             btnAcima.Enabled = btnAbaixo.Enabled;
 
 
@@ -146,7 +146,7 @@ namespace Fennotra
             }
             dtgCombinacao.DataSource = pesq;
 
-            btnAbaixo.Visible = (TipoCombinacao)Tag == TipoCombinacao.Subtrair;
+            btnAbaixo.Visible = (TipoCombinacao)Tag == TipoCombinacao.Subtracao;
             btnAcima.Visible = btnAbaixo.Visible;
 
             // The first row starts as current, so it cannot move up.
@@ -309,15 +309,15 @@ namespace Fennotra
             // stored as 2.
             switch ((TipoCombinacao)Tag)
             {
-                case TipoCombinacao.Interseccionar:
+                case TipoCombinacao.Intersecao:
                     nTipoOperacao = 2;
                     break;
 
-                case TipoCombinacao.Subtrair:
+                case TipoCombinacao.Subtracao:
                     nTipoOperacao = 4;
                     break;
 
-                case TipoCombinacao.Unir:
+                case TipoCombinacao.Uniao:
                     nTipoOperacao = 3;
                     break;
 

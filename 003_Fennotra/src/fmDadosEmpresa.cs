@@ -69,7 +69,7 @@ namespace Fennotra
         private int codUsuario = 0;
         private int codEmpresa = 0;
         /// <summary> variavel usada para armazenar o executavel original, restaurado ao fechar a janela. </summary>
-        private clUsoGeral.modoOperacao exec = clUsoGeral.modoOperacao.LER_OCORRENCIAS;
+        private clUsoGeral.modoOperacao exec = clUsoGeral.modoOperacao.Demo;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -93,12 +93,12 @@ namespace Fennotra
 
             base.fmModeloAlteracao_Load(sender, e);
 
-            if (clUsoGeral.executavel != clUsoGeral.modoOperacao.LER_OCORRENCIAS)
+            if (clUsoGeral.executavel != clUsoGeral.modoOperacao.Demo)
                 if (clUsoGeral.contexto.Acervo != "0")
                     btnImprimir.Visible = false;
 
             exec = clUsoGeral.executavel;
-            clUsoGeral.executavel = clUsoGeral.modoOperacao.LER_OCORRENCIAS;
+            clUsoGeral.executavel = clUsoGeral.modoOperacao.Demo;
             cboPesquisa.Visible = false;
             labCombo.Visible = false;
             btnConsultar.Visible = false;
@@ -123,7 +123,7 @@ namespace Fennotra
             // Servidor BD //
             /////////////////
             string qrySql = string.Format(qryPaises, txtIdioma);
-            clUsoGeral.fnPovoarCombo(cboPais, qrySql, "", clUsoGeral.ServidorBD.ServidorSQL2005, clUsoGeral.strConexaoDemoAz);
+            clUsoGeral.fnPovoarCombo(cboPais, qrySql, "", clUsoGeral.ServidorBD.SQLServer, clUsoGeral.strConexaoDemoAz);
 
             btnConfirmar.Text = clDicionario.palConfirmar;
             txtVersao.Text = FenraTec.clUsoGeral.versaoExplorador;
@@ -135,11 +135,11 @@ namespace Fennotra
             else // Alteração tag contem código do usuario
             {
                 btnImprimir.Text = clDicionario.palAlterar;
-                dtUsuario = FenraTec.clUsoGeral.bdInterfaceDataReader(clUsoGeral.ServidorBD.ServidorSQL2005,
+                dtUsuario = FenraTec.clUsoGeral.bdInterfaceDataReader(clUsoGeral.ServidorBD.SQLServer,
                 string.Format(qryUsuarioDemoCod, this.Tag.ToString()), clUsoGeral.strConexaoDemoAz);
                 if (dtUsuario.Rows.Count == 1)
                 {
-                    dtEmpresa = FenraTec.clUsoGeral.bdInterfaceDataReader(clUsoGeral.ServidorBD.ServidorSQL2005,
+                    dtEmpresa = FenraTec.clUsoGeral.bdInterfaceDataReader(clUsoGeral.ServidorBD.SQLServer,
                     string.Format(qryEmpresa, this.Tag.ToString()), clUsoGeral.strConexaoDemoAz);
                     if (dtEmpresa.Rows.Count == 1)
                     {
@@ -166,12 +166,12 @@ namespace Fennotra
             if (txtPalavra.Text.Trim() == "")
             {
                 string qrySql = string.Format(qryPaises, txtIdioma);
-                clUsoGeral.fnPovoarCombo(cboPais, qrySql, "", clUsoGeral.ServidorBD.ServidorSQL2005, clUsoGeral.strConexaoDemoAz);
+                clUsoGeral.fnPovoarCombo(cboPais, qrySql, "", clUsoGeral.ServidorBD.SQLServer, clUsoGeral.strConexaoDemoAz);
             }
             else
             {
                 string qrySql = string.Format(qryPaisesFiltro, txtIdioma, clUsoGeral.fnAspas(txtPalavra.Text.Trim()));
-                clUsoGeral.fnPovoarCombo(cboPais, qrySql, "", clUsoGeral.ServidorBD.ServidorSQL2005, clUsoGeral.strConexaoDemoAz);
+                clUsoGeral.fnPovoarCombo(cboPais, qrySql, "", clUsoGeral.ServidorBD.SQLServer, clUsoGeral.strConexaoDemoAz);
             }
         }
 
@@ -260,23 +260,23 @@ namespace Fennotra
             string qrySqlUP_empresa = "update fennotra.empresa set txtNomeEmpresa = '{0}', txtPais = '{1}', txtCidade = '{2}' where codEmpresa = {3} ";
 
             string qrySql = "";
-            string login = FenraTec.clUsoGeral.bdInterfaceExecuteScalar(clUsoGeral.ServidorBD.ServidorSQL2005, clUsoGeral.strConexaoDemoAz,
+            string login = FenraTec.clUsoGeral.bdInterfaceExecuteScalar(clUsoGeral.ServidorBD.SQLServer, clUsoGeral.strConexaoDemoAz,
                                                                                             string.Format(codUsuarioativo, clUsoGeral.fnAspas(txtEmailConfirma.Text.ToLower())));
             if (login != null)
             {
                 qrySql = string.Format(qrySqlUP_usuario, clUsoGeral.fnAspas(txtNomeUsuario.Text), login);
-                if (FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(clUsoGeral.ServidorBD.ServidorSQL2005,
+                if (FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(clUsoGeral.ServidorBD.SQLServer,
                         clUsoGeral.strConexaoDemoAz, qrySql))
                 {
                     if (btnConfirmar.Visible)
                     {
                         qrySql = string.Format(qrySql_upUsuario, login, codAcesso); // Alterar senha caso seja inclusao
-                        if (!FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(clUsoGeral.ServidorBD.ServidorSQL2005, clUsoGeral.strConexaoDemoAz, qrySql))
+                        if (!FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(clUsoGeral.ServidorBD.SQLServer, clUsoGeral.strConexaoDemoAz, qrySql))
                             return false;
                     }
                     qrySql = string.Format(qrySqlUP_empresa, clUsoGeral.fnAspas(txtNomeEmpresa.Text), clUsoGeral.fnAspas(cboPais.Text),
                                                     clUsoGeral.fnAspas(txtCidade.Text), login);
-                    if (FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(clUsoGeral.ServidorBD.ServidorSQL2005, clUsoGeral.strConexaoDemoAz, qrySql))
+                    if (FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(clUsoGeral.ServidorBD.SQLServer, clUsoGeral.strConexaoDemoAz, qrySql))
                     {
                         FenraTec.clUsoGeral.codEmpresaUsuaria = System.Convert.ToInt32(login);
                         FenraTec.clUsoGeral.loginAcessoDemo = txtEmailConfirma.Text;
@@ -291,26 +291,26 @@ namespace Fennotra
             else // Usuario nao existe. Cadastro do Usuario
             {
                 qrySql_inUsuario = string.Format(qrySql_inUsuario, FenraTec.clUsoGeral.fnAspas(txtEmailConfirma.Text.ToString()), FenraTec.clUsoGeral.fnAspas(txtNomeUsuario.Text.ToString()));
-                if (FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(clUsoGeral.ServidorBD.ServidorSQL2005,
+                if (FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(clUsoGeral.ServidorBD.SQLServer,
                                     clUsoGeral.strConexaoDemoAz, qrySql_inUsuario))
                 {
-                    login = FenraTec.clUsoGeral.bdInterfaceExecuteScalar(clUsoGeral.ServidorBD.ServidorSQL2005, clUsoGeral.strConexaoDemoAz, 
+                    login = FenraTec.clUsoGeral.bdInterfaceExecuteScalar(clUsoGeral.ServidorBD.SQLServer, clUsoGeral.strConexaoDemoAz, 
                                                                                         string.Format(codUsuarioativo, clUsoGeral.fnAspas(txtEmailConfirma.Text.ToLower())));
                     if (login == null)
                         return false;
                     codUsuario = System.Convert.ToInt32(login);
                     qrySql_inUsuarioAcervo = string.Format(qrySql_inUsuarioAcervo, codUsuario); // Criar usuarioAcervo fazendo relacao do usuario com acervo
-                    if (FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(clUsoGeral.ServidorBD.ServidorSQL2005,
+                    if (FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(clUsoGeral.ServidorBD.SQLServer,
                             clUsoGeral.strConexaoDemoAz, qrySql_inUsuarioAcervo))
                     {
                         qrySql_upUsuario = string.Format(qrySql_upUsuario, codUsuario, codAcesso); // atualizar senha do usuario
-                        if (FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(clUsoGeral.ServidorBD.ServidorSQL2005,
+                        if (FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(clUsoGeral.ServidorBD.SQLServer,
                                     clUsoGeral.strConexaoDemoAz, qrySql_upUsuario))
                         {
                             qrySql_upUsuario = string.Format(qrySql_inEmpresa, codUsuario, FenraTec.clUsoGeral.fnAspas(txtNomeEmpresa.Text), 
                                                     FenraTec.clUsoGeral.fnAspas(cboPais.Text), FenraTec.clUsoGeral.fnAspas(txtCidade.Text), 
                                                     FenraTec.clUsoGeral.fnAspas(txtEmailConfirma.Text)); // criar empresa do usuario
-                            if (FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(clUsoGeral.ServidorBD.ServidorSQL2005, clUsoGeral.strConexaoDemoAz,
+                            if (FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(clUsoGeral.ServidorBD.SQLServer, clUsoGeral.strConexaoDemoAz,
                                         qrySql_upUsuario))
                             {
                                 FenraTec.clUsoGeral.codEmpresaUsuaria = System.Convert.ToInt32(codUsuario);

@@ -222,7 +222,7 @@ namespace Fennotra
 
             string lote = "";
             int podeContinuar = 0;
-            string qryBDSelecaoTema = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Tabela, tableBDElementoDe, clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.Master, idAmbienteTemas);
+            string qryBDSelecaoTema = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Tabela, tableBDElementoDe, clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.Fisico, idAmbienteTemas);
             string qryDerivaPesquisa;
 
             // Pruduto integrados
@@ -454,7 +454,7 @@ namespace Fennotra
         {
             get
             {
-                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Sql)
+                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer)
                     return qrySelecionarHistoricoPesquisaSql;
                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle)
                     return qrySelecionarHistoricoPesquisaOra;
@@ -489,17 +489,17 @@ namespace Fennotra
         {
             get
             {
-                if (clUsoGeral.executavel == clUsoGeral.modoOperacao.clienteServidor)
+                if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo)
                     return string.Format(" and codUsuario in ({0},1) ", clUsoGeral.codUsrLogin);
                 else
                 {
                     switch (clUsoGeral.indVisibilidadeUsuario)
                     {
-                        case clUsoGeral.Visbilidade.proprioUsuario:
+                        case clUsoGeral.Visbilidade.Usuario:
                             return string.Format(" and codUsuario = '{0}' ", clUsoGeral.codUsrLogin);
-                        case clUsoGeral.Visbilidade.grupoAcervo:
+                        case clUsoGeral.Visbilidade.MesmoAcervo:
                             return string.Format(" and codAcervo in (select codAcervo from fennotra.UsuarioAcervo where codUsuario = {0} and indSituacao = 1) ", clUsoGeral.codUsrLogin);
-                        case clUsoGeral.Visbilidade.Global:
+                        case clUsoGeral.Visbilidade.MesmaUnidadeAcervo:
                             return string.Format(" and codUnidadeAuditoria = {0}  and codAcervo in (select codAcervo from fennotra.UsuarioAcervo where codUsuario = {1} and indSituacao = 1) ", clUsoGeral.usrCodigoUnidade, clUsoGeral.codUsrLogin);
                         default:
                             return "Erro";
@@ -539,7 +539,7 @@ namespace Fennotra
         {
             get
             {
-                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Sql)
+                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer)
                     return qryListHistoricoPesquisaFiltroSql;
                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle)
                     return qryListHistoricoPesquisaFiltroOra;

@@ -75,7 +75,7 @@ namespace Fennotra
             cboPesquisa.Visible = false;
             labCombo.Visible = false;
 
-            if (clUsoGeral.fnCriarEnderecosObjetosBD(qrySelecionaCodigosTabela, clUsoGeral.ObjetoBD.tabelaBD, clUsoGeral.RepositorioObjeto.Host, clUsoGeral.ObjetoBD.tabelaBD))
+            if (clUsoGeral.fnCriarEnderecosObjetosBD(qrySelecionaCodigosTabela, clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.Logico, clUsoGeral.ObjetoBD.Tabela))
                 clUsoGeral.fnCarregaGrid(dtgDimensao, qryLoadDimensao, labCombo);
             cboPesquisa_SelectedIndexChanged(sender, e);
         }

@@ -34,7 +34,7 @@ namespace Fennotra
             txtDescricao.Tag = clUsoGeral.obterComptoColuna("Dimensao", "txtDescricao");
             txtAliasCodigo.Tag = clUsoGeral.obterComptoColuna("Dimensao", "txtAliasCodigo");
             txtAliasDescricao.Tag = clUsoGeral.obterComptoColuna("Dimensao", "txtAliasDescricao");
-            if (clUsoGeral.fnCriarEnderecosObjetosBD(qrySelecionaCodigosTabela, clUsoGeral.ObjetoBD.EXTERNO, clUsoGeral.RepositorioObjeto.CONFIGURACAO, clUsoGeral.ObjetoBD.EXTERNO))
+            if (clUsoGeral.fnCriarEnderecosObjetosBD(qrySelecionaCodigosTabela, clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.Logico, clUsoGeral.ObjetoBD.Tabela))
                 if (clUsoGeral.fnPovoarCombo(cboTabela, qryTabelaList))
                     if (Tag.ToString() != "0")
                     {

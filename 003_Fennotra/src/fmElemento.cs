@@ -29,7 +29,7 @@ namespace Fennotra
         {
             get
             {
-                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MYSQL)
+                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySql)
                     return qryLoadElementoMy;
                 else
                     return qryLoadElementoSql;
@@ -39,7 +39,7 @@ namespace Fennotra
         {
             get
             {
-                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MYSQL)
+                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySql)
                     return qryLoadElementoFiltroMy;
                 else
                     return qryLoadElementoFiltroSql;
@@ -65,9 +65,9 @@ namespace Fennotra
                 clUsoGeral.fnCriarEnderecosObjetosBD
                 (
                     this.qrySelecionaCodigosColunaTabela,
-                    clUsoGeral.ObjetoBD.COLUNA,
-                    clUsoGeral.RepositorioObjeto.TEMP,
-                    clUsoGeral.ObjetoBD.COLUNA
+                    clUsoGeral.ObjetoBD.Coluna,
+                    clUsoGeral.RepositorioObjeto.Logico,
+                    clUsoGeral.ObjetoBD.Coluna
                 )
             )
                 clUsoGeral.fnCarregaGrid(dtgElemento, qryLoadElemento, labCombo);
@@ -106,7 +106,7 @@ namespace Fennotra
         public override void btnFiltrar_Click(object sender, EventArgs e)
         {
             String palavra = txtPalavra.Text.Trim().ToUpper();
-            if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MYSQL)
+            if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySql)
                 palavra = palavra.Replace("\\", "\\\\");
             palavra = palavra.Replace("'", "''");
             String var = String.Format(this.qryLoadElementoFiltro, palavra);

@@ -34,7 +34,7 @@ namespace Fennotra
         {
             get
             {
-                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySQL)
+                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySql)
                     return qryLoadElementoMy;
                 else
                     return qryLoadElementoSql;
@@ -133,7 +133,7 @@ namespace Fennotra
         private string fnEscaparTexto(string texto)
         {
             string escapado = texto;
-            if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySQL)
+            if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySql)
                 escapado = escapado.Replace("\\", "\\\\");
             return escapado.Replace("'", "''");
         }
@@ -152,7 +152,7 @@ namespace Fennotra
             this.txtDescricao.Tag = clUsoGeral.obterComptoColuna("TipoElemento", "txtDescricao");
             this.txtSigla.Tag = clUsoGeral.obterComptoColuna("TipoElemento", "txtSigla");
 
-            if (clUsoGeral.fnCriarEnderecosObjetosBD(this.qrySelecionaCodigosTabela, clUsoGeral.ObjetoBD.tabela, clUsoGeral.RepositorioObjeto.ElementoSigla, clUsoGeral.ObjetoBD.tabela))
+            if (clUsoGeral.fnCriarEnderecosObjetosBD(this.qrySelecionaCodigosTabela, clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.Logico, clUsoGeral.ObjetoBD.Tabela))
             if (clUsoGeral.fnPovoarCombo(this.cboTabela, this.qryTabelaList, ""))
             if (clUsoGeral.fnPovoarCombo(this.cboTabelaAuxiliar, this.qryTabelaList, "N/A"))
                 if (Tag.ToString() != "0")

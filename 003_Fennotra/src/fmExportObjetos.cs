@@ -119,7 +119,7 @@ namespace Fennotra
 
             // The buttons are set up only when both the address step and the combo fill succeed.
             // The combo is enabled either way.
-            if (clUsoGeral.fnCriarEnderecosObjetosBD(qrySelecionaCodigosEsquema, clUsoGeral.ObjetoBD.esquemaBD, clUsoGeral.RepositorioObjeto.nomeLogico, clUsoGeral.ObjetoBD.esquemaBD))
+            if (clUsoGeral.fnCriarEnderecosObjetosBD(qrySelecionaCodigosEsquema, clUsoGeral.ObjetoBD.Schema, clUsoGeral.RepositorioObjeto.Logico, clUsoGeral.ObjetoBD.Schema))
                 if (clUsoGeral.fnPovoarCombo(cboPesquisa, qrySelecionaEsquema, ""))
             {
                 btnIncluir.Visible = false;
@@ -130,7 +130,7 @@ namespace Fennotra
                 btnFuncao1.Text = clDicionario.palMarcarTodos;
                 // Only the Administrator level sees the export button. The level is compared as
                 // the enum's integer written as text.
-                btnFuncao2.Visible = (clUsoGeral.Autoriza.nivelAutorizacaoGrupoItens == ((int)clUsoGeral.niveisAcesso.Administrador).ToString());
+                btnFuncao2.Visible = (clUsoGeral.Autoriza.nivelAutorizacaoGrupoItens == ((int)clUsoGeral.NivelAutorizacao.AcessoTotal).ToString());
 
                 btnFuncao2.Text = clDicionario.palExportarObjetos;
             }
@@ -241,13 +241,13 @@ namespace Fennotra
 
 
 
-            string destino = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.esquemaBD, cboPesquisa.SelectedValue.ToString(), 
-                                                      clUsoGeral.ObjetoBD.esquemaBD, clUsoGeral.RepositorioObjeto.nomeLogico);
+            string destino = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Schema, cboPesquisa.SelectedValue.ToString(), 
+                                                      clUsoGeral.ObjetoBD.Schema, clUsoGeral.RepositorioObjeto.Logico);
             int pos = destino.IndexOf(":");
             string resto = destino.Substring(pos+1);
             pos = resto.IndexOf(".");
-            destino = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.esquemaBD, cboPesquisa.SelectedValue.ToString(), 
-                                                      clUsoGeral.ObjetoBD.esquemaBD, clUsoGeral.RepositorioObjeto.textoChave);
+            destino = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Schema, cboPesquisa.SelectedValue.ToString(), 
+                                                      clUsoGeral.ObjetoBD.Schema, clUsoGeral.RepositorioObjeto.Logico);
 
 
 
@@ -437,9 +437,9 @@ namespace Fennotra
                             linha = String.Format(fmtLinhaDados, ++nLinha, 22, 1) + tbDadosLogicos.Rows[0]["Esquema"].ToString();
                             linhas.Add(linha);
 
-                            caminhoLogicoTabelaBD = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.colunaTabelaBD, strColuna,
-                                                                             clUsoGeral.ObjetoBD.tabelaBD,
-                                                                             clUsoGeral.RepositorioObjeto.textoChave);
+                            caminhoLogicoTabelaBD = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Coluna, strColuna,
+                                                                             clUsoGeral.ObjetoBD.Tabela,
+                                                                             clUsoGeral.RepositorioObjeto.Logico);
 
                             // 23: Tabela
                             tbColuna = clUsoGeral.bdInterfaceDataReader(String.Format(qryColuna, strColuna));

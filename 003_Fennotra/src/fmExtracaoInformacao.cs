@@ -64,9 +64,9 @@ namespace Fennotra
                 // Any product other than SQL Server, Oracle or PostgreSQL gets the MySQL text.
                 if (produto == clUsoGeral.ServidorBD.SQLServer)
                     return qryListHistoricoPesquisaSql;
-                else if (produto == clUsoGeral.ServidorBD.OracleServer)
+                else if (produto == clUsoGeral.ServidorBD.Oracle)
                     return qryListHistoricoPesquisaOra;
-                else if (produto == clUsoGeral.ServidorBD.PostgreSQL)
+                else if (produto == clUsoGeral.ServidorBD.PgSql)
                     return qryListHistoricoPesquisaPgSql;
                 else
                     return qryListHistoricoPesquisaMy;
@@ -81,9 +81,9 @@ namespace Fennotra
             {
                 if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer)
                     return qryListHistoricoPesquisaFiltroSql;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.OracleServer)
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle)
                     return qryListHistoricoPesquisaFiltroOra;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PostgreSQL)
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql)
                     return qryListHistoricoPesquisaFiltroPgSql;
                 else
                     return qryListHistoricoPesquisaFiltroMy;
@@ -96,9 +96,9 @@ namespace Fennotra
             {
                 if (produto == clUsoGeral.ServidorBD.SQLServer)
                     return qryListModeloExtracaoSql;
-                else if (produto == clUsoGeral.ServidorBD.OracleServer)
+                else if (produto == clUsoGeral.ServidorBD.Oracle)
                     return qryListModeloExtracaoOra;
-                else if (produto == clUsoGeral.ServidorBD.PostgreSQL)
+                else if (produto == clUsoGeral.ServidorBD.PgSql)
                     return qryListModeloExtracaoPgSql;
                 else
                     return qryListModeloExtracaoMy;
@@ -111,9 +111,9 @@ namespace Fennotra
             {
                 if (produto == clUsoGeral.ServidorBD.SQLServer)
                     return qryIndicarOrdemSql;
-                else if (produto == clUsoGeral.ServidorBD.OracleServer)
+                else if (produto == clUsoGeral.ServidorBD.Oracle)
                     return qryIndicarOrdemOra;
-                else if (produto == clUsoGeral.ServidorBD.PostgreSQL)
+                else if (produto == clUsoGeral.ServidorBD.PgSql)
                     return qryIndicarOrdemPgSql;
                 else
                     return qryIndicarOrdemMy;
@@ -169,21 +169,21 @@ namespace Fennotra
         {
             get
             {
-                // In client mode every login except "1" sees its own searches and those of user 1,
+                // In Demo mode every login except "1" sees its own searches and those of user 1,
                 // limited to the current acervo. Otherwise the fragment follows
                 // indVisibilidadeUsuario. Each fragment starts with " and" because it is appended
                 // right after the codTipoElemento condition.
-                if (clUsoGeral.executavel == clUsoGeral.modoOperacao.cliente && clUsoGeral.codUsrLogin != "1")
+                if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo && clUsoGeral.codUsrLogin != "1")
                     return string.Format(" and codUsuario in ({0},1) and codAcervo = {1} ", clUsoGeral.codUsrLogin, clUsoGeral.contexto.Acervo);
                 else
                 {
                     switch (clUsoGeral.indVisibilidadeUsuario)
                     {
-                        case clUsoGeral.Visbilidade.visUsuario:
+                        case clUsoGeral.Visbilidade.Usuario:
                             return string.Format(" and codUsuario = {0} and codAcervo = {1} ", clUsoGeral.codUsrLogin, clUsoGeral.contexto.Acervo);
-                        case clUsoGeral.Visbilidade.visAcervo:
+                        case clUsoGeral.Visbilidade.MesmoAcervo:
                             return string.Format(" and codAcervo = {0} ", clUsoGeral.contexto.Acervo);
-                        case clUsoGeral.Visbilidade.visUnidade:
+                        case clUsoGeral.Visbilidade.MesmaUnidadeAcervo:
                             return string.Format(" and codUnidadeAuditoria = {0} and codAcervo = {1} ", clUsoGeral.usrCodigoUnidade, clUsoGeral.contexto.Acervo);
                     }
                     return "Erro";
@@ -490,7 +490,7 @@ namespace Fennotra
                 return;
 
             // obtem os dados da coluna do tema associada ao elemento
-            sql = string.Format(qryObterColunaElemento, codTemaDef, ((int)clUsoGeral.IndicadorClasseAtributo.atPadrao).ToString(), codTipoElementoLista);
+            sql = string.Format(qryObterColunaElemento, codTemaDef, ((int)clUsoGeral.TipoAtributo.Elemento).ToString(), codTipoElementoLista);
             TB = clUsoGeral.bdInterfaceDataReader(sql);
             if (TB.Rows.Count == 0)
             {
@@ -601,10 +601,10 @@ namespace Fennotra
                 string codIndDesc = dr["indDescricao"].ToString();
 
                 // trata coluna de descrição
-                if (codIndDesc == ((int)clUsoGeral.IndDescricaoAtributo.elemento).ToString())
+                if (codIndDesc == ((int)clUsoGeral.ObjetoFennotra.Elemento).ToString())
                 {
                     codTematicaDimensao = dr["codTipoElemento"].ToString();
-                    if (codIndClasse == ((int)clUsoGeral.IndicadorClasseAtributo.atPadrao).ToString())
+                    if (codIndClasse == ((int)clUsoGeral.TipoAtributo.Elemento).ToString())
                     {
                         // verifica se o elemento representativo da tabela esta no fennotra ou na tabela projecao. Caso esteja no fennotra, devera ser
                         // inserida uma consulta na sql no lugar do nome da tabela, pois o servidor nao saberia encontra-la.
@@ -627,7 +627,7 @@ namespace Fennotra
                             }                                    
                         }
                     }
-                    else if (codIndClasse == ((int)clUsoGeral.IndicadorClasseAtributo.atDimensao).ToString())
+                    else if (codIndClasse == ((int)clUsoGeral.TipoAtributo.Dimensão).ToString())
                     {
                         codDimensao = dr["codDimensao"].ToString();
                         string indReferencia = dr["indReferencia"].ToString();
@@ -651,7 +651,7 @@ namespace Fennotra
                         // controle para garantir que tabela esta associada ao acervo
                         if (txtEnderTabDimensao == null)
                             txtEnderTabDimensao = "";
-                        string tabelaDimensaoEntrada = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.iTabela, tabelaDimensao, clUsoGeral.ObjetoBD.iTabela, clUsoGeral.RepositorioObjeto.repFennotra, txtEnderTabDimensao);
+                        string tabelaDimensaoEntrada = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Tabela, tabelaDimensao, clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.Fisico, txtEnderTabDimensao);
 
                         if (txtEnderTabDimensao == "")
                         {
@@ -701,7 +701,7 @@ namespace Fennotra
             // cria tabela com as opírias da tabela Elemento da pesquisa - TEMPORÁRIA no caso de extração com produtos diferentes
 
             DataTable TBextratoPesquisaRemoto = null;
-            // In client mode the query itself filters on the repository's ElementosPesquisa.
+            // In Demo mode the query itself filters on the repository's ElementosPesquisa.
             // Otherwise the codes are read here and handed to fnCarregaGrid together with the
             // projection connection.
             if (resolveConexao(conexao))
@@ -842,7 +842,7 @@ namespace Fennotra
             DataRow RowTemaServ = TBTemaServ.Rows[0];
 
             // obtem o endereco do objeto
-            string txtEnderTab = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.iTabela, codTabelaElementoChave, clUsoGeral.ObjetoBD.iTabela, clUsoGeral.RepositorioObjeto.repFennotra, RowTemaServ["codServidor"].ToString());
+            string txtEnderTab = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Tabela, codTabelaElementoChave, clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.Fisico, RowTemaServ["codServidor"].ToString());
 
             // These are read from clUsoGeral.objeto right after caminhoObjeto resolved the key
             // table, so they must stay after that call.
@@ -905,7 +905,7 @@ namespace Fennotra
             DataRow RowTemaServ = TBTemaServ.Rows[0];
 
             // obtem o endereco do objeto
-            string txtEnderTabCob = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.iTabela, codTabelaElementoChave, clUsoGeral.ObjetoBD.iTabela, clUsoGeral.RepositorioObjeto.repFennotra, RowTemaServ["codServidor"].ToString());
+            string txtEnderTabCob = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Tabela, codTabelaElementoChave, clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.Fisico, RowTemaServ["codServidor"].ToString());
 
             // When key and description are in one table, a single subquery against that table is
             // enough.
@@ -953,8 +953,8 @@ namespace Fennotra
                         return "";
                     }
                     DataRow RowTemaServ2 = TBTemaServ2.Rows[0];
-                    string txtEnderTabCob2 = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.iTabela, codTabela, clUsoGeral.ObjetoBD.iTabela, 
-                        clUsoGeral.RepositorioObjeto.repFennotra, RowTemaServ2["codServidor"].ToString());
+                    string txtEnderTabCob2 = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Tabela, codTabela, clUsoGeral.ObjetoBD.Tabela, 
+                        clUsoGeral.RepositorioObjeto.Fisico, RowTemaServ2["codServidor"].ToString());
 
                     innerJoin = innerJoin + string.Format(qryInnerJoin, txtServerDatabaseTempChave, codTabelaElementoChaveTmp,
                     txtColunaElemento, txtEnderTabCob2, codTabela, txtColuna);
@@ -1230,7 +1230,7 @@ namespace Fennotra
 
                 switch (indClasse)
                 {
-                    case ((int)clUsoGeral.IndicadorClasseAtributo.atDimensao):
+                    case ((int)clUsoGeral.TipoAtributo.Dimensão):
                         {
                             colunaParm = " AND " + string.Format(qryFiltraColuna, codTabelaParm, txtNomeColunaBD);
                             // Each code is quoted with its quotes doubled, and the Substring drops
@@ -1243,7 +1243,7 @@ namespace Fennotra
                             strParms = strParms + cblParametros;
                             break;
                         }
-                    case ((int)clUsoGeral.IndicadorClasseAtributo.atCadastral):
+                    case ((int)clUsoGeral.TipoAtributo.Filtro):
                         {
                             // obtem os operandos da comparação 
                             string oper = TBparametros.Rows[0]["operador1"].ToString();
@@ -1269,7 +1269,7 @@ namespace Fennotra
                             strParms = strParms + cblParametros;
                             break;
                         }
-                    case ((int)clUsoGeral.IndicadorClasseAtributo.atNumerico):
+                    case ((int)clUsoGeral.TipoAtributo.Métrica):
                         {
                             DataRow Rowparm = TBparametros.Rows[0];
                             string txtNomeColuna = string.Format(qryFiltraColuna, codTabelaParm, txtNomeColunaBD);
@@ -1303,17 +1303,17 @@ namespace Fennotra
         }
 
         /// <summary>
-        /// True only in client mode.
+        /// True only in Demo mode.
         /// </summary>
         private bool resolveConexao(string conexao)
         {
             // testa se o modo de operação eh cliente
-            return (clUsoGeral.executavel == clUsoGeral.modoOperacao.cliente);
+            return (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo);
         }
         private bool resolveConexao(clUsoGeral.ServidorBD produto, string conexao, clUsoGeral.ServidorBD prodFennotra, string conexaoFennotra)
         {
             // testa se o modo de operação eh cliente
-            return (clUsoGeral.executavel == clUsoGeral.modoOperacao.cliente);
+            return (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo);
         }
 
         private void dtgExtracao_Scroll(object sender, ScrollEventArgs e)

@@ -47,7 +47,7 @@ namespace Fennotra
         {
             get
             {
-                if (produto == clUsoGeral.ServidorBD.SqlServer)
+                if (produto == clUsoGeral.ServidorBD.SQLServer)
                 {
                     return qryListHistoricoPesquisaSql;
                 }
@@ -55,7 +55,7 @@ namespace Fennotra
                 {
                     return qryListHistoricoPesquisaOra;
                 }
-                else if (produto == clUsoGeral.ServidorBD.PostgreSQL)
+                else if (produto == clUsoGeral.ServidorBD.PgSql)
                 {
                     return qryListHistoricoPesquisaPgSql;
                 }
@@ -85,7 +85,7 @@ namespace Fennotra
         {
             get
             {
-                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SqlServer)
+                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer)
                 {
                     return qryListHistoricoPesquisaFiltroSql;
                 }
@@ -93,7 +93,7 @@ namespace Fennotra
                 {
                     return qryListHistoricoPesquisaFiltroOra;
                 }
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PostgreSQL)
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql)
                 {
                     return qryListHistoricoPesquisaFiltroPgSql;
                 }
@@ -120,7 +120,7 @@ namespace Fennotra
             get
             {
 
-                if (produto == clUsoGeral.ServidorBD.SqlServer)
+                if (produto == clUsoGeral.ServidorBD.SQLServer)
                 {
                     return qryIndicarOrdemSql;
                 }
@@ -128,7 +128,7 @@ namespace Fennotra
                 {
                     return qryIndicarOrdemOra;
                 }
-                else if (produto == clUsoGeral.ServidorBD.PostgreSQL)
+                else if (produto == clUsoGeral.ServidorBD.PgSql)
                 {
                     return qryIndicarOrdemPgSql;
                 }
@@ -150,7 +150,7 @@ namespace Fennotra
         {
             get
             {
-                if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Adm)
+                if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo)
                 {
                     return String.Format(" and codUsuario in ({0},1) and codAcervo = {1} ", clUsoGeral.codUsrLogin, clUsoGeral.contexto.Acervo);
                 }
@@ -158,15 +158,15 @@ namespace Fennotra
                 {
                     switch (clUsoGeral.indVisibilidadeUsuario)
                     {
-                        case clUsoGeral.Visbilidade.Aprovar:
+                        case clUsoGeral.Visbilidade.Usuario:
 
                             return String.Format(" and codUsuario = {0} and codAcervo = {1} ", clUsoGeral.codUsrLogin, clUsoGeral.contexto.Acervo);
 
-                        case clUsoGeral.Visbilidade.Supervisionar:
+                        case clUsoGeral.Visbilidade.MesmoAcervo:
 
                             return String.Format(" and codAcervo = {0} ", clUsoGeral.contexto.Acervo);
 
-                        case clUsoGeral.Visbilidade.Departamento:
+                        case clUsoGeral.Visbilidade.MesmaUnidadeAcervo:
 
                             return String.Format(" and codUnidadeAuditoria = {0} and codAcervo = {1} ", clUsoGeral.usrCodigoUnidade, clUsoGeral.contexto.Acervo);
 
@@ -268,9 +268,9 @@ namespace Fennotra
         {
             string s = texto;
 
-            if (clUsoGeral.ServidorBDFennotra != clUsoGeral.ServidorBD.SqlServer
+            if (clUsoGeral.ServidorBDFennotra != clUsoGeral.ServidorBD.SQLServer
                 && clUsoGeral.ServidorBDFennotra != clUsoGeral.ServidorBD.Oracle
-                && clUsoGeral.ServidorBDFennotra != clUsoGeral.ServidorBD.PostgreSQL)
+                && clUsoGeral.ServidorBDFennotra != clUsoGeral.ServidorBD.PgSql)
             {
                 s = s.Replace("\\", "\\\\");
             }
@@ -312,9 +312,9 @@ namespace Fennotra
 
             btnExtrair.Enabled = cboPesquisa.Items.Count > 0;
 
-            // Visibility is decided by comparing the group's level, as text, with the Extrair
-            // operation code.
-            btnExtrair.Visible = clUsoGeral.Autoriza.nivelAutorizacaoGrupoItens == ((int)clUsoGeral.Operacao.Extrair).ToString();
+            // Visibility is decided by comparing the group's level, as text, with the full-access
+            // level (AcessoTotal).
+            btnExtrair.Visible = clUsoGeral.Autoriza.nivelAutorizacaoGrupoItens == ((int)clUsoGeral.NivelAutorizacao.AcessoTotal).ToString();
 
             btnExportar.Visible = btnExtrair.Visible;
             btnImprimir.Visible = btnExtrair.Visible;

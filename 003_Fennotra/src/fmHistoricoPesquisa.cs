@@ -146,7 +146,7 @@ namespace Fennotra
         {
             get
             {
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.ServidorPostgreSQL)
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.PgSql)
                     return qryDesmarcarElementosNaoParticipantesPgSql;
                 else
                     return qryDesmarcarElementosNaoParticipantesPadrao;
@@ -160,13 +160,13 @@ namespace Fennotra
         {
             get
             {
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.ServidorSQL)
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.SQLServer)
                     return qryAtualizaIndicadorSelecaoSql;
                 else
-                    if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.ServidorOracle)
+                    if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.Oracle)
                         return qryAtualizaIndicadorSelecaoOra;
                     else
-                        if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.ServidorPostgreSQL)
+                        if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.PgSql)
                             return qryAtualizaIndicadorSelecaoPgSql;
                         else
                             return qryAtualizaIndicadorSelecaoMy;
@@ -181,7 +181,7 @@ namespace Fennotra
         {
             get
             {
-                if (FenraTec.clUsoGeral.ServidorBDFennotra != FenraTec.clUsoGeral.ServidorBD.ServidorMySql)
+                if (FenraTec.clUsoGeral.ServidorBDFennotra != FenraTec.clUsoGeral.ServidorBD.MySql)
                     return qryCriarResumoSelecaoDetalheSql;
                 else
                     return qryCriarResumoSelecaoDetalheMy;
@@ -193,16 +193,16 @@ namespace Fennotra
         private string qryVisbilidade
         {
             get { 
-                if (FenraTec.clUsoGeral.executavel == FenraTec.clUsoGeral.modoOperacao.Setup && FenraTec.clUsoGeral.codUsrLogin != "1")
+                if (FenraTec.clUsoGeral.executavel == FenraTec.clUsoGeral.modoOperacao.Demo && FenraTec.clUsoGeral.codUsrLogin != "1")
                 return string.Format(" and HP.codUsuario in ({0},1) and HP.codAcervo = {1} ", FenraTec.clUsoGeral.codUsrLogin, FenraTec.clUsoGeral.contexto.Acervo);
                 else
                 switch (FenraTec.clUsoGeral.indVisibilidadeUsuario)
                 {
                     case FenraTec.clUsoGeral.Visbilidade.Usuario:
                         return string.Format(" and HP.codUsuario = {0} and HP.codAcervo = {1} ", FenraTec.clUsoGeral.codUsrLogin, FenraTec.clUsoGeral.contexto.Acervo);
-                    case FenraTec.clUsoGeral.Visbilidade.Acervo:
+                    case FenraTec.clUsoGeral.Visbilidade.MesmoAcervo:
                         return string.Format(" and HP.codAcervo = {0} ", FenraTec.clUsoGeral.contexto.Acervo);
-                    case FenraTec.clUsoGeral.Visbilidade.Unidade:
+                    case FenraTec.clUsoGeral.Visbilidade.MesmaUnidadeAcervo:
                         return string.Format(" and HP.codUnidadeAuditoria = {0} and HP.codAcervo = {1} ", FenraTec.clUsoGeral.usrCodigoUnidade, FenraTec.clUsoGeral.contexto.Acervo);
                     default:
                         return "Erro";
@@ -603,7 +603,7 @@ namespace Fennotra
                         string atributo = "";
                         string stringConexao = "";
                         string servidor = "";
-                        FenraTec.clUsoGeral.ServidorBD servidorBD = FenraTec.clUsoGeral.ServidorBD.ServidorMySql;
+                        FenraTec.clUsoGeral.ServidorBD servidorBD = FenraTec.clUsoGeral.ServidorBD.MySql;
                         
                         foreach (DataRow drSelecaoFennotra in tbDadosSelecao.Rows)
                         {
@@ -665,7 +665,7 @@ namespace Fennotra
                         string atributoDescr = "";
                         string stringConexaoDescr = "";
                         string servidorDescr = "";
-                        FenraTec.clUsoGeral.ServidorBD servidorBDDescr = FenraTec.clUsoGeral.ServidorBD.ServidorMySql;
+                        FenraTec.clUsoGeral.ServidorBD servidorBDDescr = FenraTec.clUsoGeral.ServidorBD.MySql;
                         foreach (DataRow drSelecaoFennotra in tbDadosSelecao.Rows)
                         {
                             if (drSelecaoFennotra["indTipo"].ToString() == "0")

@@ -114,7 +114,7 @@ namespace Fennotra
             cancel = false;
             base.btnIncluir_Click(sender, e);
             string caminho = clUsoGeral.caminhoObjeto(
-            clUsoGeral.ObjetoBD.schema, cboPesquisa.SelectedValue.ToString(), clUsoGeral.ObjetoBD.schema, clUsoGeral.RepositorioObjeto.destino, "");
+            clUsoGeral.ObjetoBD.Schema, cboPesquisa.SelectedValue.ToString(), clUsoGeral.ObjetoBD.Schema, clUsoGeral.RepositorioObjeto.Fisico, "");
 
             string servidor = clUsoGeral.objeto.servidor;
             string databaseName = clUsoGeral.objeto.banco;
@@ -985,9 +985,9 @@ namespace Fennotra
             {
                 if (clUsoGeral.fnCriarEnderecosObjetosBD(
                 String.Format(qrySelecionaCodigosEsquema, bancoOrigem, esquemaOrigem),
-                    clUsoGeral.ObjetoBD.schema,
-                    clUsoGeral.RepositorioObjeto.origem,
-                    clUsoGeral.ObjetoBD.schema))
+                    clUsoGeral.ObjetoBD.Schema,
+                    clUsoGeral.RepositorioObjeto.Logico,
+                    clUsoGeral.ObjetoBD.Schema))
                     if (!(clUsoGeral.fnPovoarCombo(cboPesquisa, qrySelecionaEsquema, "-")))
                         return;
                 btnIncluir.Enabled = cboPesquisa.Items.Count > 0;
@@ -1007,7 +1007,7 @@ namespace Fennotra
             string caminho = "";
             if (btnIncluir.Enabled)
                 caminho = clUsoGeral.caminhoObjeto(
-                clUsoGeral.ObjetoBD.schema, cboPesquisa.SelectedValue.ToString(), clUsoGeral.ObjetoBD.schema, clUsoGeral.RepositorioObjeto.destino, "");
+                clUsoGeral.ObjetoBD.Schema, cboPesquisa.SelectedValue.ToString(), clUsoGeral.ObjetoBD.Schema, clUsoGeral.RepositorioObjeto.Fisico, "");
         }
         public override void btnFiltrar_Click(object sender, EventArgs e)
         {

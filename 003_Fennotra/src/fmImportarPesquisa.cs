@@ -192,7 +192,7 @@ namespace Fennotra
                     sw.Write(codigoElemento + "|" + "\r\n");
                     gravados++;
 
-                    if (clUsoGeral.executavel == clUsoGeral.modoOperacao.WinForm)
+                    if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo)
                     {
                         qry = string.Format(qryInserirCodigoElementoWork, codigoElemento.Replace("'", "''"), "");
                         if (!clUsoGeral.bdInterfaceExecuteNonQuery(qry)) return;
@@ -207,7 +207,7 @@ namespace Fennotra
             sw.Flush();
             sw.Close();
 
-            if (clUsoGeral.executavel != clUsoGeral.modoOperacao.WinForm)
+            if (clUsoGeral.executavel != clUsoGeral.modoOperacao.Demo)
                 if (!clUsoGeral.fnPovoarTabelaExtracao(nomeArquivo, gravados)) return;
 
             if (!clUsoGeral.fnObterNomesElementos(cboTipoElemento.SelectedValue.ToString())) return;
@@ -323,7 +323,7 @@ namespace Fennotra
         private void btnExibir_Click(object sender, EventArgs e)
         {
             clUsoGeral.fnRegistrarDadosAcesso(this, (Button)sender);
-            if (clUsoGeral.executavel != clUsoGeral.modoOperacao.WinForm)
+            if (clUsoGeral.executavel != clUsoGeral.modoOperacao.Demo)
                 if (!clUsoGeral.fnPovoarTabelaExtracao(nomeArquivo, gravados)) return;
 
             fmExibeElementos frm = new fmExibeElementos();

@@ -129,7 +129,7 @@ namespace Fennotra
         private TextBox txtHiperTema;
         private TextBox txtCardinalidadeTema;
         /// <summary>
-        /// Suffix for the second temporary table, set only on the external bases server.
+        /// Suffix for the second temporary table, set only on MySQL.
         /// </summary>
         private string dois = "";
         private string tres = "";
@@ -202,7 +202,7 @@ namespace Fennotra
             //
             //------------------------------------------------------------------------------------------------------------------
 
-            if (ServidorBDFennotra == ServidorBD.ServidorBasesExternas)
+            if (ServidorBDFennotra == ServidorBD.MySql)
             {
                 // These suffixes make qryAtributosTema read ##CodigoSelecionado2 and 3.
                 // replicaTrabalho fills those tables under the same server test.
@@ -776,9 +776,9 @@ namespace Fennotra
         private bool replicaTrabalho()
         {
 
-            // On the external bases server each UNION branch reads its own copy, which matches the
+            // On MySQL each UNION branch reads its own copy, which matches the
             // "2" and "3" suffixes set in Load.
-            if (ServidorBDFennotra == ServidorBD.ServidorBasesExternas)
+            if (ServidorBDFennotra == ServidorBD.MySql)
             {
                 if (!bdInterfaceExecuteNonQuery(qryDeleteCodigoSelecionado))    return false;
                 if (!bdInterfaceExecuteNonQuery(qryDeleteCodigoSelecionado2))   return false;

@@ -93,7 +93,7 @@ namespace Fennotra
             colDescricaoDimensao = string.Format(fmtColuna, codTabelaDimensao, r062["colDescricao"].ToString());
             colChaveDimensao = r062["colChave"].ToString() == "" ? "" : string.Format(fmtColuna, codTabelaDimensao, r062["colChave"].ToString());
             clUsoGeral.contexto.DimensaoNome = r062["txtNome"].ToString();
-            tabelaDimensao = string.Format(fmtTabela, clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.tabela, r062["codCodigoTabela"].ToString(), clUsoGeral.ObjetoBD.tabelaBD, clUsoGeral.RepositorioObjeto.fennotra, acervoServidor), codTabelaDimensao);
+            tabelaDimensao = string.Format(fmtTabela, clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Coluna, r062["codCodigoTabela"].ToString(), clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.Fisico, acervoServidor), codTabelaDimensao);
 
             servidor = clUsoGeral.objeto.servidor;
             conexao = clUsoGeral.objeto.conexao;

@@ -123,7 +123,7 @@ namespace Fennotra
                 txtPalavra.ReadOnly = false;                
             }
 
-            string conteiner = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Tabela, codTabela, clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.ObjFeicao, codServidor);
+            string conteiner = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Tabela, codTabela, clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.Fisico, codServidor);
             servidor = clUsoGeral.objeto.servidor;
             tabelaTema = string.Format(fmtTabelaFisica, conteiner, codTabela);
             conexao = clUsoGeral.objeto.conexao;

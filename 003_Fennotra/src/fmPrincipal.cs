@@ -21,9 +21,9 @@ namespace Fennotra
         {
             get
             {
-                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SqlServer) return qryLerConfigSql;
+                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer) return qryLerConfigSql;
                 else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle) return qryLerConfigOra;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PostgreSQL) return qryLerConfigPgSql;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql) return qryLerConfigPgSql;
                 else return qryLerConfigMy;
 
             }
@@ -168,7 +168,7 @@ namespace Fennotra
                 achouProduto = true;
                 stringConexao = clUsoGeral.strConexaoDemoAz;
                 clUsoGeral.stringConexaoFennotra = stringConexao;
-                clUsoGeral.ServidorBDFennotra = clUsoGeral.ServidorBD.SqlServer;
+                clUsoGeral.ServidorBDFennotra = clUsoGeral.ServidorBD.SQLServer;
                 servidorBD = "1";
                 if (!verificaRegistro())
                 {
@@ -294,13 +294,13 @@ namespace Fennotra
                     switch (executavel)
                     {
                         case "0":
-                            clUsoGeral.executavel = clUsoGeral.modoOperacao.Configuracao;
+                            clUsoGeral.executavel = clUsoGeral.modoOperacao.Demo;
                             break;
                         case "1":
-                            clUsoGeral.executavel = clUsoGeral.modoOperacao.Trial;
+                            clUsoGeral.executavel = clUsoGeral.modoOperacao.Completo;
                             break;
                         case "2":
-                            clUsoGeral.executavel = clUsoGeral.modoOperacao.Livre;
+                            clUsoGeral.executavel = clUsoGeral.modoOperacao.Free4x3;
                             break;
                         // Any indModo other than "0", "1" or "2" replaces the computed hash with
                         // "?", and clUsoGeral.executavel is left unset.
@@ -319,7 +319,7 @@ namespace Fennotra
                     }
                     // Livre mode allows at most 4 users and 4 acervos. A fifth of either rejects
                     // startup.
-                    if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Livre)
+                    if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Free4x3)
                     {
                         string usuarios = clUsoGeral.bdInterfaceExecuteScalar(qryContaUser);
                         // A null count ends startup without a message.
@@ -472,14 +472,14 @@ namespace Fennotra
                     clUsoGeral.indVisibilidadeAcervo = (clUsoGeral.Visbilidade)(Convert.ToInt32(clUsoGeral.bdInterfaceExecuteScalar(String.Format(qryAcervo, clUsoGeral.contexto.Acervo))));
                     // The user's visibility copies the acervo's only while still uninitialized, so
                     // a value set earlier is kept.
-                    if (clUsoGeral.indVisibilidadeUsuario == clUsoGeral.Visbilidade.uninitialized)
+                    if (clUsoGeral.indVisibilidadeUsuario == clUsoGeral.Visbilidade.AssumeAcervo)
                     {
                         clUsoGeral.indVisibilidadeUsuario = clUsoGeral.indVisibilidadeAcervo;
                     }
                 }
                 // An expired Trial still opens. Only the selection and extraction groups are
                 // disabled.
-                if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Trial)
+                if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Completo)
                     if (!clUsoGeral.executavelEmDia())
                     {
                         clUsoGeral.mensagemFennotra(clUsoGeral.msgContratoVencido, clUsoGeral.txtDataLimiteUsoEdt,"Fennotra",  MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1122,9 +1122,9 @@ namespace Fennotra
             {
                 string cmdRegExecutados = "select codRegistro from fennotra.Registro ";
                 string regExecutados = "";
-                // In Configuracao mode the form gets the login code. Otherwise it gets the first
+                // In Demo mode the form gets the login code. Otherwise it gets the first
                 // codRegistro from fennotra.Registro, and a null result opens nothing.
-                if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Configuracao) regExecutados = clUsoGeral.codUsrLogin;
+                if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo) regExecutados = clUsoGeral.codUsrLogin;
                 else
                 {
                     regExecutados = clUsoGeral.bdInterfaceExecuteScalar(cmdRegExecutados);

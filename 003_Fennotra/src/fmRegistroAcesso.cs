@@ -26,10 +26,10 @@ namespace Fennotra
         /// </summary>
         string qryLoadAcessos
         {
-            get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.OraOledb) return qryLoadAcessosOra;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SqlOledb) return qryLoadAcessosSql;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MyOledb) return qryLoadAcessosMy;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgOledb) return qryLoadAcessosPgSql; else return ""; }
+            get { if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle) return qryLoadAcessosOra;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer) return qryLoadAcessosSql;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySql) return qryLoadAcessosMy;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql) return qryLoadAcessosPgSql; else return ""; }
 
         }
 
@@ -37,10 +37,10 @@ namespace Fennotra
         {
             get
             {
-                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.OraOledb) return qryUsuarioOra;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SqlOledb) return qryUsuarioSql;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MyOledb) return qryUsuarioMy;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgOledb) return qryUsuarioPgSql; else return "";
+                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle) return qryUsuarioOra;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer) return qryUsuarioSql;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySql) return qryUsuarioMy;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql) return qryUsuarioPgSql; else return "";
             }
 
         }
@@ -49,10 +49,10 @@ namespace Fennotra
         {
             get
             {
-                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.OraOledb) return qryFiltroOra;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SqlOledb) return qryFiltroSql;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MyOledb) return qryFiltroMy;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgOledb) return qryFiltroPgSql; else return "";
+                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle) return qryFiltroOra;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer) return qryFiltroSql;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySql) return qryFiltroMy;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql) return qryFiltroPgSql; else return "";
             }
 
         }
@@ -61,10 +61,10 @@ namespace Fennotra
         {
             get
             {
-                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.OraOledb) return qryOperacoesBDOra;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SqlOledb) return qryOperacoesBDSql;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MyOledb) return qryOperacoesBDMy;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgOledb) return qryOperacoesBDPgSql; else return "";
+                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle) return qryOperacoesBDOra;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer) return qryOperacoesBDSql;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySql) return qryOperacoesBDMy;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql) return qryOperacoesBDPgSql; else return "";
             }
 
         }
@@ -87,7 +87,7 @@ namespace Fennotra
 
         /// <summary>
         /// Builds the first condition after Where, so it must not start with "and"; the user and
-        /// date fragments that follow each start with " and ". Reservado limits events to the
+        /// date fragments that follow each start with " and ". Usuario limits events to the
         /// logged user, Departamento to the user's unit, and Geral only to the collection.
         /// </summary>
         string qryVisbilidade
@@ -97,9 +97,9 @@ namespace Fennotra
             {
                 switch (clUsoGeral.indVisibilidadeUsuario)
                 {
-                    case clUsoGeral.Visbilidade.Reservado: return String.Format(" codUsuario = {0} and coalesce(codAcervo,0) = {1} ", clUsoGeral.codUsrLogin, codAcervoRegistro);
-                    case clUsoGeral.Visbilidade.Geral: return String.Format(" coalesce(codAcervo,0)  = {0} ", codAcervoRegistro);          
-                    case clUsoGeral.Visbilidade.Departamento: return String.Format(" codUnidadeAuditoria = {0} and coalesce(codAcervo,0)  = {1} ", clUsoGeral.usrCodigoUnidade, codAcervoRegistro);      
+                    case clUsoGeral.Visbilidade.Usuario: return String.Format(" codUsuario = {0} and coalesce(codAcervo,0) = {1} ", clUsoGeral.codUsrLogin, codAcervoRegistro);
+                    case clUsoGeral.Visbilidade.MesmoAcervo: return String.Format(" coalesce(codAcervo,0)  = {0} ", codAcervoRegistro);          
+                    case clUsoGeral.Visbilidade.MesmaUnidadeAcervo: return String.Format(" codUnidadeAuditoria = {0} and coalesce(codAcervo,0)  = {1} ", clUsoGeral.usrCodigoUnidade, codAcervoRegistro);      
                     default: return "Erro";
                 }
 
@@ -233,15 +233,15 @@ namespace Fennotra
             if (!clUsoGeral.fnCarregaGrid(dtgEventos, String.Format(qryLoadAcessos, qryVisbilidade, qryGridPorUsuario, ""), labCombo)) return;
             
 
-            // In WebApp mode only login "1" may choose another user. Reservado visibility already
+            // In Demo mode only login "1" may choose another user. Usuario visibility already
             // limits rows to the logged user, so the combo is locked there too.
-            if (clUsoGeral.executavel == clUsoGeral.modoOperacao.WebApp)
+            if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo)
             {
                 if (clUsoGeral.codUsrLogin != "1")
                     cboPesquisa.Enabled = false;
             }
 
-            if (clUsoGeral.indVisibilidadeUsuario == clUsoGeral.Visbilidade.Reservado)
+            if (clUsoGeral.indVisibilidadeUsuario == clUsoGeral.Visbilidade.Usuario)
                 cboPesquisa.Enabled = false;
 
 

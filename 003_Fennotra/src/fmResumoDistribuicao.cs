@@ -16,7 +16,7 @@ namespace Fennotra
         /// SQL Server's stdevp is the population deviation, while Oracle's stddev is the sample
         /// deviation, so the displayed value can differ between servers on small sets.
         /// </summary>
-        string qryLimitesPesquisa => clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServerBD ? qryLimitesPesquisaSql : qryLimitesPesquisaOra;
+        string qryLimitesPesquisa => clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer ? qryLimitesPesquisaSql : qryLimitesPesquisaOra;
 
         string qryLimitesPesquisaOra = "select max(valor) maximo, min(valor) minimo, round(avg(valor),2) media, round(stddev(valor),2) desvioPadrao from ##elementosSelecao ";
         string qryLimitesPesquisaSql = "select max(valor) maximo, min(valor) minimo, round(convert(varchar,avg(valor)),2) media, round(stdevp(valor),2) desvioPadrao from ##elementosSelecao ";

@@ -56,7 +56,7 @@ namespace Fennotra
                 return;
             // Every action button follows this one authorization check. The level is compared as a
             // string against the enum's numeric value.
-            btnExtrair.Visible = (clUsoGeral.Autoriza.nivelAutorizacaoGrupoItens == ((int)clUsoGeral.autorizaGrupoItens.habilitado).ToString());
+            btnExtrair.Visible = (clUsoGeral.Autoriza.nivelAutorizacaoGrupoItens == ((int)clUsoGeral.NivelAutorizacao.AcessoTotal).ToString());
             btnExportar.Visible = btnExtrair.Visible;
             btnImprimir.Visible = btnExtrair.Visible;
             btnExcel.Visible = btnExtrair.Visible;
@@ -126,9 +126,9 @@ namespace Fennotra
         bool refrescarPesquisa()
         {
             clUsoGeral.mensagemAguarde();
-            // In planning mode the working copy is cloned instead of being rebuilt from history,
+            // In Demo mode the working copy is cloned instead of being rebuilt from history,
             // and no transaction is started here.
-            if (clUsoGeral.executavel == clUsoGeral.modoOperacao.emPlanejamento)
+            if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo)
             {
                 if (!clonarPesquisaWrk(cboPesquisa.SelectedValue.ToString()))
                     return false;
@@ -199,13 +199,13 @@ namespace Fennotra
                     if (!clUsoGeral.bdInterfaceEmTransacao.incluir(qryLimparCodigoAnalisadoWRK))
                         return false;
                     // campo com dominio sobre tabela
-                    if (dr["indClasse"].ToString() == ((int)clUsoGeral.indClasse.campo).ToString())
+                    if (dr["indClasse"].ToString() == ((int)clUsoGeral.TipoAtributo.Dimensão).ToString())
                     {
                         var codPesquisa = "";
                         var codAtributo = "";
                         var conStr = "";
                         var server = "";
-                        clUsoGeral.ServidorBD produto = clUsoGeral.ServidorBD.fennotra;
+                        clUsoGeral.ServidorBD produto = clUsoGeral.ServidorBDFennotra;
                         // For this class all the building happens on the indTipo 0 row. Other rows
                         // only run their own txtSQL, and only when it is not empty.
                         foreach (DataRow sel in tbl.Rows)
@@ -294,18 +294,18 @@ namespace Fennotra
                             return false;
                     }
                     // tema por tabela intermediaria
-                    else if (dr["indClasse"].ToString() == ((int)clUsoGeral.indClasse.tema).ToString())
+                    else if (dr["indClasse"].ToString() == ((int)clUsoGeral.TipoAtributo.Filtro).ToString())
                     {
                         var codPesquisa = "";
                         var codAtributo = "";
                         var conStr = "";
                         var server = "";
-                        clUsoGeral.ServidorBD produto = clUsoGeral.ServidorBD.fennotra;
+                        clUsoGeral.ServidorBD produto = clUsoGeral.ServidorBDFennotra;
                         foreach (DataRow sel in tbl.Rows)
                         {
                             // Only a row with indTipo 0 sets codAtributo, produto, conStr and
                             // server. The indTipo 1 rows after it reuse those values, so the 0 row
-                            // must come first in tbl, or the 1 rows run against ServidorBD.fennotra
+                            // must come first in tbl, or the 1 rows run against ServidorBDFennotra
                             // with an empty connection string.
                             if (sel["indTipo"].ToString() == "0")
                             {
@@ -372,13 +372,13 @@ namespace Fennotra
                             return false;
                     }
                     // metrica 
-                    else if (dr["indClasse"].ToString() == ((int)clUsoGeral.indClasse.metrica).ToString())
+                    else if (dr["indClasse"].ToString() == ((int)clUsoGeral.TipoAtributo.Métrica).ToString())
                     {
                         var codPesquisa = "";
                         var codAtributo = "";
                         var conStr = "";
                         var server = "";
-                        clUsoGeral.ServidorBD produto = clUsoGeral.ServidorBD.fennotra;
+                        clUsoGeral.ServidorBD produto = clUsoGeral.ServidorBDFennotra;
                         foreach (DataRow sel in tbl.Rows)
                         {
                             if (sel["indTipo"].ToString() == "0")

@@ -280,7 +280,7 @@ namespace Fennotra
 			
 
 			
-			string from=clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.tabela,dr["codCodigoTabela"].ToString(),clUsoGeral.ObjetoBD.coluna,clUsoGeral.RepositorioObjeto.BancoDados,codServidor);
+			string from=clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Coluna,dr["codCodigoTabela"].ToString(),clUsoGeral.ObjetoBD.Tabela,clUsoGeral.RepositorioObjeto.Fisico,codServidor);
 			string fromWhere="";
 			string tbCodigo=dr["codTabelaBD"].ToString();			
 			

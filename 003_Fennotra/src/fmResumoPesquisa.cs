@@ -84,10 +84,10 @@ namespace Fennotra
             // access and nothing is cached, so a change of server shows at the next read.
             get
             {
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MSSQLDataLocal) return qryListHistoricoPesquisaSql;
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.OracleDataLocal) return qryListHistoricoPesquisaOra;
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MySqlDataLocal) return qryListHistoricoPesquisaPgSql;
-                // Any server not matched above, including MariaDBDataLocal, gets the My text.
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.SQLServer) return qryListHistoricoPesquisaSql;
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.Oracle) return qryListHistoricoPesquisaOra;
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.PgSql) return qryListHistoricoPesquisaPgSql;
+                // Any server not matched above, including MySql, gets the My text.
                 return qryListHistoricoPesquisaMy;
             }
         }
@@ -98,10 +98,10 @@ namespace Fennotra
         {
             get
             {
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MSSQLDataLocal) return qryListHistoricoPesquisaFiltroSql;
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.OracleDataLocal) return qryListHistoricoPesquisaFiltroOra;
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MySqlDataLocal) return qryListHistoricoPesquisaFiltroPgSql;
-                // Any server not matched above, including MariaDBDataLocal, gets the My text.
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.SQLServer) return qryListHistoricoPesquisaFiltroSql;
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.Oracle) return qryListHistoricoPesquisaFiltroOra;
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.PgSql) return qryListHistoricoPesquisaFiltroPgSql;
+                // Any server not matched above, including MySql, gets the My text.
                 return qryListHistoricoPesquisaFiltroMy;
             }
         }
@@ -112,9 +112,9 @@ namespace Fennotra
         {
             get
             {
-                // In novoUsuario mode, any login other than "1" ignores the visibility setting. It
+                // In Demo mode, any login other than "1" ignores the visibility setting. It
                 // sees its own rows plus those of user 1, and only within the current acervo.
-                if (FenraTec.clUsoGeral.executavel == FenraTec.clUsoGeral.modoOperacao.novoUsuario && FenraTec.clUsoGeral.codUsrLogin != "1") return string.Format(" and codUsuario in ({0},1) and codAcervo = {1} ", codUsrLogin, contexto.Acervo);
+                if (FenraTec.clUsoGeral.executavel == FenraTec.clUsoGeral.modoOperacao.Demo && FenraTec.clUsoGeral.codUsrLogin != "1") return string.Format(" and codUsuario in ({0},1) and codAcervo = {1} ", codUsrLogin, contexto.Acervo);
                 // Every clause here starts with " and ", so it has to be appended after a WHERE
                 // that already holds a condition. The login, acervo and unit values are written
                 // straight into the text by string.Format.
@@ -122,11 +122,11 @@ namespace Fennotra
                 {
                     // usuario limits rows to the logged user, liberado to the acervo alone, and
                     // unidade to the user's audit unit. All three also filter by the acervo.
-                    case FenraTec.clUsoGeral.Visbilidade.usuario:
+                    case FenraTec.clUsoGeral.Visbilidade.Usuario:
                         return string.Format(" and codUsuario = {0} and codAcervo = {1} ", codUsrLogin, contexto.Acervo);
-                    case FenraTec.clUsoGeral.Visbilidade.liberado:
+                    case FenraTec.clUsoGeral.Visbilidade.MesmoAcervo:
                         return string.Format(" and codAcervo = {0} ", contexto.Acervo);
-                    case FenraTec.clUsoGeral.Visbilidade.unidade:
+                    case FenraTec.clUsoGeral.Visbilidade.MesmaUnidadeAcervo:
                         return string.Format(" and codUnidadeAuditoria = {0} and codAcervo = {1} ", usrCodigoUnidade, contexto.Acervo);
                     default:
                         return "Erro";
@@ -138,9 +138,9 @@ namespace Fennotra
         {
             get
             {
-                // Only MSSQLDataLocal has its own text here. Every other server, MySQL and MariaDB
+                // Only SQLServer has its own text here. Every other server, MySQL and MariaDB
                 // included, gets the Ora text.
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MSSQLDataLocal) return qryAtributoMetricaLinColSql;
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.SQLServer) return qryAtributoMetricaLinColSql;
                 return qryAtributoMetricaLinColOra;                
             }
         }
@@ -149,9 +149,9 @@ namespace Fennotra
         {
             get
             {
-                // As with the line and column query, only MSSQLDataLocal differs. Every other
+                // As with the line and column query, only SQLServer differs. Every other
                 // server gets the Ora text.
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MSSQLDataLocal) return qryAtributoMetricatLinTotSql;
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.SQLServer) return qryAtributoMetricatLinTotSql;
                 return qryAtributoMetricaLinTotOra;
             }
         }
@@ -160,9 +160,9 @@ namespace Fennotra
         {
             get
             {
-                // As with the line and column query, only MSSQLDataLocal differs. Every other
+                // As with the line and column query, only SQLServer differs. Every other
                 // server gets the Ora text.
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MSSQLDataLocal) return qryAtributoMetricatColTotSql;
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.SQLServer) return qryAtributoMetricatColTotSql;
                 return qryAtributoMetricaColTotOra;
             }
         }
@@ -171,9 +171,9 @@ namespace Fennotra
         {
             get
             {
-                // As with the line and column query, only MSSQLDataLocal differs. Every other
+                // As with the line and column query, only SQLServer differs. Every other
                 // server gets the Ora text.
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MSSQLDataLocal) return qryAtributoMetricaGeralSql;
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.SQLServer) return qryAtributoMetricaGeralSql;
                 return qryAtributoMetricaGeralOra;
             }
         }
@@ -183,9 +183,9 @@ namespace Fennotra
         {
             get
             {
-                // Only MariaDBDataLocal builds the summary with the My text. Every other server
+                // Only MySql builds the summary with the My text. Every other server
                 // shares the Sql text.
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MariaDBDataLocal) return qryCriarResumoSelecaoDetalheMy;                
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MySql) return qryCriarResumoSelecaoDetalheMy;                
                 return qryCriarResumoSelecaoDetalheSql;               
             }
         }
@@ -195,19 +195,19 @@ namespace Fennotra
         /// </summary>
         private string qryDesmarcarElementosNaoParticipantes { get
             {
-                // Only ServidorBD.MySqlDataLocal takes the PgSql text. Every other server shares
+                // Only ServidorBD.PgSql takes the PgSql text. Every other server shares
                 // the Padrao text.
-                return FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MySqlDataLocal ? qryDesmarcarElementosNaoParticipantesPgSql : qryDesmarcarElementosNaoParticipantesPadrao; }
+                return FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.PgSql ? qryDesmarcarElementosNaoParticipantesPgSql : qryDesmarcarElementosNaoParticipantesPadrao; }
         }
 
         private string qryAtualizaIndicadorSelecao
         {
             get
             {
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MSSQLDataLocal) return qryAtualizaIndicadorSelecaoSql;
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.OracleDataLocal) return qryAtualizaIndicadorSelecaoOra;
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MySqlDataLocal) return qryAtualizaIndicadorSelecaoPgSql;
-                // Any server not matched above, including MariaDBDataLocal, gets the My text.
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.SQLServer) return qryAtualizaIndicadorSelecaoSql;
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.Oracle) return qryAtualizaIndicadorSelecaoOra;
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.PgSql) return qryAtualizaIndicadorSelecaoPgSql;
+                // Any server not matched above, including MySql, gets the My text.
                 return qryAtualizaIndicadorSelecaoMy;
             }
 
@@ -220,11 +220,11 @@ namespace Fennotra
         {
             get
             {
-                // Oracle, MySqlDataLocal and MariaDB each have their own text. MSSQL and any other
+                // Oracle, PgSql and MySql each have their own text. MSSQL and any other
                 // server fall through to the Sql text.
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.OracleDataLocal) return qryAjustaTipoDataOra;
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MySqlDataLocal) return qryAjustaTipoDataPgSql;                
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MariaDBDataLocal) return qryAjustaTipoDataMySql;
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.Oracle) return qryAjustaTipoDataOra;
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.PgSql) return qryAjustaTipoDataPgSql;                
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MySql) return qryAjustaTipoDataMySql;
                 return qryAjustaTipoDataSql;
             }
         }
@@ -235,10 +235,10 @@ namespace Fennotra
             {
                 // Each of the four known servers has its own query. A server outside these four
                 // gets an empty string instead of query text.
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.OracleDataLocal) return qryDataExtracaosOra;
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MSSQLDataLocal) return qryDataExtracaosSql;
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MySqlDataLocal) return qryDataExtracaosPgSql;
-                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MariaDBDataLocal) return qryDataExtracaosMy;
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.Oracle) return qryDataExtracaosOra;
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.SQLServer) return qryDataExtracaosSql;
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.PgSql) return qryDataExtracaosPgSql;
+                if (FenraTec.clUsoGeral.ServidorBDFennotra == FenraTec.clUsoGeral.ServidorBD.MySql) return qryDataExtracaosMy;
                 return "";
             }
         }
@@ -250,7 +250,7 @@ namespace Fennotra
                 // fmtExtracao, fmtExtracaoCodigo and fmtExtracaoTrabalho all switch on the same
                 // test. MariaDB takes the My formats and every other server the Sql ones, so the
                 // three stay in step for any one server.
-                if (clUsoGeral.ServidorBDFennotra == ServidorBD.MariaDBDataLocal) return fmtExtracaoMy;
+                if (clUsoGeral.ServidorBDFennotra == ServidorBD.MySql) return fmtExtracaoMy;
                 return fmtExtracaoSql;
             }
         }
@@ -259,7 +259,7 @@ namespace Fennotra
         {
             get
             {
-                if (clUsoGeral.ServidorBDFennotra == ServidorBD.MariaDBDataLocal) return fmtExtracaoCodigoMy;
+                if (clUsoGeral.ServidorBDFennotra == ServidorBD.MySql) return fmtExtracaoCodigoMy;
                 return fmtExtracaoCodigoSql;
             }
         }
@@ -268,7 +268,7 @@ namespace Fennotra
         {
             get
             {
-                    if (clUsoGeral.ServidorBDFennotra == ServidorBD.MariaDBDataLocal) return fmtExtracaoTrabalhoMy;
+                    if (clUsoGeral.ServidorBDFennotra == ServidorBD.MySql) return fmtExtracaoTrabalhoMy;
                     return fmtExtracaoTrabalhoSql;
             }
         }

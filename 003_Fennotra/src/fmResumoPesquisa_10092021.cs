@@ -217,10 +217,10 @@ namespace Fennotra
                 string tipoColuna = clUsoGeral.bdInterfaceExecuteScalar(String.Format(qryObterTipoColuna, codAtributo));
 
                 subComandoDefault = subComandoNumero;
-                if (produto == clUsoGeral.ServidorBD.PSQL)
+                if (produto == clUsoGeral.ServidorBD.PgSql)
                     if (Convert.ToInt32(tipoColuna) == 2) subComandoDefault = subComandoString;
 
-                if (produto == clUsoGeral.ServidorBD.SQLSERVER)
+                if (produto == clUsoGeral.ServidorBD.SQLServer)
                     if (Convert.ToInt32(indClasse) != 4)
                     {
                         if (Convert.ToInt32(tipoColuna) == 2) quota = ""; else quota = "'";
@@ -245,7 +245,7 @@ namespace Fennotra
                 switch (Convert.ToInt16(indClasse))
                 {
                     case 2:
-                        if (produto == clUsoGeral.ServidorBD.SQLSERVER)
+                        if (produto == clUsoGeral.ServidorBD.SQLServer)
                         {
                             linhaRestricao = linhaRestricao + andRestricoes + String.Format(subComandoEntidade,
                                                                       coluna,
@@ -267,7 +267,7 @@ namespace Fennotra
                     case 3:
                         //data
                         string filtro = colunaFiltro(codAtributo, false);
-                        if (produto == clUsoGeral.ServidorBD.SQLSERVER)
+                        if (produto == clUsoGeral.ServidorBD.SQLServer)
                             linhaRestricao = linhaRestricao + andRestricoes + String.Format(subComandoEntidade,
                                                                       filtro,
                                                                       codigosSelecionados);

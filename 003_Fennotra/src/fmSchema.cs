@@ -96,9 +96,9 @@ namespace Fennotra
             base.fmModeloAlteracao_Load(sender, e);
 
             if (clUsoGeral.fnCriarEnderecosObjetosBD(qrySelecionaCodigosBancoDados,
-                                                     clUsoGeral.ObjetoBD.Desconhecido,
-                                                     clUsoGeral.RepositorioObjeto.FENNOTRA,
-                                                     clUsoGeral.ObjetoBD.Desconhecido))
+                                                     clUsoGeral.ObjetoBD.BancoDados,
+                                                     clUsoGeral.RepositorioObjeto.Logico,
+                                                     clUsoGeral.ObjetoBD.BancoDados))
                 if (clUsoGeral.fnPovoarCombo(cboPesquisa, qrySelecionaBancoDados, clDicionario.palTodos))
                     if (clUsoGeral.fnCarregaGrid(dtgSchema, qryLoadSchema, labCombo))
                     {

@@ -36,7 +36,7 @@ namespace Fennotra
             btnFiltrar.Visible = false;
             txtPalavra.Visible = false;
 
-            string cab = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Schema, Tag.ToString(), clUsoGeral.ObjetoBD.Schema, clUsoGeral.RepositorioObjeto.FENNOTRA,"");
+            string cab = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Schema, Tag.ToString(), clUsoGeral.ObjetoBD.Schema, clUsoGeral.RepositorioObjeto.Logico,"");
             cboPesquisa.Items.Add(cab);
             cboPesquisa.Text = cab;
 
@@ -53,8 +53,8 @@ namespace Fennotra
         {
             string qryColunaTabela = "select txtNome from fennotra.ColunaTabela where codTabelaBD = {0} and indSituacao = 1 order by txtNome";
 
-            string jon       = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Schema, Tag.ToString(), clUsoGeral.ObjetoBD.Schema, clUsoGeral.RepositorioObjeto.CatalogoBD, "");
-            string tab       = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Tabela, codTabela, clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.CatalogoBD, "");
+            string jon       = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Schema, Tag.ToString(), clUsoGeral.ObjetoBD.Schema, clUsoGeral.RepositorioObjeto.Fisico, "");
+            string tab       = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Tabela, codTabela, clUsoGeral.ObjetoBD.Tabela, clUsoGeral.RepositorioObjeto.Fisico, "");
             tab              = clUsoGeral.objeto.tabela;            
 
             string schJon    = clUsoGeral.objeto.schema;            

@@ -28,7 +28,7 @@ namespace Fennotra {
             this.btnFiltrar.Visible = false;
             this.txtPalavra.Visible = false;
 
-            txtBD.Text = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.BD, clUsoGeral.contexto.codBancoDados, clUsoGeral.ObjetoBD.BD, clUsoGeral.RepositorioObjeto.Fennotra, "");
+            txtBD.Text = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.BancoDados, clUsoGeral.contexto.codBancoDados, clUsoGeral.ObjetoBD.BancoDados, clUsoGeral.RepositorioObjeto.Logico, "");
             txtBD.Tag = clUsoGeral.contexto.codBancoDados;
             txtNome.Tag = clUsoGeral.obterComptoColuna("EsquemaBD", "txtNome");
             txtDescricao.Tag = clUsoGeral.obterComptoColuna("EsquemaBD", "txtDescricao");

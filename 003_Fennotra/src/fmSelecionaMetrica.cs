@@ -160,8 +160,8 @@ namespace Fennotra
             get
             {
                 if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle) return qryAtualizaIndicadorSelecaoOra;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SqlServer) return qryAtualizaIndicadorSelecaoSql;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PostgreSql) return qryAtualizaIndicadorSelecaoPgSql;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer) return qryAtualizaIndicadorSelecaoSql;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql) return qryAtualizaIndicadorSelecaoPgSql;
                 else return qryAtualizaIndicadorSelecaoMy;
             }
         }
@@ -170,7 +170,7 @@ namespace Fennotra
         {
             get
             {
-                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PostgreSql) return qryRetirarElementosInexistentesPgSql;
+                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql) return qryRetirarElementosInexistentesPgSql;
                 else return qryRetirarElementosInexistentesPadrao;
             }
         }
@@ -979,7 +979,7 @@ namespace Fennotra
             string bd = string.Format(qryContaResumoSelecaoAtributoWRK,clUsoGeral.contexto.Atributo);
             revisao = clUsoGeral.bdInterfaceExecuteScalar(bd) != "0";
 
-            bd = string.Format(qryObterServidorObjetoAcervo, (int)dados.clEnumeracoes.enuAcervoObjeto.Tema,
+            bd = string.Format(qryObterServidorObjetoAcervo, (int)clUsoGeral.ObjetoFennotra.Tema,
                 clUsoGeral.contexto.Tema, clUsoGeral.contexto.Acervo);
             codServidor = clUsoGeral.bdInterfaceExecuteScalar(bd);
 

@@ -87,7 +87,7 @@ namespace Fennotra
                 clUsoGeral.modoAutenticacao codModoAutenticacao = (clUsoGeral.modoAutenticacao)Convert.ToInt16(tbl.Rows[0]["indModoAutenticacao"].ToString());
 
                 // Users of any other authentication mode stop here and the dialog never opens.
-                if (codModoAutenticacao != clUsoGeral.modoAutenticacao.FENNOTRA)
+                if (codModoAutenticacao != clUsoGeral.modoAutenticacao.Fennotra)
                 {
                     clUsoGeral.mensagemFennotra(clUsoGeral.msgUsuarioNaoFENNOTRA, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     txtLoginUsuario.Focus();

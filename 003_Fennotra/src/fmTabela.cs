@@ -249,7 +249,7 @@ namespace Fennotra
                // Every grid and combo query here joins ##codigoSelecionado, so this step must
                // succeed before anything is loaded. If it, the combo fill or the first grid load
                // fails, the buttons below keep their base settings.
-               if (FenraTec.clUsoGeral.fnCriarEnderecosObjetosBD(qrySelecionaCodigosEsquema, FenraTec.clUsoGeral.ObjetoBD.CodigosSelecionados, FenraTec.clUsoGeral.RepositorioObjeto.Principal, FenraTec.clUsoGeral.ObjetoBD.CodigosSelecionados))
+               if (FenraTec.clUsoGeral.fnCriarEnderecosObjetosBD(qrySelecionaCodigosEsquema, FenraTec.clUsoGeral.ObjetoBD.Schema, FenraTec.clUsoGeral.RepositorioObjeto.Logico, FenraTec.clUsoGeral.ObjetoBD.Schema))
                {
                     if (FenraTec.clUsoGeral.fnPovoarCombo(cboPesquisa, qrySelecionaEsquema, FenraTec.clDicionario.palTodos))
                     {

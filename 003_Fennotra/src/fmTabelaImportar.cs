@@ -62,15 +62,15 @@ namespace Fennotra
         {
             base.fmModeloAlteracaoDetalhe_Load(sender, e);
             this.labFuncionalidade.Text = "IMPORTAR TABELA";
-            txtSchema.Text = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Schema_BD, clUsoGeral.contexto.codSchema, clUsoGeral.ObjetoBD.Schema_BD, clUsoGeral.RepositorioObjeto.FENNOTRA, "");
+            txtSchema.Text = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Schema, clUsoGeral.contexto.codSchema, clUsoGeral.ObjetoBD.Schema, clUsoGeral.RepositorioObjeto.Logico, "");
             if (txtSchema.Text == "") return;
             txtSchema.Tag = clUsoGeral.contexto.codSchema;
             txtAlias.Tag = clUsoGeral.obterComptoColuna("TabelaBD","txtAlias");
             txtDescricao.Tag = clUsoGeral.obterComptoColuna("TabelaBD", "txtDescricao");
 
-            if (!clUsoGeral.fnPovoarCombo(cboCardinalidade, string.Format(qryComboCardinalidade, (int)clUsoGeral.TabelaConstante.Cardinalidade), "")) return;
+            if (!clUsoGeral.fnPovoarCombo(cboCardinalidade, string.Format(qryComboCardinalidade, (int)clUsoGeral.TipoConstante.Cardinalidade), "")) return;
 
-            enderecoSchema = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Schema_BD, this.Tag.ToString(), clUsoGeral.ObjetoBD.Schema_BD, clUsoGeral.RepositorioObjeto.EXTERNO, "");
+            enderecoSchema = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Schema, this.Tag.ToString(), clUsoGeral.ObjetoBD.Schema, clUsoGeral.RepositorioObjeto.Fisico, "");
             schema = clUsoGeral.objeto.schema;
             banco = clUsoGeral.objeto.banco;
             servidor = clUsoGeral.objeto.servidor;

@@ -55,7 +55,7 @@ namespace Fennotra
 
             if (txtSchema.Text == "") return;
 
-            txtSchema.Text = caminhoObjeto(ObjetoBD.Schema, contexto.codSchema, ObjetoBD.Schema , RepositorioObjeto.MontarCaminho, "");
+            txtSchema.Text = caminhoObjeto(ObjetoBD.Schema, contexto.codSchema, ObjetoBD.Schema , RepositorioObjeto.Logico, "");
             txtSchema.Tag = contexto.codSchema;
             txtNome.Tag = obterComptoColuna("TabelaBD", "txtNome");
             txtAlias.Tag = obterComptoColuna("TabelaBD", "txtAlias");
@@ -113,7 +113,7 @@ namespace Fennotra
                 return;
             }
 
-            string caminhoObjeto = clUsoGeral.caminhoObjeto(ObjetoBD.Schema, txtSchema.Tag.ToString(), ObjetoBD.Schema, RepositorioObjeto.Cadastrar, "");
+            string caminhoObjeto = clUsoGeral.caminhoObjeto(ObjetoBD.Schema, txtSchema.Tag.ToString(), ObjetoBD.Schema, RepositorioObjeto.Fisico, "");
 
             string schema = clUsoGeral.objeto.schema;
             string banco = clUsoGeral.objeto.banco;

@@ -101,7 +101,7 @@ namespace Fennotra
             // loaded only when it returns true.
             if (FenraTec.clUsoGeral.fnCriarEnderecosObjetosBD(qrySelecionaCodigosTabela,
                                                           FenraTec.clUsoGeral.ObjetoBD.Tabela,
-                                                          FenraTec.clUsoGeral.RepositorioObjeto.Fennotra,
+                                                          FenraTec.clUsoGeral.RepositorioObjeto.Logico,
                                                           FenraTec.clUsoGeral.ObjetoBD.Tabela))
                 FenraTec.clUsoGeral.fnCarregaGrid(dtgTema, nomeFuncaoLoad, labCombo);
             // An empty search box gives the full list. qryLoadTema has no placeholder, so

@@ -172,7 +172,7 @@ namespace Fennotra
                     if (dtgAtributos.Rows[i].Cells["chbSelecionar"].Value.ToString() == "1")
                     {
                         // Only computed attributes are collected for the column and table rules.
-                        if (dtgAtributos.Rows[i].Cells["indClasse"].Value.ToString() == ((int)enuClasseAtributo.aCALCULADO).ToString())    
+                        if (dtgAtributos.Rows[i].Cells["indClasse"].Value.ToString() == ((int)clUsoGeral.TipoAtributo.Pivotado).ToString())    
                         {
                             t1 = clUsoGeral.bdInterfaceDataReader(string.Format(qryPivot,dtgAtributos.Rows[i].Cells["codPivot"].Value.ToString()));
                             rwTabela = t1.Rows[0];

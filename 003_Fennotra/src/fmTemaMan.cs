@@ -76,7 +76,7 @@ namespace Fennotra
             txtDescricao.Tag = obterComptoColuna("Tema", "txtDescricao");
 
             // Cria os endereços dos representantes dos objetos usados nesta tela
-            if (fnCriarEnderecosObjetosBD(qrySelecionaCodigosTabela, ObjetoBD.Tabela, RepositorioObjeto.Buffer, ObjetoBD.Tabela))
+            if (fnCriarEnderecosObjetosBD(qrySelecionaCodigosTabela, ObjetoBD.Tabela, RepositorioObjeto.Logico, ObjetoBD.Tabela))
                 if (!fnPovoarCombo(cboTabela, qryTabelaList, "")) return;
 
             if (Tag.ToString() != "0")

@@ -10,14 +10,14 @@ namespace Fennotra
         private string qryVisbilidade        // Acerto de visibilidade para cada usuario
         {
             get {
-                if (clUsoGeral.executavel != clUsoGeral.modoOperacao.Teste || (clUsoGeral.codUsrLogin == clUsoGeral.USRPAD && clUsoGeral.executavel == clUsoGeral.modoOperacao.Teste)) return "";
+                if (clUsoGeral.executavel != clUsoGeral.modoOperacao.Demo || (clUsoGeral.codUsrLogin == clUsoGeral.USRPAD && clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo)) return "";
                 switch (clUsoGeral.indVisibilidadeUsuario)
                 {
-                    case clUsoGeral.Visbilidade.ProprioUsuario:
+                    case clUsoGeral.Visbilidade.Usuario:
                         return string.Format(" and US.codUsuario = {0} ", clUsoGeral.codUsrLogin);
-                    case clUsoGeral.Visbilidade.CorrespondentesAoAcervo:
+                    case clUsoGeral.Visbilidade.MesmoAcervo:
                         return string.Format(" and US.codUsuario in (select codUsuarioAcervo from fennotra.usuarioAcervo where codAcervo = {0}) ", clUsoGeral.contexto.Acervo);
-                    case clUsoGeral.Visbilidade.CorrespondentesAUnidadeEAcervo:
+                    case clUsoGeral.Visbilidade.MesmaUnidadeAcervo:
                         return string.Format(" and US.codUsuario in (select codUsuarioAcervo from fennotra.UsuarioAcervo where codAcervo = {1} ) and codUsuario in (select codUsuario from fennotra.Usuario where codUnidadeAuditoria = {0}) ", clUsoGeral.usrCodigoUnidade, clUsoGeral.codUsrLogin);
                     default:
                         return "Erro";
@@ -75,7 +75,7 @@ namespace Fennotra
             btnFuncao2.Text = clDicionario.palSenha;
             btnFuncao2.Visible = btnAlterar.Visible;
 
-            if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Producao || (clUsoGeral.codUsrLogin == clUsoGeral.USRPAD && clUsoGeral.executavel == clUsoGeral.modoOperacao.Teste))
+            if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Completo || (clUsoGeral.codUsrLogin == clUsoGeral.USRPAD && clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo))
                 qryVisibilidadeUsuario = "";
             else
                 qryVisibilidadeUsuario = qryVisbilidade;
@@ -134,7 +134,7 @@ namespace Fennotra
             if (resultado == null) return;
 
 	        if (Convert.ToInt16(resultado) < clUsoGeral.maxUsuariosAtivos ||
-                (clUsoGeral.executavel == clUsoGeral.modoOperacao.Teste && clUsoGeral.codUsrLogin == clUsoGeral.USRPAD ))
+                (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo && clUsoGeral.codUsrLogin == clUsoGeral.USRPAD ))
             {
                 var f1 = new fmUsuarioMan() { Owner = this };
                 f1.Tag = "0"; // Inclusão

@@ -48,14 +48,14 @@ namespace Fennotra
                switch(clUsoGeral.indVisibilidadeUsuario) //0 = Nenhum; 1 = Usuario; 2 = Unidade; 3 = Acevo
                 {
                     // Limits the list to the logged user's own rows.
-                    case (clUsoGeral.Visbilidade.pemTodoAcevo):   
+                    case (clUsoGeral.Visbilidade.Usuario):   
                             { return string.Format(" and US." + clTabelas.tbUsuario.codUsuario + " = {0} ", clUsoGeral.codUsrLogin); }
-                    case (clUsoGeral.Visbilidade.pemAcervo):
+                    case (clUsoGeral.Visbilidade.MesmoAcervo):
                             { return string.Format(" and US." + clTabelas.tbUsuario.codUsuario + " in (select " + clTabelas.tbUsuarioAcervo.codUsuarioAcervo + " from " + 
                                 "fennotra.usuarioAcervo where " + clTabelas.tbUsuarioAcervo.codAcervo + " = {0}) ",
                                 clUsoGeral.contexto.Acervo
                                 ); }
-                    case (clUsoGeral.Visbilidade.pemUnidAuditoria):
+                    case (clUsoGeral.Visbilidade.MesmaUnidadeAcervo):
                         {
                             // {1} takes codUsrLogin and {0} takes usrCodigoUnidade, the reverse of
                             // their order in the argument list.
@@ -145,10 +145,10 @@ namespace Fennotra
             btnFuncao2.Visible = true;
             btnFuncao2.Text = clDicionario.palMarcarTodos;
 
-            // The visibility clause is skipped outside application mode, and for login code "1" in
-            // application mode. Everyone else is limited by qryVisbilidade.
-            if (clUsoGeral.executavel != clUsoGeral.modoOperacao.aplicacao ||
-                clUsoGeral.codUsrLogin == "1" && clUsoGeral.executavel == clUsoGeral.modoOperacao.aplicacao)
+            // The visibility clause is skipped outside Demo mode, and for login code "1" in
+            // Demo mode. Everyone else is limited by qryVisbilidade.
+            if (clUsoGeral.executavel != clUsoGeral.modoOperacao.Demo ||
+                clUsoGeral.codUsrLogin == "1" && clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo)
                 qryVisibilidadeUsuario = "";
             else
                 qryVisibilidadeUsuario = qryVisbilidade;

@@ -11,9 +11,9 @@ namespace Fennotra
 	{
 		private string qryUnidade
 			{
-			get{ if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.eSQLServer)
+			get{ if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer)
 					return qryUnidadeSql;
-				else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.eOracle)
+				else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle)
 					return qryUnidadeOra;
 				else
 					return qryUnidadeMySql;
@@ -23,9 +23,9 @@ namespace Fennotra
 
 		private string qryUnidadeFiltro
 			{
-			get{ if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.eSQLServer)
+			get{ if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer)
 					return qryUnidadeFiltroSql;
-				else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.eOracle)
+				else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle)
 					return qryUnidadeFiltroOra;
 				else
 					return qryUnidadeFiltroMySql;
