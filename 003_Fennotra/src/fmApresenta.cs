@@ -346,7 +346,7 @@ namespace Fennotra
                 return "";
             }
             
-            string sFile = dirProgramData + @"\jlogin.ini";
+            string sFile = System.IO.Path.Combine(dirProgramData, "jlogin.ini");
 
             if (!System.IO.File.Exists(sFile))
             {

@@ -147,8 +147,8 @@ namespace Fennotra
                 // are created.
                 return;
             }
-            arqIniFennotra = appDataDir + "\\fennotra.ini";
-            arqIniAcesso = appDataDir + "\\jlogin.ini";
+            arqIniFennotra = Path.Combine(appDataDir, "fennotra.ini");
+            arqIniAcesso = Path.Combine(appDataDir, "jlogin.ini");
             fmApresenta objApre = new fmApresenta();
             // An empty Tag means no startup error. Later steps set a message only while it is
             // still empty or when they override it.
