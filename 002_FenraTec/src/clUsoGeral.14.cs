@@ -86,9 +86,10 @@ namespace FenraTec
         private static string servidorAz = "servidor-exemplo";
         /// <summary>
         /// Built once, when the class is initialised. Changing servidorAz, catalogDemoAz,
-        /// loginDemoAz or passDemoAz later at run time does not change this string.
+        /// loginDemoAz or passDemoAz later at run time does not change this string. The appSetting
+        /// "strConexaoDemoAz" of the .config file, when present, replaces the whole string.
         /// </summary>
-        public static string strConexaoDemoAz = string.Format(strConexaoParteAz, servidorAz, catalogDemoAz, loginDemoAz, passDemoAz);
+        public static string strConexaoDemoAz = System.Configuration.ConfigurationManager.AppSettings["strConexaoDemoAz"] ?? string.Format(strConexaoParteAz, servidorAz, catalogDemoAz, loginDemoAz, passDemoAz);
 
         /// <summary>
         /// Same server, user and password as strConexaoDemoAz; only Initial Catalog differs, set to
