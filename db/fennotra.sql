@@ -1,6 +1,6 @@
 -- Repositório FENNOTRA (schema fennotra) para MariaDB 10.11 iniciado com lower_case_table_names=1.
 -- Recria o banco do zero. Chaves AUTO_INCREMENT de uma coluna onde os inserts as omitem
--- (bdObterUltimoIdentity lê max(<chave primária>)); varchar(n) onde obterComptoColuna lê o tamanho.
+-- (bdObterUltimoIdentity lê max(<chave primária>)), varchar(n) onde obterComptoColuna lê o tamanho.
 DROP DATABASE IF EXISTS fennotra;
 CREATE DATABASE fennotra CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
 USE fennotra;
@@ -82,7 +82,7 @@ CREATE TABLE Usuario (
 CREATE TABLE UsuarioAcervo (
   codUsuarioAcervo int AUTO_INCREMENT PRIMARY KEY, codUsuario int, codAcervo int,
   indAcervoCorrente smallint DEFAULT 0, datInclusao datetime, datExclusao datetime, indSituacao smallint DEFAULT 1);
--- "View corporativa" (fmApresenta.cs:166), chaveada pelo LOGIN; sem tabela de contatos, e-mail e telefones vêm nulos.
+-- "View corporativa" (fmApresenta.cs:166), chaveada pelo LOGIN, sem tabela de contatos, e-mail e telefones vêm nulos.
 CREATE VIEW DadosCorporativosUsr AS
   SELECT u.codLoginAcesso AS codUsuario, u.txtNome, CAST(NULL AS char(200)) AS txtEmail,
          CAST(NULL AS char(30)) AS txtCelular, CAST(NULL AS char(30)) AS txtTelefone

@@ -1,0 +1,105 @@
+using System;
+using System.Data;
+using System.IO;
+using FenraTec;
+using MySql.Data.MySqlClient;
+
+namespace Fennotra.Tests
+{
+    /// <summary>
+    /// Base dos testes. Na primeira instância da execução recarrega o repositório dos arquivos de db/
+    /// e deixa em clUsoGeral o estado que uma partida e um login bem-sucedidos deixariam (JOBS §1.6):
+    /// conexão e produto do fennotra.ini, valores de Parametros, usuário 1 ("admin"), unidade, perfil,
+    /// níveis de Autoriza, acervo corrente, menu e o comando de transação. Começa atrás das verificações
+    /// de licença (hash do cliente, registro, contador de uso) e não passa por nenhuma delas.
+    /// </summary>
+    public abstract class BaseTeste
+    {
+        private static readonly object trava = new object();
+        private static bool iniciado;
+
+        // Mesmos textos que fmPrincipal.qryLerConfigMy, fmApresenta.qryUsuario e qryPerfil.
+        private const string qryLerConfig = "Select PA.*, date_format(datInicioUso, '%Y%m%d') datFmtIni, date_format(datFimUso, '%Y%m%d') datFmtFim from fennotra.Parametros PA ";
+        private const string qryUsuario = "select US.codUsuario, US.txtNome, US.codUnidadeAuditoria, US.codPerfilUsuario, US.indVisibilidade, UA.txtSigla, UA.txtDescricao AS txtUnidade from fennotra.usuario US inner join fennotra.UnidadeAuditoria UA on UA.codUnidadeAuditoria = US.codUnidadeAuditoria where US.codLoginAcesso = 'admin' and US.indSituacao = 1 ";
+        private const string qryPerfil = "SELECT * FROM fennotra.PerfilUsuario where codPerfilUsuario = {0} ";
+        private const string qryAcervo = "select AC.codAcervo, AC.txtNome, AC.indVisibilidade from fennotra.UsuarioAcervo UA inner join fennotra.Acervo AC on AC.codAcervo = UA.codAcervo where UA.codUsuario = {0} and UA.indAcervoCorrente = 1 ";
+
+        /// <summary>Linha 1 (idioma + produto) e linha 2 (conexão) do fennotra.ini gravado por db/iniciar.</summary>
+        public static string[] arquivoIni = File.ReadAllLines(Path.Combine(
+            Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "FENNOTRA IS", "fennotra.ini"));
+
+        protected BaseTeste()
+        {
+            lock (trava)
+            {
+                if (iniciado) return;
+                recarregarRepositorio();
+                iniciarSessao();
+                iniciado = true;
+            }
+        }
+
+        /// <summary>Recria o banco fennotra com db/fennotra.sql e db/fennotra-dados.sql.</summary>
+        public static void recarregarRepositorio()
+        {
+            using (MySqlConnection con = new MySqlConnection(arquivoIni[1]))
+            {
+                con.Open();
+                foreach (string arquivo in new[] { "fennotra.sql", "fennotra-dados.sql" })
+                    new MySqlScript(con, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", arquivo))).Execute();
+            }
+        }
+
+        private static void iniciarSessao()
+        {
+            clUsoGeral.codIdioma = arquivoIni[0][0].ToString();
+            clUsoGeral.ServidorBDFennotra = (clUsoGeral.ServidorBD)(arquivoIni[0][1] - '0');
+            clUsoGeral.stringConexaoFennotra = arquivoIni[1];
+
+            DataRow par = clUsoGeral.bdInterfaceDataReader(qryLerConfig).Rows[0];
+            clUsoGeral.txtIdentificaFennotra = par["txtIdFennotra"].ToString();
+            clUsoGeral.entidadeUsuaria = par["txtNomeEstabelecimento"].ToString();
+            clUsoGeral.codigoEntidadeUsuaria = par["codEstabelecimento"].ToString();
+            clUsoGeral.pastaPublica = par["txtPastaPublica"].ToString();
+            clUsoGeral.maxUsuariosAtivos = Convert.ToInt16(par["qtdUsuarios"].ToString());
+            clUsoGeral.txtDataLimiteUso = par["datFmtFim"].ToString();
+            clUsoGeral.executavel = (clUsoGeral.modoOperacao)Convert.ToInt32(par["indModo"]);
+            clUsoGeral.nomeEstacao = Environment.MachineName.ToLower();
+            clUsoGeral.nomeEstacaoRede = "";
+            clUsoGeral.nomeProdutoFennotra = clUsoGeral.bdInterfaceExecuteScalar(string.Format(
+                "select txtDescricao from fennotra.tipoConstante where codTabela = 9 and codChave = {0} ", arquivoIni[0][1]));
+
+            DataRow usr = clUsoGeral.bdInterfaceDataReader(qryUsuario).Rows[0];
+            clUsoGeral.usrCancel = false;
+            clUsoGeral.usrLogin = "admin";
+            clUsoGeral.codUsrLogin = usr["codUsuario"].ToString();
+            clUsoGeral.usrNome = usr["txtNome"].ToString();
+            clUsoGeral.usrCodigoUnidade = usr["codUnidadeAuditoria"].ToString();
+            clUsoGeral.usrSiglaUnidade = usr["txtSigla"].ToString();
+            clUsoGeral.usrNomeUnidade = usr["txtUnidade"].ToString();
+            clUsoGeral.usrCodPerfil = usr["codPerfilUsuario"].ToString();
+            clUsoGeral.indVisibilidadeUsuario = (clUsoGeral.Visbilidade)Convert.ToInt32(usr["indVisibilidade"]);
+
+            DataRow per = clUsoGeral.bdInterfaceDataReader(string.Format(qryPerfil, clUsoGeral.usrCodPerfil)).Rows[0];
+            clUsoGeral.usrPerfil = per["txtNome"].ToString();
+            clUsoGeral.Autoriza.frmAcesso = per["frmAcesso"].ToString();
+            clUsoGeral.Autoriza.frmAmbiente = per["frmAmbiente"].ToString();
+            clUsoGeral.Autoriza.frmAuditoria = per["frmAuditoria"].ToString();
+            clUsoGeral.Autoriza.frmConfiguracao = per["frmConfiguracao"].ToString();
+            clUsoGeral.Autoriza.frmExtracao = per["frmExtracao"].ToString();
+            clUsoGeral.Autoriza.frmSelecao = per["frmSelecao"].ToString();
+            clUsoGeral.Autoriza.frmRelatorios = per["frmRelatorios"].ToString();
+            clUsoGeral.Autoriza.nivelAutorizacaoGrupoItens = "3";
+
+            DataRow ace = clUsoGeral.bdInterfaceDataReader(string.Format(qryAcervo, clUsoGeral.codUsrLogin)).Rows[0];
+            clUsoGeral.contexto.Acervo = ace["codAcervo"].ToString();
+            clUsoGeral.contexto.AcervoNome = ace["txtNome"].ToString();
+            clUsoGeral.indVisibilidadeAcervo = (clUsoGeral.Visbilidade)Convert.ToInt32(ace["indVisibilidade"]);
+
+            clUsoGeral.menuFennotra = "Ambiente";
+            clUsoGeral.itemMenuFennotra = "Servidor BD";
+            clUsoGeral.bdInterfaceEmTransacao.iniciar();
+            clUsoGeral.bdInterfaceEmTransacao.cancelar();
+        }
+    }
+}
