@@ -25,8 +25,16 @@ namespace Fennotra.Tests
         private const string qryAcervo = "select AC.codAcervo, AC.txtNome, AC.indVisibilidade from fennotra.UsuarioAcervo UA inner join fennotra.Acervo AC on AC.codAcervo = UA.codAcervo where UA.codUsuario = {0} and UA.indAcervoCorrente = 1 ";
 
         /// <summary>Linha 1 (idioma + produto) e linha 2 (conexão) do fennotra.ini gravado por db/iniciar.</summary>
-        public static string[] arquivoIni = File.ReadAllLines(Path.Combine(
-            Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "FENNOTRA IS", "fennotra.ini"));
+        /// FENNOTRA_CONEXAO, se definida, troca a linha 2 (uma instância MariaDB própria, p.ex. noutra porta).
+        public static string[] arquivoIni = lerIni();
+
+        private static string[] lerIni()
+        {
+            string[] linhas = File.ReadAllLines(Path.Combine(
+                Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "FENNOTRA IS", "fennotra.ini"));
+            linhas[1] = Environment.GetEnvironmentVariable("FENNOTRA_CONEXAO") ?? linhas[1];
+            return linhas;
+        }
 
         protected BaseTeste()
         {
