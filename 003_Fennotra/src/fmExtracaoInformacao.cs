@@ -1021,9 +1021,15 @@ namespace Fennotra
             labObserva.Text = cboPesquisa.Text;
         }
 
+        private void btnExcel_Click(object sender, System.EventArgs e)
+        {
+            btnExportar_Click(sender, e);
+        }
+
+        // btnExcel writes the same file with tabs, as .xls for Excel.
         private void btnExportar_Click(object sender, System.EventArgs e)
         {
-            string separador = ";";
+            string separador = sender == btnExcel ? "\t" : ";";
             if (dtgExtracao.Rows.Count == 0)
                 return;
 
@@ -1031,8 +1037,8 @@ namespace Fennotra
 
             // cria um Save File
             SaveFileDialog sfdExporta = new SaveFileDialog();
-            sfdExporta.Title = clDicionario.palArquivoTexto;
-            sfdExporta.Filter = clDicionario.palArquivoTexto + " | *.csv";
+            sfdExporta.Title = sender == btnExcel ? clDicionario.palExportarExcelTitulo : clDicionario.palArquivoTexto;
+            sfdExporta.Filter = sender == btnExcel ? clDicionario.palExportarExcelFiltro : clDicionario.palArquivoTexto + " | *.csv";
             // ':' and '/' cannot appear in Windows file names, so they are replaced with spaces
             // taken from the search text.
             sfdExporta.FileName = cboPesquisa.Text.Replace(':', ' ').Replace('/', ' ');    // nome inicial do arquivo

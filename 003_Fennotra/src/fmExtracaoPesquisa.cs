@@ -501,12 +501,17 @@ namespace Fennotra
 
         }
 
+        private void btnExcel_Click(object sender, EventArgs e)
+        {
+            btnExportar_Click(sender, e);
+        }
+
         private void btnExportar_Click(object sender, EventArgs e)
         {
 
             // Cells are written unquoted, each followed by the delimiter, so every line ends with
-            // ';'.
-            string delimitador = ";";
+            // ';' (a tab for btnExcel, which saves the same file as .xls for Excel).
+            string delimitador = sender == btnExcel ? "\t" : ";";
 
             if (dtgExtracaoPesquisa.Rows.Count == 0) return;
 
@@ -514,8 +519,8 @@ namespace Fennotra
 
 
             SaveFileDialog arqExportacao = new SaveFileDialog();
-            arqExportacao.Title = clDicionario.palArquivoTexto;
-            arqExportacao.Filter = clDicionario.palArquivoTexto + " | *.csv";
+            arqExportacao.Title = sender == btnExcel ? clDicionario.palExportarExcelTitulo : clDicionario.palArquivoTexto;
+            arqExportacao.Filter = sender == btnExcel ? clDicionario.palExportarExcelFiltro : clDicionario.palArquivoTexto + " | *.csv";
             // The search text becomes the file name with ':' and '/' replaced by spaces, so "12 -
             // A/B" gives "12 - A B".
             arqExportacao.FileName = cboPesquisa.Text.Replace(':', ' ').Replace('/', ' ');

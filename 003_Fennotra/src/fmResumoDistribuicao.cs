@@ -430,10 +430,16 @@ namespace Fennotra
             clUsoGeral.fnImprimeModelo(labFuncionalidade.Text, dtgMetrica, s);
 
         }
+        private void btnExcel_Click(object sender, EventArgs e)
+        {
+            btnExportar_Click(sender, e);
+        }
+
+        // btnExcel writes the same file with tabs, as .xls for Excel.
         private void btnExportar_Click(object sender, EventArgs e)
         {
 
-            string sSeparador = ";";
+            string sSeparador = sender == btnExcel ? "\t" : ";";
             string TempoFim = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss");
             if (dtgMetrica.Rows.Count == 0)
                 return;
@@ -441,8 +447,8 @@ namespace Fennotra
             SaveFileDialog savefile = new SaveFileDialog();
             string sFaixa = dtgMetrica.Columns[0].HeaderText + ": " + dtgMetrica.CurrentRow.Cells["txtCodigo"].Value.ToString() + " " + dtgMetrica.CurrentRow.Cells["operador1"].Value.ToString() + " " + dtgMetrica.CurrentRow.Cells["valor1"].Value.ToString() + " " + dtgMetrica.CurrentRow.Cells["operador2"].Value.ToString() + " " + dtgMetrica.CurrentRow.Cells["valor2"].Value.ToString();
             // set a default file name
-            savefile.Title = clDicionario.palArquivoTexto;
-            savefile.Filter = clDicionario.palArquivoTexto + " | *.csv";
+            savefile.Title = sender == btnExcel ? clDicionario.palExportarExcelTitulo : clDicionario.palArquivoTexto;
+            savefile.Filter = sender == btnExcel ? clDicionario.palExportarExcelFiltro : clDicionario.palArquivoTexto + " | *.csv";
             savefile.FileName = clDicionario.palResumo + " - " + clUsoGeral.contexto.AtributoNome + " - " + clDicionario.fnTraduzTexto("Distribuição");
 
             // if the file is saved

@@ -354,9 +354,15 @@ namespace Fennotra
 			fm.ShowDialog();
 		}
 
+		private void btnExcel_Click(object sender, System.EventArgs e)
+		{
+			btnExportar_Click(sender, e);
+		}
+
+		// btnExcel writes the same file with tabs, as .xls for Excel.
 		private void btnExportar_Click(object sender, System.EventArgs e)
 		{
-			string delimitador=";";
+			string delimitador=sender==btnExcel ? "\t" : ";";
 			if(dtgExtracaoPesquisa.Rows.Count==0)
 			{
 				clUsoGeral.mensagemFennotra(clUsoGeral.msgNenhumSelecionado,"FENNOTRA",MessageBoxButtons.OK,MessageBoxIcon.Error);				
@@ -366,8 +372,8 @@ namespace Fennotra
 			clUsoGeral.fnRegistrarDadosAcesso(this,(Button)sender);
 
 			SaveFileDialog sv=new SaveFileDialog();
-			sv.Title=clDicionario.palArquivoTexto;
-			sv.Filter=clDicionario.palArquivoTexto +" | *.csv";
+			sv.Title=sender==btnExcel ? clDicionario.palExportarExcelTitulo : clDicionario.palArquivoTexto;
+			sv.Filter=sender==btnExcel ? clDicionario.palExportarExcelFiltro : clDicionario.palArquivoTexto +" | *.csv";
 			// ':' and '/' are not allowed in Windows file names.
 			sv.FileName=truncaDescricaoPesquisa().Replace(':',' ').Replace('/',' ');
 

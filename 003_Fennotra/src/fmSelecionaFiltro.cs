@@ -1,0 +1,417 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using FenraTec;
+using Modelos;
+
+namespace Fennotra
+{
+    /// <summary>
+    /// Seleção de um atributo de filtro (classe 3) em fmAnaliseInformacao: lista os valores da
+    /// coluna do atributo (contexto.Atributo) na projeção do tema e, ao salvar, grava os valores
+    /// marcados como a seleção do atributo em ##CodigoAnalisado, ##ElementosSelecao e
+    /// ##ResumoSelecao, refaz ##ElementosPesquisa e devolve retornoSalvo = true.
+    /// </summary>
+    public class fmSelecionaFiltro : fmModeloAlteracao
+    {
+        #region "constantes"
+        private string qryObterDadosAtributoFiltro = "select CO.codTabelaBD, CO.txtNome, CO.codColunaTabela, AT.txtNome txtAlias, co.tamMaximo, indRadical, coalesce(tamMinimoRadical,0) AS tamMinimoRadical, coalesce(posInicial,0) AS posInicial, coalesce(posFinal,0) AS posFinal, indListaFiltro, indTipo from fennotra.Atributo AT inner join fennotra.ColunaTabela CO on AT.codColunaTabela = CO.codColunaTabela where AT.indSituacao = 1 and CO.indSituacao = 1 and AT.codAtributo = {0} ";
+        private string qryObterColunaElemento = "select CO.txtNome, CO.codTabelaBD from fennotra.ColunaTabela CO inner join fennotra.Atributo AT on AT.codColunaTabela = CO.codColunaTabela " +
+                                    "inner join  fennotra.TemaAtributo TA on TA.codAtributo = AT.codAtributo and TA.codTema = {0} where AT.indClasse = {1} and AT.codTipoElemento = {2} and CO.indSituacao = 1 and AT.indSituacao = 1 and TA.indSituacao = 1 ";
+        private string qryCriarTabelaTemp = "insert into ##CodigoAnalisado (codigo) Select distinct {0} from {1} ";
+        private string qryObterTabelaTempP1 = "Select distinct {0} from {1} ";
+        private string qryCriarTabelaTempP1 = "insert into ##CodigoAnalisado (codigo) Values ('{0}') ";
+        /// <summary>
+        /// indSelecao is '0' for a value not yet chosen for the attribute, so a second visit shows
+        /// the earlier choice ticked.
+        /// </summary>
+        private string qryAtFiltro = "select coalesce(RS.codigo,'0') indSelecao, CS.codigo txtCodigo from ##CodigoAnalisado CS " +
+                                     "left outer join ##ResumoSelecao RS on RS.codigo = CS.codigo and RS.codAtributo = {0} and RS.indTipo = 1 {1} order by CS.codigo ";
+        private string qryPreencherGridFiltroFiltro = "where upper(CS.codigo) like upper('%{0}%')";
+        private string qryCriarCodigoSelecionado = "insert into ##CodigoAnalisado (codigo, txtSQL) values ('{0}', '{1}') ";
+        /// <summary>
+        /// One command per chosen value, kept as that value's txtSQL: an insert when the theme is
+        /// on the repository's server, otherwise a select run on the theme's server, as
+        /// fmAnaliseInformacao replays it.
+        /// </summary>
+        private string qryCriarElementosSelecao = "insert into ##ElementosSelecao (codAtributo,indRegistroSelecionado,qtdRegistros,codigo,valor,codElemento) " +
+                                                  "select {0}, 1, 1, '{1}', 0, {2} from {3} {4} {5} = '{1}' {6} ";
+        private string qryCriarElementosSelecaoP1 = "select {0}, 1, 1, '{1}', 0, {2} from {3} {4} {5} = '{1}' {6} ";
+        private string qryRestricaoBase = " and {0} in (select codElemento from fennotra.ElementosPesquisa where codPesquisa = {1}) ";
+        private string qryRestricaoBaseP1 = " and {0} in (select codElemento from ##ElementosPesquisa{1}) ";
+        private string qryPesquisaBase = "select codElemento from fennotra.ElementosPesquisa where codPesquisa = {0} ";
+        private string qryCriarLinhaTotal = "insert into ##ResumoSelecao (indTipo, codAtributo, indGrupoSelecionado, codigo, descricao, qtdRegistros, qtdElementos, qtdRegistrosSelecionados, qtdElementosSelecionados, operadorRelacao, txtSql, txtServidor, txtStringConexao, codProdutoBD) " +
+                                            "select 0, {0}, 1, ' ', 'Total: {1}', coalesce(sum(qtdRegistros), 0), count(distinct codElemento), 0, 0, 1, '{2}', '{3}', '{4}', {5} from ##ElementosSelecao where codAtributo = {0} ";
+        private string qryCriarResumoSelecaoDetalheSql = "insert into ##ResumoSelecao (indTipo, codAtributo, indGrupoSelecionado, codigo, descricao, chave, qtdRegistros , qtdElementos, qtdRegistrosSelecionados, qtdElementosSelecionados, operadorRelacao, txtSQL) select 1, {0}, 1, CS.codigo, CS.descricao, CS.chave, coalesce(sum(qtdRegistros), 0), coalesce(count(distinct codElemento),0), coalesce(sum(qtdRegistros * indRegistroSelecionado), 0), coalesce({1},0), 0, CS.txtSQL from ##CodigoAnalisado CS left join ##ElementosSelecao ES on CS.codigo = ES.codigo and ES.codAtributo = {0} or ES.codAtributo is null group by CS.codigo, CS.descricao, CS.chave, CS.txtSQL ";
+        private string qryCriarResumoSelecaoDetalheMy = "insert into ##ResumoSelecao (indTipo, codAtributo, indGrupoSelecionado, codigo, descricao, chave, qtdRegistros , qtdElementos, qtdRegistrosSelecionados, qtdElementosSelecionados, operadorRelacao, txtSQL) select 1, {0}, 1, CS.codigo, CS.descricao, CS.chave, coalesce(sum(qtdRegistros), 0), coalesce(count(distinct codElemento),0), coalesce(sum(qtdRegistros * indRegistroSelecionado), 0), coalesce({1},0), 0, CS.txtSQL from ##CodigoAnalisado CS left join ##ElementosSelecao ES on CS.codigo = ES.codigo Where ES.codAtributo is null or ES.codAtributo = {0} group by CS.codigo, CS.descricao, CS.chave, CS.txtSQL ";
+        private string qryAtualizaIndicadorSelecaoSql = "update ES set ES.indRegistroSelecionado = RS.indGrupoSelecionado from ##ElementosSelecao ES inner join ##ResumoSelecao RS on ES.codAtributo = RS.codAtributo and RS.codigo = ES.codigo and RS.codAtributo > 0 and RS.indTipo = 1 ";
+        private string qryAtualizaIndicadorSelecaoOra = "merge into ##ElementosSelecao ES using ##ResumoSelecao RS on (ES.codAtributo = RS.codAtributo and RS.codigo = ES.codigo and RS.codAtributo > 0 and RS.indTipo = 1 ) when matched then update set Es.indRegistroSelecionado = rs.indGrupoSelecionado ";
+        private string qryAtualizaIndicadorSelecaoMy = "update ##ElementosSelecao ES inner join  ##ResumoSelecao RS on ES.codAtributo = RS.codAtributo set Es.indRegistroSelecionado = rs.indGrupoSelecionado where RS.codigo = ES.codigo and RS.codAtributo > 0 and RS.indTipo = 1 ";
+        private string qryAtualizaIndicadorSelecaoPgSql = "update ##ElementosSelecao ES set indRegistroSelecionado = RS.indGrupoSelecionado from ##ResumoSelecao RS where ES.codAtributo = RS.codAtributo and RS.codigo = ES.codigo and RS.codAtributo > 0 and RS.indTipo = 1 ";
+        private string qryRetirarElementosInexistentesPgSql = "update ##ElementosSelecao set indRegistroSelecionado = 0 where codAtributo > 0 and codElemento in (select distinct codElemento from ##ElementosSelecao except select codElemento from ##ElementosPesquisa) ";
+        private string qryRetirarElementosInexistentesPadrao = "update ##ElementosSelecao set indRegistroSelecionado = 0 where codAtributo > 0 and codElemento not in (select codElemento from ##ElementosPesquisa) ";
+        private string qryLimparCodigoAnalisadoWRK = "delete from  ##CodigoAnalisado ";
+        private string qryLimparResumoSelecaoAtributoWRK = "delete from ##ResumoSelecao where codAtributo = {0} ";
+        private string qryLimparElementosSelecaoAtributoWRK = "delete from ##ElementosSelecao where codAtributo = {0} ";
+        private string qryLimparElementosPesquisaWRK = "delete from  ##ElementosPesquisa ";
+        private string qryContaElementosPesquisaWRK = "Select count(*) from ##ElementosPesquisa  where codElemento !=' ' ";
+
+        private string fmtColuna = "TB{0}.{1} ";
+
+        private string qryCriarResumoSelecaoDetalhe
+        {
+            get
+            {
+                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySql) return qryCriarResumoSelecaoDetalheMy;
+                return qryCriarResumoSelecaoDetalheSql;
+            }
+        }
+
+        private string qryAtualizaIndicadorSelecao
+        {
+            get
+            {
+                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer) return qryAtualizaIndicadorSelecaoSql;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle) return qryAtualizaIndicadorSelecaoOra;
+                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql) return qryAtualizaIndicadorSelecaoPgSql;
+                else return qryAtualizaIndicadorSelecaoMy;
+            }
+        }
+
+        private string qryRetirarElementosInexistentes
+        {
+            get
+            {
+                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql) return qryRetirarElementosInexistentesPgSql;
+                else return qryRetirarElementosInexistentesPadrao;
+            }
+        }
+        #endregion
+
+        private bool retorno = false;
+        private string colNome = "", colPesquisa = "", colElemento = "", tabelaTema = "", proximoJoin = "";
+        private string conexao = "", servidor = "";
+        private clUsoGeral.ServidorBD produtoBD;
+        private bool produtoBDResolve;
+
+        /// <summary>
+        /// Dates are listed by month, the default of fmModeloExtracaoFil; geraRestricoesAtributos
+        /// reads the format back from the length of the chosen codes.
+        /// </summary>
+        private int dataSelecionada = 1;
+
+        private DataGridView dtgFiltro;
+        private DataGridViewCheckBoxColumn chbSelecionar;
+        private DataGridViewTextBoxColumn txtCodigo;
+        private DataGridViewTextBoxColumn indSelecao;
+        private System.ComponentModel.IContainer components = null;
+
+        public fmSelecionaFiltro()
+        {
+            InitializeComponent();
+        }
+
+        public bool retornoSalvo
+        {
+            get { return retorno; }
+            set { retorno = value; }
+        }
+
+        string tabelaComRestricoes()
+        {
+            string str = clUsoGeral.geraRestricoesAtributos(clUsoGeral.contexto.ProdutoBDTabelaProjecao, clUsoGeral.contexto.Atributo);
+
+            proximoJoin = " where ";
+            if (str == "") return clUsoGeral.contexto.TabelaProjecao;
+
+            proximoJoin = " and ";
+            if (clUsoGeral.contexto.TabelaProjecao.ToUpper().Contains(" WHERE "))
+                return clUsoGeral.contexto.TabelaProjecao + " and " + str;
+
+            return clUsoGeral.contexto.TabelaProjecao + " Where " + str;
+        }
+
+        public override void fmModeloAlteracao_Load(object sender, EventArgs e)
+        {
+            labCombo.Text = "Atributo:";
+            base.fmModeloAlteracao_Load(sender, e);
+            this.Text = clUsoGeral.fennotraTituloForm;
+            string tema = clUsoGeral.contexto.HiperTemaNome != "" ? clUsoGeral.contexto.HiperTemaNome : clUsoGeral.contexto.TemaNome;
+            labFuncionalidade.Text = clDicionario.palFiltro.ToUpper() + ": " + tema.ToUpper() + "." + clUsoGeral.contexto.AtributoNome.ToUpper();
+            cboPesquisa.Items.Add(clUsoGeral.contexto.AtributoNome);
+            cboPesquisa.SelectedIndex = 0;
+            btnFuncao1.Text = clDicionario.palSalvar;
+            btnFuncao2.Text = clDicionario.palMarcarTodos;
+            btnFuncao1.Visible = true;
+            btnFuncao2.Visible = true;
+            btnIncluir.Visible = false;
+            btnAlterar.Visible = false;
+            btnExcluir.Visible = false;
+            btnConsultar.Visible = false;
+
+            // Coluna do atributo, formatada como em fmModeloExtracaoFil, e coluna do elemento na projeção do tema
+            DataTable dt = clUsoGeral.bdInterfaceDataReader(string.Format(qryObterDadosAtributoFiltro, clUsoGeral.contexto.Atributo));
+            if (dt == null) return;
+            DataRow linha = dt.Rows[0];
+            colNome = string.Format(fmtColuna, linha["codTabelaBD"].ToString(), linha["txtNome"].ToString());
+            dt = clUsoGeral.bdInterfaceDataReader(string.Format(qryObterColunaElemento, clUsoGeral.contexto.Tema, 1, clUsoGeral.contexto.Elemento));
+            if (dt == null) return;
+            colElemento = string.Format(fmtColuna, dt.Rows[0]["codTabelaBD"].ToString(), dt.Rows[0]["txtNome"].ToString());
+            servidor = clUsoGeral.contexto.ServidorTabelaProjecao;
+            conexao = clUsoGeral.contexto.ConexaoTabelaProjecao;
+            produtoBD = clUsoGeral.contexto.ProdutoBDTabelaProjecao;
+            produtoBDResolve = clUsoGeral.fnProdutoResolve(conexao);
+            tabelaTema = tabelaComRestricoes();
+            colPesquisa = clUsoGeral.colunaPesquisa(colNome, Convert.ToInt32(linha["indTipo"].ToString()), dataSelecionada, Convert.ToInt32(linha["indRadical"].ToString()),
+                Convert.ToInt32(linha["posInicial"].ToString()), Convert.ToInt32(linha["posFinal"].ToString()), produtoBD);
+            dtgFiltro.Columns["txtCodigo"].HeaderText = linha["txtAlias"].ToString() + "*";
+
+            // Valores distintos da coluna na projeção do tema
+            if (!clUsoGeral.bdInterfaceExecuteNonQuery(qryLimparCodigoAnalisadoWRK)) return;
+            if (produtoBDResolve)
+            {
+                if (!clUsoGeral.bdInterfaceExecuteNonQuery(string.Format(qryCriarTabelaTemp, colPesquisa, tabelaTema))) return;
+            }
+            else
+            {
+                dt = clUsoGeral.bdInterfaceDataReader(produtoBD, string.Format(qryObterTabelaTempP1, colPesquisa, tabelaTema), conexao);
+                if (dt == null) return;
+                foreach (DataRow r in dt.Rows)
+                {
+                    if (!clUsoGeral.bdInterfaceExecuteNonQuery(string.Format(qryCriarTabelaTempP1, r[0].ToString().Replace("'", "''")))) return;
+                }
+            }
+            carregarGrid("");
+        }
+
+        private void carregarGrid(string filtro)
+        {
+            if (!clUsoGeral.fnCarregaGrid(dtgFiltro, string.Format(qryAtFiltro, clUsoGeral.contexto.Atributo, filtro), labCombo)) return;
+            for (int i = 0; i < dtgFiltro.RowCount; i++)
+            {
+                if (dtgFiltro.Rows[i].Cells["indSelecao"].Value.ToString() != "0")
+                    dtgFiltro.Rows[i].Cells["chbSelecionar"].Value = "1";
+                else
+                    dtgFiltro.Rows[i].Cells["chbSelecionar"].Value = "0";
+            }
+            btnFuncao1.Enabled = dtgFiltro.RowCount > 0;
+            btnImprimir.Enabled = btnFuncao1.Enabled;
+        }
+
+        public override void btnFiltrar_Click(object sender, EventArgs e)
+        {
+            base.btnFiltrar_Click(sender, e);
+            clUsoGeral.fnRegistrarDadosAcesso(this, (Button)sender);
+            carregarGrid(txtPalavra.Text == "" ? "" : string.Format(qryPreencherGridFiltroFiltro, txtPalavra.Text.Replace("'", "''")));
+            txtPalavra.Text = "";
+        }
+
+        private void dtgFiltro_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            clUsoGeral.usrClickGrid(dtgFiltro, e, "chbSelecionar");
+        }
+
+        private void dtgFiltro_Scroll(object sender, ScrollEventArgs e)
+        {
+            clUsoGeral.fnRegistrarDadosAcesso(this);
+        }
+
+        public override void btnFuncao2_Click(object sender, EventArgs e)
+        {
+            clUsoGeral.selecionarGrid(btnFuncao2, dtgFiltro, "chbSelecionar");
+        }
+
+        /// <summary>
+        /// Salva os valores marcados como a seleção do atributo, na mesma forma em que
+        /// fmAnaliseInformacao a refaz a partir de fennotra.Selecao.
+        /// </summary>
+        public override void btnFuncao1_Click(object sender, EventArgs e)
+        {
+            // value of each ticked row, quotes doubled for the SQL literals
+            List<string> marcados = new List<string>();
+            for (int i = 0; i < dtgFiltro.RowCount; i++)
+            {
+                if (dtgFiltro.Rows[i].Cells["chbSelecionar"].Value != null)
+                    if (dtgFiltro.Rows[i].Cells["chbSelecionar"].Value.ToString() == "1")
+                        marcados.Add(dtgFiltro.Rows[i].Cells["txtCodigo"].Value.ToString().Replace("'", "''"));
+            }
+            if (marcados.Count == 0)
+            {
+                clUsoGeral.mensagemFennotra(clUsoGeral.msgNenhumSelecionado, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (marcados.Count > 1000)
+            {
+                clUsoGeral.mensagemFennotra(clUsoGeral.msgNumeroMaximoParametros, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            clUsoGeral.mensagemAguarde();
+            clUsoGeral.fnRegistrarDadosAcesso(this, (Button)sender);
+
+            string bd = "";
+            string restricao = "";
+            DataTable baseTB = null;
+            if (clUsoGeral.contexto.PesquisaBase != "0")
+            {
+                if (produtoBDResolve)
+                    restricao = string.Format(qryRestricaoBase, colElemento, clUsoGeral.contexto.PesquisaBase);
+                else
+                {
+                    restricao = string.Format(qryRestricaoBaseP1, colElemento, clUsoGeral.bdServidorTabelaTemp());
+                    if ((baseTB = clUsoGeral.bdInterfaceDataReader(string.Format(qryPesquisaBase, clUsoGeral.contexto.PesquisaBase))) == null) return;
+                }
+            }
+            if (!clUsoGeral.bdInterfaceEmTransacao.iniciar()) return;
+            if (!clUsoGeral.bdInterfaceEmTransacao.incluir(string.Format(qryLimparResumoSelecaoAtributoWRK, clUsoGeral.contexto.Atributo))) return;
+            if (!clUsoGeral.bdInterfaceEmTransacao.incluir(string.Format(qryLimparElementosSelecaoAtributoWRK, clUsoGeral.contexto.Atributo))) return;
+            if (!clUsoGeral.bdInterfaceEmTransacao.incluir(qryLimparCodigoAnalisadoWRK)) return;
+            foreach (string valor in marcados)
+            {
+                string selecao = string.Format(produtoBDResolve ? qryCriarElementosSelecao : qryCriarElementosSelecaoP1,
+                    clUsoGeral.contexto.Atributo, valor, colElemento, tabelaTema, proximoJoin, colPesquisa, restricao);
+                if (!clUsoGeral.bdInterfaceEmTransacao.incluir(string.Format(qryCriarCodigoSelecionado, valor, selecao.Replace("'", "''")))) return;
+
+                // Elementos do valor marcado
+                if (produtoBDResolve)
+                {
+                    if (!clUsoGeral.bdInterfaceEmTransacao.incluir(selecao)) return;
+                    continue;
+                }
+                DataTable elementos;
+                if (baseTB == null) elementos = clUsoGeral.bdInterfaceDataReader(produtoBD, selecao, conexao);
+                else elementos = clUsoGeral.bdInterfaceDataReader(produtoBD, selecao, conexao, baseTB);
+                if (elementos == null)
+                {
+                    clUsoGeral.bdInterfaceEmTransacao.cancelar();
+                    return;
+                }
+                int posicao = 0;
+                while ((bd = clUsoGeral.fnCriaElementosSelecaoTmp(clUsoGeral.ServidorBDFennotra, ref posicao, elementos)) != "")
+                {
+                    if (!clUsoGeral.bdInterfaceEmTransacao.incluir(bd)) return;
+                }
+            }
+
+            // Linha total e uma linha por valor (com o comando de cada valor, para a pesquisa salva)
+            string tema = clUsoGeral.contexto.TemaNome + (clUsoGeral.contexto.HiperTema == "" ? "" : "." + clUsoGeral.contexto.HiperTemaNome) + "." + clUsoGeral.contexto.AtributoNome;
+            bd = string.Format(qryCriarLinhaTotal, clUsoGeral.contexto.Atributo, tema.Replace("'", "''"), "",
+                servidor.Replace("'", "''"), conexao.Replace("'", "''"), (int)produtoBD);
+            if (!clUsoGeral.bdInterfaceEmTransacao.incluir(bd)) return;
+            bd = string.Format(qryCriarResumoSelecaoDetalhe, clUsoGeral.contexto.Atributo, clUsoGeral.obterStringElementos(clUsoGeral.contexto.Atributo, "CS"));
+            if (!clUsoGeral.bdInterfaceEmTransacao.incluir(bd)) return;
+
+            // Atualizar agrupamento de elementos selecionados, como em fmSelecionaMetrica
+            string wStr = clUsoGeral.gerarStringIntersecao();
+            if (wStr == "Erro")
+            {
+                if (!clUsoGeral.bdInterfaceEmTransacao.cancelar()) return;
+                clUsoGeral.mensagemFennotra(clUsoGeral.msgErroGerarString, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            else if (wStr != "")
+            {
+                if (!clUsoGeral.bdInterfaceEmTransacao.incluir(qryAtualizaIndicadorSelecao)) return;
+                if (!clUsoGeral.bdInterfaceEmTransacao.incluir(qryLimparElementosPesquisaWRK)) return;
+                if (!clUsoGeral.bdInterfaceEmTransacao.incluir(wStr)) return;
+                if (clUsoGeral.bdInterfaceEmTransacao.executeScalar(qryContaElementosPesquisaWRK) == "0")
+                {
+                    if (!clUsoGeral.bdInterfaceEmTransacao.cancelar()) return;
+                    clUsoGeral.mensagemFennotra(clUsoGeral.msgNenhumSelecionado, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                if (!clUsoGeral.bdInterfaceEmTransacao.incluir(qryRetirarElementosInexistentes)) return;
+            }
+            if (!clUsoGeral.atualizarResumoSelecao()) return;
+            if (!clUsoGeral.bdInterfaceEmTransacao.concluir()) return;
+            this.retornoSalvo = true;
+
+            clUsoGeral.mensagemFennotra(clUsoGeral.msgExito, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.dtgFiltro = new DataGridView();
+            this.chbSelecionar = new DataGridViewCheckBoxColumn();
+            this.txtCodigo = new DataGridViewTextBoxColumn();
+            this.indSelecao = new DataGridViewTextBoxColumn();
+            this.panCentral.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgFiltro)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // panCentral
+            // 
+            this.panCentral.Controls.Add(this.dtgFiltro);
+            this.panCentral.Size = new Size(800, 300);
+            // 
+            // dtgFiltro
+            // 
+            this.dtgFiltro.AllowUserToAddRows = false;
+            this.dtgFiltro.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dtgFiltro.Columns.AddRange(new DataGridViewColumn[] {
+            this.chbSelecionar,
+            this.txtCodigo,
+            this.indSelecao});
+            this.dtgFiltro.Dock = DockStyle.Fill;
+            this.dtgFiltro.Location = new Point(0, 0);
+            this.dtgFiltro.MultiSelect = false;
+            this.dtgFiltro.Name = "dtgFiltro";
+            this.dtgFiltro.ReadOnly = true;
+            this.dtgFiltro.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dtgFiltro.Size = new Size(800, 300);
+            this.dtgFiltro.TabIndex = 0;
+            this.dtgFiltro.CellContentClick += new DataGridViewCellEventHandler(this.dtgFiltro_CellContentClick);
+            this.dtgFiltro.Scroll += new ScrollEventHandler(this.dtgFiltro_Scroll);
+            // 
+            // chbSelecionar
+            // 
+            this.chbSelecionar.AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
+            this.chbSelecionar.DataPropertyName = "chbSelecionar";
+            this.chbSelecionar.FalseValue = "0";
+            this.chbSelecionar.HeaderText = "SEL";
+            this.chbSelecionar.IndeterminateValue = "0";
+            this.chbSelecionar.Name = "chbSelecionar";
+            this.chbSelecionar.ReadOnly = true;
+            this.chbSelecionar.TrueValue = "1";
+            this.chbSelecionar.Width = 33;
+            // 
+            // txtCodigo
+            // 
+            this.txtCodigo.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            this.txtCodigo.DataPropertyName = "txtCodigo";
+            this.txtCodigo.HeaderText = "Código";
+            this.txtCodigo.Name = "txtCodigo";
+            this.txtCodigo.ReadOnly = true;
+            // 
+            // indSelecao
+            // 
+            this.indSelecao.DataPropertyName = "indSelecao";
+            this.indSelecao.HeaderText = "indSelecao";
+            this.indSelecao.Name = "indSelecao";
+            this.indSelecao.ReadOnly = true;
+            this.indSelecao.Visible = false;
+            // 
+            // fmSelecionaFiltro
+            // 
+            this.AutoScaleDimensions = new SizeF(8F, 17F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(800, 460);
+            this.Name = "fmSelecionaFiltro";
+            this.Text = "fmSelecionaFiltro";
+            this.panCentral.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dtgFiltro)).EndInit();
+            this.ResumeLayout(false);
+        }
+    }
+}
