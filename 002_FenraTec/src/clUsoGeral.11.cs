@@ -498,5 +498,200 @@ namespace FenraTec
             }
         }
         #endregion DESCRIÇÃO: Rotinas de otimização das tabelas temporárias por produto utilizado
+
+        #region DESCRIÇÃO: Rotinas de montagem das tabelas temporárias de seleção nos servidores de execução
+
+        // Linhas por comando insert gerado: o SQL Server aceita no máximo 1000 linhas numa cláusula values
+        private const int qtdLinhasLoteTmp = 1000;
+
+        // Colunas de ##ResumoSelecao na ordem de qryCriarResumoSelecao; em tipos, N = numérica e T = texto
+        private static string[] colunasResumoSelecao = { "indTipo", "codAtributo", "indGrupoSelecionado", "codigo", "descricao", "chave",
+                                                         "qtdRegistros", "qtdElementos", "qtdRegistrosSelecionados", "qtdElementosSelecionados",
+                                                         "valor1", "operador1", "valor2", "operador2", "operadorRelacao",
+                                                         "txtSql", "txtStringConexao", "txtServidor", "codProdutoBD" };
+        private static string tiposResumoSelecao = "NNNTTTNNNNNTNTNTTTN";
+
+        // Colunas de ##ElementosSelecao na ordem de qryCriarElementosSelecao, que é também a ordem das colunas
+        // das consultas executadas no servidor do tema (ex.: qryCriarElementosSelecaoNãoBaseP1 do fmSelecionaMetrica)
+        private static string[] colunasElementosSelecao = { "codAtributo", "indRegistroSelecionado", "qtdRegistros", "codigo", "valor", "codElemento" };
+        private static string tiposElementosSelecao = "NNNTNT";
+
+        /// Descrição: Obter o resumo da seleção corrente, guardado na tabela temporária ##ResumoSelecao da conexão do Fennotra
+        /// Parametros de Entrada: produto - produto de banco de dados do servidor que vai receber a cópia do resumo
+        /// Parametros de Entrada: conexao - conexão do servidor que vai receber a cópia do resumo
+        /// Parametros de Retorno: DataTable com as colunas de ##ResumoSelecao na ordem de qryCriarResumoSelecao, ou nulo em caso de falha
+        public static DataTable fnObterResumoSelecaoLocal(ServidorBD produto, string conexao)
+        {
+            string qryResumoSelecaoLocal = "select " + string.Join(", ", colunasResumoSelecao) + " from ##ResumoSelecao ";
+
+            // The summary lives in a temporary table of the shared Fennotra connection. Inside an open
+            // transaction it is read through the transaction's command, which also sees uncommitted changes.
+            if (bdInterfaceEmTransacao.emTransacao)
+                return bdInterfaceEmTransacao.executeDataReader(qryResumoSelecaoLocal);
+            return bdInterfaceDataReader(qryResumoSelecaoLocal);
+        }
+
+        /// Descrição: Montar o script que preenche a tabela temporária ##ResumoSelecao no servidor de execução (SQL Server, MySql e PostgreSQL)
+        /// Parametros de Entrada: produto - produto de banco de dados do servidor de execução
+        /// Parametros de Entrada: resumoSelecao - resumo da seleção obtido por fnObterResumoSelecaoLocal
+        /// Parametros de Retorno: script com o delete e os inserts do resumo, ou string vazia em caso de falha
+        public static string fnCriaResumoSelecaoTmp(ServidorBD produto, DataTable resumoSelecao)
+        {
+            if (resumoSelecao == null) return "";
+
+            // The table was just created on the target connection. The delete keeps the script a valid
+            // statement when the summary has no rows; each following insert carries one batch of rows.
+            string script = bdTempNames(produto, "delete from ##ResumoSelecao");
+            string lote = "";
+            int posicao = 0;
+            // A new MySql session treats the backslash as an escape character, so it is doubled there.
+            while ((lote = fnCriaLoteTmp(produto, "##ResumoSelecao", colunasResumoSelecao, tiposResumoSelecao, produto == ServidorBD.MySql, ref posicao, resumoSelecao)) != "")
+                script += "; " + lote;
+
+            return script;
+        }
+
+        /// Descrição: Preencher a tabela temporária ##ResumoSelecao no servidor Oracle
+        /// Parametros de Entrada: conn - conexão Oracle aberta
+        /// Parametros de Entrada: resumoSelecao - resumo da seleção obtido por fnObterResumoSelecaoLocal
+        /// Parametros de Retorno: Booleano verdadeiro -> sucesso e Falso -> fracasso
+        public static bool fnCriaResumoSelecaoTmp(OracleConnection conn, DataTable resumoSelecao)
+        {
+            string qryLimpaResumoSelecao = "delete from ##ResumoSelecao ";
+            // Positional parameters :1 to :19 follow colunasResumoSelecao and are array-bound as text.
+            // valor1 and valor2 carry a dot as decimal separator, converted with an explicit NLS setting.
+            string qryInsereResumoSelecaoOra = "INSERT INTO ##ResumoSelecao (" + string.Join(", ", colunasResumoSelecao) + ") VALUES " +
+                                               "(:1, :2, :3, :4, :5, :6, :7, :8, :9, :10, " +
+                                               "to_number(:11, '99999999999999999D99', 'NLS_NUMERIC_CHARACTERS=''.,'''), :12, " +
+                                               "to_number(:13, '99999999999999999D99', 'NLS_NUMERIC_CHARACTERS=''.,'''), :14, :15, :16, :17, :18, :19)";
+            try
+            {
+                if (resumoSelecao == null) return false;
+                if (!bdInterfaceExecuteNonQuery(conn, bdTempNames(ServidorBD.Oracle, qryLimpaResumoSelecao))) return false;
+                if (resumoSelecao.Rows.Count == 0) return true;
+
+                OracleCommand cmdOra = conn.CreateCommand();
+                cmdOra.CommandText = bdTempNames(ServidorBD.Oracle, qryInsereResumoSelecaoOra);
+                cmdOra.ArrayBindCount = resumoSelecao.Rows.Count;
+                for (int c = 0; c < colunasResumoSelecao.Length; c++)
+                {
+                    string[] valores = new string[resumoSelecao.Rows.Count];
+                    for (int i = 0; i < resumoSelecao.Rows.Count; i++)
+                    {
+                        if (resumoSelecao.Rows[i][c] == DBNull.Value) valores[i] = null;
+                        else valores[i] = Convert.ToString(resumoSelecao.Rows[i][c], CultureInfo.InvariantCulture);
+                    }
+                    OracleParameter prmOra = new OracleParameter();
+                    prmOra.OracleDbType = OracleDbType.Varchar2;
+                    prmOra.Value = valores;
+                    cmdOra.Parameters.Add(prmOra);
+                }
+                cmdOra.ExecuteNonQuery();
+                cmdOra.Dispose();
+                return true;
+            }
+            catch (OracleException exc)
+            {
+                mensagemFennotra(msgErroBD, exc.Message, "FENNOTRA", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return false;
+            }
+            catch (Exception exc)
+            {
+                mensagemFennotra(msgErroBD, exc.Message, "FENNOTRA", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return false;
+            }
+        }
+
+        /// Descrição: Montar o próximo lote de inserts da tabela temporária ##ElementosPesquisa com os elementos da pesquisa base
+        /// Parametros de Entrada: servidor - nome do servidor em que o lote vai ser executado
+        /// Parametros de Entrada: produto - produto de banco de dados em que o lote vai ser executado
+        /// Parametros de Entrada: posicao - primeira linha do lote; volta apontando para a linha seguinte ao lote
+        /// Parametros de Entrada: pesquisaBase - elementos da pesquisa base na primeira coluna
+        /// Parametros de Retorno: comando insert do lote, ou string vazia quando não há mais linhas
+        public static string fnCriaElementosPesquisaTmp(string servidor, ServidorBD produto, ref int posicao, DataTable pesquisaBase)
+        {
+            // Only the first column is used. The batches normally run on a new session of the target
+            // server, so on MySql the backslash is doubled as well.
+            return fnCriaLoteTmp(produto, "##ElementosPesquisa", new string[] { "codElemento" }, "T", produto == ServidorBD.MySql, ref posicao, pesquisaBase);
+        }
+
+        public static string fnCriaElementosPesquisaTmp(string servidor, ServidorBD produto, DataTable pesquisaBase)
+        { int posicao = 0; return fnCriaElementosPesquisaTmp(servidor, produto, ref posicao, pesquisaBase); }
+
+        /// Descrição: Montar o próximo lote de inserts da tabela temporária ##ElementosSelecao da conexão do Fennotra
+        /// Parametros de Entrada: produto - produto de banco de dados do Fennotra
+        /// Parametros de Entrada: posicao - primeira linha do lote; volta apontando para a linha seguinte ao lote
+        /// Parametros de Entrada: elementos - linhas com as colunas de ##ElementosSelecao na ordem de colunasElementosSelecao
+        /// Parametros de Retorno: comando insert do lote, ou string vazia quando não há mais linhas
+        public static string fnCriaElementosSelecaoTmp(ServidorBD produto, ref int posicao, DataTable elementos)
+        {
+            // The batches run on the shared Fennotra connection, where MySql has no_backslash_escapes,
+            // so only the quotes are doubled.
+            return fnCriaLoteTmp(produto, "##ElementosSelecao", colunasElementosSelecao, tiposElementosSelecao, false, ref posicao, elementos);
+        }
+
+        /// Descrição: Montar um lote de inserts de uma tabela temporária com as linhas de um DataTable, até qtdLinhasLoteTmp linhas por lote
+        /// Parametros de Entrada: produto - produto de banco de dados em que o lote vai ser executado
+        /// Parametros de Entrada: tabela - nome da tabela temporária (##Nome)
+        /// Parametros de Entrada: colunas - colunas da tabela, na ordem das colunas do DataTable
+        /// Parametros de Entrada: tipos - uma letra por coluna: N numérica, T texto
+        /// Parametros de Entrada: dobrarBarras - verdadeiro quando a barra invertida é caractere de escape na sessão (MySql)
+        /// Parametros de Entrada: posicao - primeira linha do lote; volta apontando para a linha seguinte ao lote
+        /// Parametros de Entrada: dados - linhas a inserir
+        /// Parametros de Retorno: comando insert do lote, ou string vazia quando não há mais linhas
+        private static string fnCriaLoteTmp(ServidorBD produto, string tabela, string[] colunas, string tipos, bool dobrarBarras, ref int posicao, DataTable dados)
+        {
+            if (dados == null || posicao >= dados.Rows.Count) return "";
+
+            int qtdLinhas = Math.Min(qtdLinhasLoteTmp, dados.Rows.Count - posicao);
+            string[] linhas = new string[qtdLinhas];
+            for (int i = 0; i < qtdLinhas; i++)
+            {
+                string[] valores = new string[colunas.Length];
+                for (int c = 0; c < colunas.Length; c++)
+                    valores[c] = fnValorLoteTmp(dados.Rows[posicao + i][c], tipos[c] == 'N', dobrarBarras);
+                linhas[i] = string.Join(", ", valores);
+            }
+
+            switch (produto)
+            {
+                case ServidorBD.SQLServer:
+                case ServidorBD.MySql:
+                case ServidorBD.PgSql:
+                    posicao += qtdLinhas;
+                    return "insert into " + bdTempNames(produto, tabela) + " (" + string.Join(", ", colunas) + ") values (" +
+                           string.Join("), (", linhas) + ")";
+
+                case ServidorBD.Oracle:
+                    // Oracle has no multi-row values clause, so the rows are selected from dual.
+                    posicao += qtdLinhas;
+                    return "insert into " + bdTempNames(produto, tabela) + " (" + string.Join(", ", colunas) + ") select " +
+                           string.Join(" from dual union all select ", linhas) + " from dual";
+
+                default:
+                    mensagemFennotra(msgProdutoBancoDadosInvalido, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return "";
+            }
+        }
+
+        /// Descrição: Escrever um valor de DataTable como literal SQL de um lote de inserts
+        /// Parametros de Entrada: valor - conteúdo da célula
+        /// Parametros de Entrada: numerico - verdadeiro para coluna numérica, escrita sem aspas
+        /// Parametros de Entrada: dobrarBarras - verdadeiro quando a barra invertida também precisa ser dobrada
+        /// Parametros de Retorno: literal, ou NULL para valor nulo
+        private static string fnValorLoteTmp(object valor, bool numerico, bool dobrarBarras)
+        {
+            if (valor == null || valor == DBNull.Value) return "NULL";
+            if (valor is bool) valor = (bool)valor ? 1 : 0;
+
+            // Numbers are written with the invariant culture, so 12,5 in a pt-BR session becomes 12.5.
+            string texto = Convert.ToString(valor, CultureInfo.InvariantCulture);
+            if (numerico) return texto == "" ? "NULL" : texto;
+
+            if (dobrarBarras) texto = texto.Replace("\\", "\\\\");
+            return "'" + texto.Replace("'", "''") + "'";
+        }
+
+        #endregion DESCRIÇÃO: Rotinas de montagem das tabelas temporárias de seleção nos servidores de execução
     }
 }

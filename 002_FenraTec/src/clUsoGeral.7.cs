@@ -757,6 +757,166 @@ namespace FenraTec
             }
         }
 
+        /// <summary>
+        /// Loads the extraction file written by fmResumoPesquisa (lines of indPosicao|codElemento|
+        /// codAtributo|codLinha|codColuna|valor|indNivel|indSelecionado, valor with a dot) into
+        /// ##ExtratoPesquisa, after removing the rows of the current level (JCubo.indNivel) so a
+        /// reload does not duplicate them. numLinha is the number of lines in the file.
+        /// </summary>
+        public static bool fnPovoarExtratoPesquisa(string nomeArquivo, int numLinha)
+        {
+            string strSQLMS = "BULK INSERT ##ExtratoPesquisa FROM '{0}' WITH (codepage = '65001', FIRSTROW = 1, FIELDTERMINATOR = '|',ROWTERMINATOR = '\n' ) ";
+            string strSQLOracle = "INSERT INTO ##ExtratoPesquisa (indPosicao,codElemento,codAtributo,codLinha,codColuna,valor,indNivel,indSelecionado) VALUES (:1,:2,:3,:4,:5,:6,:7,:8)";
+            string strMy = "LOAD Data infile '{0}' into table ##ExtratoPesquisa charset utf8 fields terminated by '|' LINES TERMINATED BY '\r\n'  ignore 0 lines ";
+            string strPg = "copy ##ExtratoPesquisa from '{0}'  (Delimiter '|') ";
+            string strLimpaNivel = "Delete from ##ExtratoPesquisa where indNivel = {0} ";
+            StreamReader streamRd;
+            try
+            {
+                if (!bdInterfaceExecuteNonQuery(String.Format(strLimpaNivel, JCubo.indNivel)))
+                    return false;
+
+                switch (ServidorBDFennotra)
+                {
+                    case ServidorBD.MySql:
+                        return bdInterfaceExecuteNonQuery(String.Format(bdTempNames(ServidorBDFennotra, strMy), nomeArquivo));
+
+                    case ServidorBD.Oracle:
+                        string[][] arrayCampos = new string[8][];
+                        for (int c = 0; c < 8; c++) arrayCampos[c] = new string[numLinha];
+                        decimal[] arrayValor = new decimal[numLinha];
+                        streamRd = new StreamReader(nomeArquivo, Encoding.ASCII);
+                        string Linha = "";
+                        string[] campos;
+                        int i = 0;
+                        while ((Linha = streamRd.ReadLine()) != null)
+                        {
+                            campos = Linha.Split('|');
+                            for (int c = 0; c < 8; c++) arrayCampos[c][i] = campos[c];
+                            arrayValor[i] = Decimal.Parse(campos[5], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
+                            i++;
+                        }
+                        streamRd.Close();
+
+                        clUsoGeral.ConectaPadrao.abrirConexao(ServidorBDFennotra);
+
+                        OracleCommand cmdQuery = connPadraoOra.CreateCommand();
+                        cmdQuery.CommandText = bdTempNames(ServidorBDFennotra, strSQLOracle);
+                        cmdQuery.ArrayBindCount = numLinha;
+                        for (int c = 0; c < 8; c++)
+                        {
+                            OracleParameter pc = new OracleParameter();
+                            // valor goes as a decimal, so the dot in the file does not depend on the session's NLS setting
+                            if (c == 5)
+                            {
+                                pc.DbType = DbType.Decimal;
+                                pc.Value = arrayValor;
+                            }
+                            else
+                            {
+                                pc.OracleDbType = OracleDbType.Varchar2;
+                                pc.Value = arrayCampos[c];
+                            }
+                            cmdQuery.Parameters.Add(pc);
+                        }
+                        cmdQuery.ExecuteNonQuery();
+
+                        return true;
+
+                    case ServidorBD.SQLServer:
+                        // Comando Super demo somente se conecta 
+                        // nesse momento e pronto não traz informações...
+                        if (executavel == modoOperacao.Demo)
+                            return true;
+
+                        return bdInterfaceExecuteNonQuery(String.Format(bdTempNames(ServidorBDFennotra, strSQLMS), nomeArquivo));
+
+                    case ServidorBD.PgSql:
+                        return bdInterfaceExecuteNonQuery(String.Format(bdTempNames(ServidorBDFennotra, strPg), nomeArquivo));
+
+                    default:
+                        mensagemFennotra(msgProdutoBancoDadosInvalido, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                        return false;
+                }
+            }
+            catch (Exception erro)
+            {
+                mensagemFennotra(msgErroSistema + erro.Message, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Loads the work file written by fmResumoPesquisa (one key per line) into ##Trabalho, after
+        /// emptying it. linhas is the number of lines in the file.
+        /// </summary>
+        public static bool fnPovoarTrabalho(string nomeArquivo, int linhas)
+        {
+            string strSQLMS = "BULK INSERT ##Trabalho FROM '{0}' WITH (codepage = '65001', FIRSTROW = 1, ROWTERMINATOR = '\n' ) ";
+            string strSQLOracle = "INSERT INTO ##Trabalho (chave) VALUES (:1)";
+            string strMy = "LOAD Data infile '{0}' into table ##Trabalho charset utf8 LINES TERMINATED BY '\r\n'  ignore 0 lines ";
+            string strPg = "copy ##Trabalho from '{0}' ";
+            string strLimpa = "Delete from ##Trabalho";
+            StreamReader streamRd;
+            try
+            {
+                if (!bdInterfaceExecuteNonQuery(strLimpa))
+                    return false;
+
+                switch (ServidorBDFennotra)
+                {
+                    case ServidorBD.MySql:
+                        return bdInterfaceExecuteNonQuery(String.Format(bdTempNames(ServidorBDFennotra, strMy), nomeArquivo));
+
+                    case ServidorBD.Oracle:
+                        string[] arrayChave = new string[linhas];
+                        streamRd = new StreamReader(nomeArquivo, Encoding.ASCII);
+                        string Linha = "";
+                        int i = 0;
+                        while ((Linha = streamRd.ReadLine()) != null)
+                        {
+                            arrayChave[i] = Linha;
+                            i++;
+                        }
+                        streamRd.Close();
+
+                        clUsoGeral.ConectaPadrao.abrirConexao(ServidorBDFennotra);
+
+                        OracleParameter pc1 = new OracleParameter();
+                        pc1.OracleDbType = OracleDbType.Varchar2;
+                        pc1.Value = arrayChave;
+
+                        OracleCommand cmdQuery = connPadraoOra.CreateCommand();
+                        cmdQuery.CommandText = bdTempNames(ServidorBDFennotra, strSQLOracle);
+                        cmdQuery.ArrayBindCount = arrayChave.Length;
+                        cmdQuery.Parameters.Add(pc1);
+                        cmdQuery.ExecuteNonQuery();
+
+                        return true;
+
+                    case ServidorBD.SQLServer:
+                        // Comando Super demo somente se conecta 
+                        // nesse momento e pronto não traz informações...
+                        if (executavel == modoOperacao.Demo)
+                            return true;
+
+                        return bdInterfaceExecuteNonQuery(String.Format(bdTempNames(ServidorBDFennotra, strSQLMS), nomeArquivo));
+
+                    case ServidorBD.PgSql:
+                        return bdInterfaceExecuteNonQuery(String.Format(bdTempNames(ServidorBDFennotra, strPg), nomeArquivo));
+
+                    default:
+                        mensagemFennotra(msgProdutoBancoDadosInvalido, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                        return false;
+                }
+            }
+            catch (Exception erro)
+            {
+                mensagemFennotra(msgErroSistema + erro.Message, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return false;
+            }
+        }
+
 
         
     }

@@ -946,6 +946,151 @@ namespace FenraTec
             }
         }
 
+        /// <summary>
+        /// Registers an access event of a form with no specific event text, as a scroll or closing.
+        /// </summary>
+        public static void fnRegistrarDadosAcesso(Form formulario)
+        {
+            fnRegistrarDadosAcesso(formulario, "");
+        }
+
+        /// <summary>
+        /// Registers an access event of a form; the event is the text of the button pressed.
+        /// </summary>
+        public static void fnRegistrarDadosAcesso(Form formulario, Button botao)
+        {
+            fnRegistrarDadosAcesso(formulario, botao.Text);
+        }
+
+        /// <summary>
+        /// Registers an access event: inserts one HistoricoAcesso row with the logged user, profile,
+        /// unit and collection, takes its identity, and records the form's panels and image under
+        /// it. Recording the image releases the identity for fnRegistraComandoSql, so the SQL that
+        /// follows is logged under this event. Errors are shown in a message box.
+        /// </summary>
+        public static void fnRegistrarDadosAcesso(Form formulario, string evento)
+        {
+            String sqlSql = "insert into fennotra.HistoricoAcesso (datHoraEvento,txtCodUsuario,txtPerfil,txtAcervo,txtFormulario,txtEvento,txtUnidade,codUsuario,codUnidadeAuditoria,codPerfilUsuario,codAcervo) " +
+                            "values(getdate(),@txtCodUsuario,@txtPerfil,@txtAcervo,@txtFormulario,@txtEvento,@txtUnidade,@codUsuario,@codUnidadeAuditoria,@codPerfilUsuario,@codAcervo)";
+            String sqlOra = "insert into fennotra.HistoricoAcesso (datHoraEvento,txtCodUsuario,txtPerfil,txtAcervo,txtFormulario,txtEvento,txtUnidade,codUsuario,codUnidadeAuditoria,codPerfilUsuario,codAcervo) " +
+                            "values(Sysdate,:txtCodUsuario,:txtPerfil,:txtAcervo,:txtFormulario,:txtEvento,:txtUnidade,:codUsuario,:codUnidadeAuditoria,:codPerfilUsuario,:codAcervo)";
+            String sqlMys = "insert into fennotra.HistoricoAcesso (datHoraEvento,txtCodUsuario,txtPerfil,txtAcervo,txtFormulario,txtEvento,txtUnidade,codUsuario,codUnidadeAuditoria,codPerfilUsuario,codAcervo) " +
+                            "values(sysdate(),@txtCodUsuario,@txtPerfil,@txtAcervo,@txtFormulario,@txtEvento,@txtUnidade,@codUsuario,@codUnidadeAuditoria,@codPerfilUsuario,@codAcervo)";
+            String sqlPgS = "insert into fennotra.HistoricoAcesso (datHoraEvento,txtCodUsuario,txtPerfil,txtAcervo,txtFormulario,txtEvento,txtUnidade,codUsuario,codUnidadeAuditoria,codPerfilUsuario,codAcervo) " +
+                            "values(now(),:txtCodUsuario,:txtPerfil,:txtAcervo,:txtFormulario,:txtEvento,:txtUnidade,:codUsuario,:codUnidadeAuditoria,:codPerfilUsuario,:codAcervo)";
+
+            // The first six parameters are texts and the last four are integer codes, in the order of
+            // the insert above. A code that is not a number (e.g. Acervo "null") is stored as NULL.
+            String[] nomes = { "txtCodUsuario", "txtPerfil", "txtAcervo", "txtFormulario", "txtEvento", "txtUnidade",
+                               "codUsuario", "codUnidadeAuditoria", "codPerfilUsuario", "codAcervo" };
+            String[] textos = { usrLogin, usrPerfil, contexto.AcervoNome, formulario.Name, evento, usrSiglaUnidade + " - " + usrNomeUnidade,
+                                codUsrLogin, usrCodigoUnidade, usrCodPerfil, contexto.Acervo };
+            object[] valores = new object[textos.Length];
+            int codigo;
+            for (int i = 0; i < textos.Length; i++)
+            {
+                if (i < 6) valores[i] = textos[i] == null ? (object)DBNull.Value : textos[i];
+                else valores[i] = Int32.TryParse(textos[i], out codigo) ? (object)codigo : DBNull.Value;
+            }
+
+            // The new row is not complete until its image is recorded, so the inserts of the form data
+            // below are not logged as operations of the previous event.
+            identityLiberado = false;
+
+            try
+            {
+                // The insert runs on the shared connection, the session in which bdObterUltimoIdentity
+                // reads the identity (PostgreSQL currval needs the same session).
+                if (!ConectaPadrao.abrirConexao(stringConexaoFennotra)) return;
+
+                switch (ServidorBDFennotra)
+                {
+                    case clUsoGeral.ServidorBD.SQLServer:
+                        SqlCommand cmdSql = new SqlCommand(sqlSql, connPadraoSql);
+                        for (int i = 0; i < nomes.Length; i++)
+                            cmdSql.Parameters.Add("@" + nomes[i], i < 6 ? SqlDbType.VarChar : SqlDbType.Int).Value = valores[i];
+                        cmdSql.ExecuteNonQuery();
+                        cmdSql.Dispose();
+                        break;
+
+                    case clUsoGeral.ServidorBD.Oracle:
+                        OracleCommand cmdOra = new OracleCommand(sqlOra, connPadraoOra);
+                        for (int i = 0; i < nomes.Length; i++)
+                        {
+                            // The codes go as text and are converted by Oracle.
+                            OracleParameter opAcesso = new OracleParameter();
+                            opAcesso.OracleDbType = OracleDbType.Varchar2;
+                            opAcesso.ParameterName = nomes[i];
+                            opAcesso.Value = valores[i] is int ? valores[i].ToString() : valores[i];
+                            cmdOra.Parameters.Add(opAcesso);
+                        }
+                        cmdOra.ExecuteNonQuery();
+                        cmdOra.Dispose();
+                        break;
+
+                    case clUsoGeral.ServidorBD.MySql:
+                        MySqlCommand cmdMys = new MySqlCommand(sqlMys, connPadraoMySql);
+                        for (int i = 0; i < nomes.Length; i++)
+                        {
+                            MySqlParameter prmAcesso = new MySqlParameter("@" + nomes[i], i < 6 ? MySqlDbType.VarChar : MySqlDbType.Int32);
+                            prmAcesso.Value = valores[i];
+                            cmdMys.Parameters.Add(prmAcesso);
+                        }
+                        cmdMys.ExecuteNonQuery();
+                        cmdMys.Dispose();
+                        break;
+
+                    case clUsoGeral.ServidorBD.PgSql:
+                        NpgsqlCommand cmdPgS = new NpgsqlCommand(sqlPgS, connPadraoPgSql);
+                        for (int i = 0; i < nomes.Length; i++)
+                        {
+                            NpgsqlParameter npAcesso = new NpgsqlParameter();
+                            npAcesso.NpgsqlDbType = i < 6 ? NpgsqlTypes.NpgsqlDbType.Varchar : NpgsqlTypes.NpgsqlDbType.Integer;
+                            npAcesso.ParameterName = nomes[i];
+                            npAcesso.Value = valores[i];
+                            cmdPgS.Parameters.Add(npAcesso);
+                        }
+                        cmdPgS.ExecuteNonQuery();
+                        cmdPgS.Dispose();
+                        break;
+
+                    default:
+                        return;
+                }
+
+                Int64 Id = bdObterUltimoIdentity("FENNOTRA", "HistoricoAcesso");
+                if (Id < 0) return;
+
+                fnRegistraPaineisFormulario(Id, formulario.Controls);
+
+                Bitmap imagem = new Bitmap(formulario.Width, formulario.Height);
+                formulario.DrawToBitmap(imagem, new Rectangle(0, 0, formulario.Width, formulario.Height));
+                fnRegistraImagemFormulario(Id, imagem);
+                imagem.Dispose();
+            }
+            catch (Exception excp)
+            {
+                mensagemFennotra(msgErroBD, excp.Message, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Finds the visible TableLayoutPanels among the controls, at any depth, and records each one
+        /// with fnRegistraTableLayout, which itself handles the panels nested inside it.
+        /// </summary>
+        private static void fnRegistraPaineisFormulario(Int64 Id, Control.ControlCollection controles)
+        {
+            foreach (Control ctlAtual in controles)
+            {
+                if (!ctlAtual.Visible) continue;                                     // Esta ocultada
+
+                if (ctlAtual.GetType().Name == "TableLayoutPanel")
+                    fnRegistraTableLayout(Id, (TableLayoutPanel)ctlAtual);
+                else
+                    fnRegistraPaineisFormulario(Id, ctlAtual.Controls);
+            }
+        }
+
     }
 
 }

@@ -84,6 +84,9 @@ namespace FenraTec
 
         public static string codUsrLogin { get; set; }
 
+        // Código do login de suporte (usuário padrão 1)
+        public const string USRPAD = "1";
+
         public static string usrSiglaUnidade { get; set; }
 
         public static string usrNomeUnidade { get; set; }
