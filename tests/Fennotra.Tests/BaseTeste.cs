@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using FenraTec;
 using MySql.Data.MySqlClient;
 
@@ -36,14 +39,56 @@ namespace Fennotra.Tests
             return linhas;
         }
 
+        /// <summary>Textos das mensagens (MessageBox) que o vigia respondeu, na ordem em que apareceram.</summary>
+        public static readonly List<string> mensagens = new List<string>();
+        /// <summary>Resposta dada às mensagens (p.ex. Yes para confirmar uma exclusão).</summary>
+        public static DialogResult respostaMensagem = DialogResult.OK;
+        /// <summary>O que fazer com o próximo formulário modal que não é mensagem; sem ação ele é fechado.</summary>
+        public static Queue<Action<Form>> aoAbrirDialogo = new Queue<Action<Form>>();
+        private static readonly HashSet<Form> dialogosVistos = new HashSet<Form>();
+        private static Timer vigia;
+
         protected BaseTeste()
         {
+            if (vigia == null)
+            {
+                // Os diálogos modais rodam no laço de mensagens desta thread, onde este timer também dispara.
+                vigia = new Timer { Interval = 100 };
+                vigia.Tick += (s, e) => vigiarDialogos();
+                vigia.Start();
+            }
+            mensagens.Clear();
+            respostaMensagem = DialogResult.OK;
+            aoAbrirDialogo.Clear();
             lock (trava)
             {
                 if (iniciado) return;
                 recarregarRepositorio();
                 iniciarSessao();
                 iniciado = true;
+            }
+        }
+
+        /// <summary>O controle de nome dado dentro do formulário (os controles dos formulários são privados).</summary>
+        public static T controle<T>(Control pai, string nome) where T : Control
+        {
+            return (T)pai.Controls.Find(nome, true).First();
+        }
+
+        private static void vigiarDialogos()
+        {
+            foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !dialogosVistos.Contains(f)).ToList())
+            {
+                dialogosVistos.Add(dlg);
+                if (dlg.GetType().Name == "MessageBoxForm")
+                {
+                    mensagens.Add(dlg.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(dlg) as string ?? dlg.Text);
+                    dlg.DialogResult = respostaMensagem;
+                }
+                else if (aoAbrirDialogo.Count > 0)
+                    aoAbrirDialogo.Dequeue()(dlg);
+                else
+                    dlg.Close();
             }
         }
 
