@@ -103,6 +103,18 @@ namespace Fennotra.Tests
             }
         }
 
+        /// <summary>Recria o repositório e cataloga nele a amostra (dados/catalogo.sql): servidor, bancos,
+        /// tabelas, colunas, tipos de elemento, dimensões, atributos, temas e objetos do acervo 1.</summary>
+        public static void carregarCatalogo()
+        {
+            recarregarRepositorio();
+            using (MySqlConnection con = new MySqlConnection(arquivoIni[1]))
+            {
+                con.Open();
+                new MySqlScript(con, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dados", "catalogo.sql"))).Execute();
+            }
+        }
+
         private static void iniciarSessao()
         {
             clUsoGeral.codIdioma = arquivoIni[0][0].ToString();
