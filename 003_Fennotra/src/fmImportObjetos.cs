@@ -1029,7 +1029,7 @@ namespace Fennotra
         {
             if (dtgImport.CurrentRow == null)
                 return;
-            labDescricao.Text = dtgImport.CurrentRow.Cells["txtDescricao"].Value.ToString();
+            labDescricao.Text = Convert.ToString(dtgImport.CurrentRow.Cells["txtDescricao"].Value);
         }
 
         private void dtgImport_Scroll(object sender, ScrollEventArgs e)

@@ -122,7 +122,8 @@ namespace Modelos {
         //Repete o ajuste depois que as barras encaixadas tomaram seus lugares (no Resize ainda estão nos antigos)
         protected override void OnLayout(LayoutEventArgs levent) {
             base.OnLayout(levent);
-            fmModeloAlteracao_Resize(this, levent);
+            // Só visível: um formulário fechado ainda recebe layout quando o finalizador solta seus diálogos
+            if (Visible) fmModeloAlteracao_Resize(this, levent);
         }
 
         public virtual void labDescricao_DoubleClick(object sender, EventArgs e) {
