@@ -49,11 +49,16 @@ namespace Modelos {
             btnRetornar.Text = clDicionario.palRetornar;
             AcceptButton = btnFiltrar;
             CancelButton = btnRetornar;
-            cboPesquisa_SelectedIndexChanged(sender, e);
+            // Só a parte deste modelo: a do formulário derivado ainda não tem a combo povoada
+            habilitarBotoes();
+        }
+
+        public virtual void cboPesquisa_SelectedIndexChanged(object sender, EventArgs e) {
+            habilitarBotoes();
         }
 
         //Habilita Alterar, Excluir e Consultar conforme a grade tenha uma linha corrente
-        public virtual void cboPesquisa_SelectedIndexChanged(object sender, EventArgs e) {
+        private void habilitarBotoes() {
             DataGridView dtg = gradeCentral();
             bool temLinha = dtg != null && dtg.CurrentRow != null && dtg.Rows.Count > 0;
             btnAlterar.Enabled = temLinha;
@@ -114,6 +119,13 @@ namespace Modelos {
             panCentral.Size = new Size(ClientSize.Width, Math.Max(0, baixo - topo));
         }
 
+        //Repete o ajuste depois que as barras encaixadas tomaram seus lugares (no Resize ainda estão nos antigos)
+        protected override void OnLayout(LayoutEventArgs levent) {
+            base.OnLayout(levent);
+            // Só visível: um formulário fechado ainda recebe layout quando o finalizador solta seus diálogos
+            if (Visible) fmModeloAlteracao_Resize(this, levent);
+        }
+
         public virtual void labDescricao_DoubleClick(object sender, EventArgs e) {
         }
 
@@ -132,6 +144,7 @@ namespace Modelos {
             Button btn = new Button();
             btn.Name = nome;
             btn.Size = new Size(100, 30);
+            btn.AutoSize = true;
             btn.UseVisualStyleBackColor = true;
             btn.Click += tratador;
             return btn;

@@ -67,6 +67,7 @@ namespace Modelos {
             Button btn = new Button();
             btn.Name = nome;
             btn.Size = new Size(100, 30);
+            btn.AutoSize = true;
             btn.UseVisualStyleBackColor = true;
             btn.Click += tratador;
             return btn;
