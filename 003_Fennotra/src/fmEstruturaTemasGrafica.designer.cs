@@ -43,7 +43,7 @@ namespace Fennotra {
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.fmEstruturaTemasGrafica_Paint);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.fmEstruturaTemasGrafica_KeyPress);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.fmEstruturaTemasGrafica_KeyUp);
-            this.Resize += new System.EventHandler(this.fmEstruturaTemasGrafica_Resize);
+            this.panCentral.Resize += new System.EventHandler(this.fmEstruturaTemasGrafica_Resize);
             this.ResumeLayout(false);
 
 		}
