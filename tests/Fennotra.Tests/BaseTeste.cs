@@ -101,6 +101,11 @@ namespace Fennotra.Tests
                 foreach (string arquivo in new[] { "fennotra.sql", "fennotra-dados.sql" })
                     new MySqlScript(con, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", arquivo))).Execute();
             }
+            // A conexão comum da sessão perdeu o banco corrente com o DROP DATABASE (as tabelas temporárias ficam),
+            // e o histórico de acesso está vazio, como numa partida: nada a registrar até o próximo acesso.
+            if (clUsoGeral.connPadraoMySql != null)
+                new MySqlCommand("use fennotra", clUsoGeral.connPadraoMySql).ExecuteNonQuery();
+            clUsoGeral.identityLiberado = false;
         }
 
         /// <summary>Recria o repositório e cataloga nele a amostra (dados/catalogo.sql): servidor, bancos,

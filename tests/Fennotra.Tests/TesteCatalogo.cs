@@ -296,6 +296,7 @@ namespace Fennotra.Tests
         [Fact]
         public void catalogoExportadoEImportadoEmOutroSchema()
         {
+            recarregarRepositorio();   // o arquivo exportado leva também o que outras classes catalogaram sobre as mesmas tabelas
             string origem = novaTabela(novoSchema(novoBanco("amostra", "J16A", "3", conexaoMy), "amostra"), "cliente");
             string schDestino = novoSchema(novoBanco("amostra", "J16B", "3", conexaoMy), "amostra");
             clUsoGeral.bdInterfaceExecuteNonQuery($"insert into fennotra.ColunaTabela (codTabelaBD, txtNome, txtAlias, txtDescricao, indTipo, tamMaximo) values " +
