@@ -214,6 +214,8 @@ namespace FenraTec
                         // apaga tabelas temporárias que ficam sempre com o mesmo nome no MysQL
                         if (!bdInterfaceExecuteNonQuery(connectionMySql, bdTempNames(ServidorBD.MySql, sqlDropElemento)))
                             return false;
+                        if (!bdInterfaceExecuteNonQuery(connectionMySql, bdTempNames(ServidorBD.MySql, "drop temporary table ##ResumoSelecao")))
+                            return false;
 
 
                         // Closed only after the drop above, so the drop runs in the same session

@@ -669,7 +669,8 @@ namespace FenraTec
                 {
                     
                     case ServidorBD.MySql:
-                        StreamWriter myStream = new StreamWriter(nomeArquivoDados, false, Encoding.ASCII);
+                        // The file is read as utf8 (LOAD ... charset utf8), so names keep their accents.
+                        StreamWriter myStream = new StreamWriter(nomeArquivoDados, false, new UTF8Encoding(false));
 
                         myStream.Write(nomeelemento + "|" + codElemento + "\r\n");
                         for (int i = 0; i < tabElementos.Rows.Count; i++)

@@ -748,6 +748,12 @@ namespace Fennotra
                     return;
 
             }
+            // The name replaces the key that the query put in column 2, so that column is made
+            // text when the key is numeric.
+            DataTable tabExtracao = ((DataTable)dtgExtracao.DataSource).Clone();
+            tabExtracao.Columns[2].DataType = typeof(string);
+            foreach (DataRow linhaExtracao in ((DataTable)dtgExtracao.DataSource).Rows) tabExtracao.ImportRow(linhaExtracao);
+            dtgExtracao.DataSource = tabExtracao;
             // Ordem is zero-padded to six digits, so row 42 shows as 000042.
             dtgExtracao.Columns[0].DefaultCellStyle.Format = "000000";
             // ajusta a tela para o conteúdo

@@ -623,7 +623,9 @@ namespace Fennotra
             // Index 0 means no linked theme, so everything is rebuilt from the main theme alone.
             if (cboHiperTema.SelectedIndex == 0)
             {
-                cboTema_SelectedIndexChanged(sender, e);
+                // While loading, cboTema_SelectedIndexChanged is the one refilling this combo (Mono
+                // raises this event on every refill), so calling it back would never end.
+                if (!loading) cboTema_SelectedIndexChanged(sender, e);
             }
             else
             {
