@@ -252,26 +252,42 @@ namespace Fennotra.Tests
             Assert.Contains("Total: Alimentos 50,70", ultimoPdf(out imagens));
             Assert.Equal(1, imagens);
 
-            // Drill-down nas células de Bebidas nas faixas 001 e 002: a camada +1 só tem os 3 produtos delas
+            // Drill-down nas células de Bebidas nas faixas 001 e 002: a camada +1 só tem os 3 produtos delas; dela,
+            // a camada +2 na faixa 001 (2 produtos); de volta à +1, o trabalho e o extrato recarregados dos arquivos
             copiarCelulas(dtg, 2, 1, 3, 1);
-            string camada = null;
-            string[] detalhe = null;
+            string camadas = "";
+            string[] detalhe = null, detalhe2 = null, detalheDepois = null;
             noDialogo(dlg =>
             {
-                camada = controle<Label>(dlg, "labNumCamada").Text;
+                DataGridView dtg1 = controle<DataGridView>(dlg, "dtgExtracaoPesquisa");
+                camadas += controle<Label>(dlg, "labNumCamada").Text;
                 escolher(dlg, "cboLinhas", "16");
                 escolher(dlg, "cboColunas", "17");
                 clicar(dlg, "btnExtrair");
                 controle<ComboBox>(dlg, "cboOperacao").SelectedIndex = 1;
-                detalhe = linhas(controle<DataGridView>(dlg, "dtgExtracaoPesquisa"));
+                detalhe = linhas(dtg1);
+                copiarCelulas(dtg1, 2, 0);
+                noDialogo(dlg2 =>
+                {
+                    camadas += controle<Label>(dlg2, "labNumCamada").Text;
+                    escolher(dlg2, "cboLinhas", "16");
+                    escolher(dlg2, "cboColunas", "17");
+                    clicar(dlg2, "btnExtrair");
+                    detalhe2 = linhas(controle<DataGridView>(dlg2, "dtgExtracaoPesquisa"));
+                });
+                clicar(dlg, "btnDrillDown");
+                detalheDepois = linhas(dtg1);
             });
             clicar(fm, "btnDrillDown");
             verificar();
-            Assert.Equal("+1", camada);
+            Assert.Equal("+1+2", camadas);
             Assert.Equal(new[] { "2|Bebidas|12,80|12,00||24,80", "Total||12,80|12,00||24,80" }, detalhe);
+            Assert.Equal(new[] { "2|Bebidas|2|||2", "Total||2|||2" }, detalhe2);
+            Assert.Equal(detalhe, detalheDepois);
             // De volta ao térreo, o extrato recarregado dos arquivos mostra de novo o cubo inteiro
             Assert.Equal(0, clUsoGeral.JCubo.indNivel);
             Assert.Equal("Total||25,85|56,60|24,90|107,35", linhas(dtg)[4]);
+            Assert.DoesNotContain(mensagens, m => m.Contains("Erro"));
 
             respostaMensagem = DialogResult.Yes;
             fm.Close();
@@ -390,6 +406,7 @@ namespace Fennotra.Tests
             Assert.Contains("1;001;>=;0;<;12;6;6;37,75;;", File.ReadAllLines(csv));
             Assert.Contains("001 >= 0 < 12 6 6 37,75", ultimoPdf(out imagens));
             Assert.Equal(1, imagens);
+            Assert.DoesNotContain(mensagens, m => m.Contains("Erro"));
 
             respostaMensagem = DialogResult.Yes;
             fm.Close();
