@@ -704,7 +704,7 @@ namespace FenraTec
         }
         public static string nomeArquivoTemp(string pasta, string subTipo, string extensao)
         {
-            return $"{pasta}jusr{codUsrLogin}-{DateTime.Now.ToString("yyyyMMddHHmmssffff")}{subTipo}.{extensao}";
+            return System.IO.Path.Combine(pasta, $"jusr{codUsrLogin}-{DateTime.Now.ToString("yyyyMMddHHmmssffff")}{subTipo}.{extensao}");
         }
         #endregion
     }

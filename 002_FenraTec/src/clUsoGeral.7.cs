@@ -669,7 +669,7 @@ namespace FenraTec
                 {
                     
                     case ServidorBD.MySql:
-                        StreamWriter myStream = new StreamWriter(nomeArquivoDados, false, Encoding.ASCII);
+                        StreamWriter myStream = new StreamWriter(nomeArquivoDados, false, new UTF8Encoding(false));
 
                         myStream.Write(nomeelemento + "|" + codElemento + "\r\n");
                         for (int i = 0; i < tabElementos.Rows.Count; i++)

@@ -156,7 +156,7 @@ namespace Fennotra
             dtgElementos.Rows.Clear();
             string fmtCaminhota = @"//{0}/{1}";
             nomeArquivo = clUsoGeral.nomeArquivoTemp(string.Format(fmtCaminhota, clUsoGeral.fnNomeServidorFennotra(), clUsoGeral.pastaPublica), "F");
-            StreamWriter sw = new StreamWriter(nomeArquivo, false, Encoding.UTF8);
+            StreamWriter sw = new StreamWriter(nomeArquivo, false, new UTF8Encoding(false));
             gravados = 0;
             while ((line = sr.ReadLine()) != null)
             {
