@@ -40,6 +40,27 @@ namespace Fennotra.Tests
             });
         }
 
+        /// <summary>Marca a coluna chbSelecionar das linhas cuja coluna dada tem um dos valores.</summary>
+        private static void marcar(Form fm, string grade, string coluna, params string[] valores)
+        {
+            foreach (DataGridViewRow r in controle<DataGridView>(fm, grade).Rows)
+                r.Cells["chbSelecionar"].Value = valores.Contains(r.Cells[coluna].Value.ToString().Trim()) ? "1" : "0";
+        }
+
+        /// <summary>Torna corrente a linha da grade dtgSelecao do atributo dado.</summary>
+        private static void atributo(Form fm, string codAtributo)
+        {
+            DataGridView dtg = controle<DataGridView>(fm, "dtgSelecao");
+            dtg.CurrentCell = dtg.Rows.Cast<DataGridViewRow>().First(r => r.Cells["codAtributo"].Value.ToString() == codAtributo).Cells["txtNome"];
+        }
+
+        /// <summary>Clica o botão de um diálogo depois que o vigia devolve o controle ao laço do diálogo,
+        /// onde as mensagens que o clique abrir também são respondidas.</summary>
+        private static void clicar(Form dlg, params string[] botoes)
+        {
+            dlg.BeginInvoke((Action)(() => { foreach (string b in botoes) controle<Button>(dlg, b).PerformClick(); }));
+        }
+
         private static T abrir<T>() where T : Form, new()
         {
             T fm = new T();
@@ -92,6 +113,64 @@ namespace Fennotra.Tests
             respostaMensagem = DialogResult.Yes;
             controle<Button>(fm, "btnSalvar").PerformClick();
             Assert.Equal(new[] { "2", "5" }, elementos(ultimaPesquisa()));
+            fm.Close();
+        }
+        /// <summary>Quantidade de elementos da seleção corrente, como fmAnaliseInformacao a mostra.</summary>
+        private static string qtdAtual(Form fm)
+        {
+            return controle<Label>(fm, "labQtdAtual").Text.Split(' ')[0];
+        }
+
+        [Fact]
+        public void selecionarInformacaoPorAtributos()
+        {
+            // Clientes (CLI) no tema Vendas: produto vendido 2, vendas de fevereiro de 2024, quantidade de 9 a 10.
+            fmAnaliseInformacao fm = abrir<fmAnaliseInformacao>();
+            controle<ComboBox>(fm, "cboTipoElemento").SelectedValue = "1";
+            controle<ComboBox>(fm, "cboTema").SelectedValue = "1";
+            atributo(fm, "4");
+            aoAbrirDialogo.Enqueue(dlg => { marcar(dlg, "dtgDimensao", "txtCodigo", "2"); clicar(dlg, "btnFuncao1"); });
+            controle<Button>(fm, "btnSelecionar").PerformClick();
+            Assert.Equal("6", qtdAtual(fm));
+
+            atributo(fm, "5");
+            aoAbrirDialogo.Enqueue(dlg => { marcar(dlg, "dtgFiltro", "txtCodigo", "2024/02"); clicar(dlg, "btnFuncao1"); });
+            controle<Button>(fm, "btnSelecionar").PerformClick();
+            Assert.Equal("4", qtdAtual(fm));
+
+            // Quantidade de 4 a 10 em duas faixas, a primeira mudada para 4-9 em fmAlteraFaixas; fica a faixa 9-10.
+            atributo(fm, "6");
+            aoAbrirDialogo.Enqueue(dlg => dlg.BeginInvoke((Action)(() =>
+            {
+                controle<TextBox>(dlg, "txtFaixas").Text = "2";
+                controle<Button>(dlg, "btnFaixas").PerformClick();
+                DataGridView dtg = controle<DataGridView>(dlg, "dtgMetrica");
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(dtg, new object[] { new DataGridViewCellEventArgs(1, 1) });
+                controle<Button>(dlg, "btnFiltrar").PerformClick();
+                controle<Button>(dlg, "btnAnalise").PerformClick();
+                foreach (DataGridViewRow r in dtg.Rows)
+                    if (r.Cells["indTotal"].Value.ToString() == "1") r.Cells["chbSelecionar"].Value = r.Cells["txtCodigo"].Value.ToString() == "002" ? "1" : "0";
+                controle<Button>(dlg, "btnSalvar").PerformClick();
+                controle<Button>(dlg, "btnRetornar").PerformClick();
+            })));
+            aoAbrirDialogo.Enqueue(dlg => { controle<DataGridView>(dlg, "dtgFaixas").Rows[0].Cells["valor2"].Value = "9"; clicar(dlg, "btnSalvar", "btnRetornar"); });
+            controle<Button>(fm, "btnSelecionar").PerformClick();
+            Assert.Equal("2", qtdAtual(fm));
+
+            // Gráfico: uma série por atributo. Registros das vendas de cada atributo na seleção final.
+            int series = 0;
+            aoAbrirDialogo.Enqueue(dlg => { series = controle<System.Windows.Forms.DataVisualization.Charting.Chart>(dlg, "chrSelecao").Series.Count; dlg.Close(); });
+            controle<Button>(fm, "btnGrafico").PerformClick();
+            Assert.Equal(3, series);
+            Assert.Equal(new[] { "3", "2", "2" }, controle<DataGridView>(fm, "dtgdetalhe").Rows.Cast<DataGridViewRow>()
+                .Where(r => r.Cells["indTipo"].Value.ToString() == "0").Select(r => r.Cells["colRegistro"].Value.ToString()));
+
+            controle<TextBox>(fm, "txtNomePesquisa").Text = "Selecionada";
+            respostaMensagem = DialogResult.Yes;
+            controle<Button>(fm, "btnSalvar").PerformClick();
+            Assert.Equal(new[] { "1", "12" }, elementos(ultimaPesquisa()));
+            Assert.Equal("6", clUsoGeral.bdInterfaceExecuteScalar("select count(*) from fennotra.Selecao where codPesquisa = " + ultimaPesquisa()));
             fm.Close();
         }
     }
