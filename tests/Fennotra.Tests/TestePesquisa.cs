@@ -173,5 +173,38 @@ namespace Fennotra.Tests
             Assert.Equal("6", clUsoGeral.bdInterfaceExecuteScalar("select count(*) from fennotra.Selecao where codPesquisa = " + ultimaPesquisa()));
             fm.Close();
         }
+        [Fact]
+        public void selecionarInformacaoNoPostgreSQL()
+        {
+            // UF no tema Clientes PostgreSQL: o resumo da seleção vai para X$ResumoSelecao da conexão PostgreSQL
+            // (fnObterResumoSelecaoLocal, fnCriaResumoSelecaoTmp) e restringe as cidades listadas às UFs marcadas.
+            fmAnaliseInformacao fm = abrir<fmAnaliseInformacao>();
+            controle<ComboBox>(fm, "cboTipoElemento").SelectedValue = "4";
+            controle<ComboBox>(fm, "cboTema").SelectedValue = "4";
+            atributo(fm, "19");
+            aoAbrirDialogo.Enqueue(dlg => { marcar(dlg, "dtgDimensao", "txtCodigo", "SP", "MG", "RS"); clicar(dlg, "btnFuncao1"); });
+            controle<Button>(fm, "btnSelecionar").PerformClick();
+            Assert.Equal("3", qtdAtual(fm));
+
+            string[] cidades = null;
+            atributo(fm, "20");
+            aoAbrirDialogo.Enqueue(dlg =>
+            {
+                cidades = controle<DataGridView>(dlg, "dtgFiltro").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["txtCodigo"].Value.ToString()).ToArray();
+                marcar(dlg, "dtgFiltro", "txtCodigo", "Campinas", "Pelotas");
+                clicar(dlg, "btnFuncao1");
+            });
+            controle<Button>(fm, "btnSelecionar").PerformClick();
+            Assert.Equal(new[] { "Belo Horizonte", "Campinas", "Pelotas", "Porto Alegre", "Santos", "São Paulo", "Uberlândia" }, cidades);
+            Assert.Equal("2", qtdAtual(fm));
+            // Clientes de SP e RS (5 registros) e os das duas cidades (2).
+            Assert.Equal(new[] { "5", "2" }, controle<DataGridView>(fm, "dtgdetalhe").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colRegistro"].Value.ToString()));
+
+            controle<TextBox>(fm, "txtNomePesquisa").Text = "Selecionada PostgreSQL";
+            respostaMensagem = DialogResult.Yes;
+            controle<Button>(fm, "btnSalvar").PerformClick();
+            Assert.Equal(new[] { "RS", "SP" }, elementos(ultimaPesquisa()));
+            fm.Close();
+        }
     }
 }
