@@ -29,14 +29,14 @@ namespace Fennotra.Tests
             return Convert.ToInt64(clUsoGeral.bdInterfaceExecuteScalar("select max(codPesquisa) from fennotra.HistoricoPesquisa"));
         }
 
-        /// <summary>Escolhe o arquivo no próximo OpenFileDialog (o diálogo do Mono: nome do arquivo e botão Abrir).</summary>
+        /// <summary>Escolhe o arquivo no próximo OpenFileDialog ou SaveFileDialog (o diálogo do Mono: nome do arquivo e botão Abrir).</summary>
         private static void escolherArquivo(string caminho)
         {
             aoAbrirDialogo.Enqueue(dlg =>
             {
                 Control[] todos = dlg.Controls.Cast<Control>().ToArray();
                 todos.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = caminho;
-                todos.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                todos.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
             });
         }
 
@@ -121,11 +121,10 @@ namespace Fennotra.Tests
             return controle<Label>(fm, "labQtdAtual").Text.Split(' ')[0];
         }
 
-        [Fact]
-        public void selecionarInformacaoPorAtributos()
+        /// <summary>Em fmAnaliseInformacao, clientes (CLI) no tema Vendas: produto vendido 2, vendas de fevereiro
+        /// de 2024, quantidade de 9 a 10 (duas faixas de 4 a 10, a primeira mudada para 4-9 em fmAlteraFaixas).</summary>
+        private static void selecionarVendas(fmAnaliseInformacao fm)
         {
-            // Clientes (CLI) no tema Vendas: produto vendido 2, vendas de fevereiro de 2024, quantidade de 9 a 10.
-            fmAnaliseInformacao fm = abrir<fmAnaliseInformacao>();
             controle<ComboBox>(fm, "cboTipoElemento").SelectedValue = "1";
             controle<ComboBox>(fm, "cboTema").SelectedValue = "1";
             atributo(fm, "4");
@@ -138,7 +137,6 @@ namespace Fennotra.Tests
             controle<Button>(fm, "btnSelecionar").PerformClick();
             Assert.Equal("4", qtdAtual(fm));
 
-            // Quantidade de 4 a 10 em duas faixas, a primeira mudada para 4-9 em fmAlteraFaixas; fica a faixa 9-10.
             atributo(fm, "6");
             aoAbrirDialogo.Enqueue(dlg => dlg.BeginInvoke((Action)(() =>
             {
@@ -157,6 +155,23 @@ namespace Fennotra.Tests
             aoAbrirDialogo.Enqueue(dlg => { controle<DataGridView>(dlg, "dtgFaixas").Rows[0].Cells["valor2"].Value = "9"; clicar(dlg, "btnSalvar", "btnRetornar"); });
             controle<Button>(fm, "btnSelecionar").PerformClick();
             Assert.Equal("2", qtdAtual(fm));
+        }
+
+        /// <summary>Salva a seleção corrente de fmAnaliseInformacao como pesquisa e devolve o seu código.</summary>
+        private static long salvarSelecao(fmAnaliseInformacao fm, string nome)
+        {
+            controle<TextBox>(fm, "txtNomePesquisa").Text = nome;
+            respostaMensagem = DialogResult.Yes;
+            controle<Button>(fm, "btnSalvar").PerformClick();
+            respostaMensagem = DialogResult.OK;
+            return ultimaPesquisa();
+        }
+
+        [Fact]
+        public void selecionarInformacaoPorAtributos()
+        {
+            fmAnaliseInformacao fm = abrir<fmAnaliseInformacao>();
+            selecionarVendas(fm);
 
             // Gráfico: uma série por atributo. Registros das vendas de cada atributo na seleção final.
             int series = 0;
@@ -166,11 +181,9 @@ namespace Fennotra.Tests
             Assert.Equal(new[] { "3", "2", "2" }, controle<DataGridView>(fm, "dtgdetalhe").Rows.Cast<DataGridViewRow>()
                 .Where(r => r.Cells["indTipo"].Value.ToString() == "0").Select(r => r.Cells["colRegistro"].Value.ToString()));
 
-            controle<TextBox>(fm, "txtNomePesquisa").Text = "Selecionada";
-            respostaMensagem = DialogResult.Yes;
-            controle<Button>(fm, "btnSalvar").PerformClick();
-            Assert.Equal(new[] { "1", "12" }, elementos(ultimaPesquisa()));
-            Assert.Equal("6", clUsoGeral.bdInterfaceExecuteScalar("select count(*) from fennotra.Selecao where codPesquisa = " + ultimaPesquisa()));
+            long cod = salvarSelecao(fm, "Selecionada");
+            Assert.Equal(new[] { "1", "12" }, elementos(cod));
+            Assert.Equal("6", clUsoGeral.bdInterfaceExecuteScalar("select count(*) from fennotra.Selecao where codPesquisa = " + cod));
             fm.Close();
         }
         [Fact]
@@ -200,10 +213,63 @@ namespace Fennotra.Tests
             // Clientes de SP e RS (5 registros) e os das duas cidades (2).
             Assert.Equal(new[] { "5", "2" }, controle<DataGridView>(fm, "dtgdetalhe").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colRegistro"].Value.ToString()));
 
-            controle<TextBox>(fm, "txtNomePesquisa").Text = "Selecionada PostgreSQL";
+            Assert.Equal(new[] { "RS", "SP" }, elementos(salvarSelecao(fm, "Selecionada PostgreSQL")));
+            fm.Close();
+        }
+        /// <summary>Dispara o evento DoubleClick de um controle (os tratadores são privados).</summary>
+        private static void clicarDuasVezes(Control ctl)
+        {
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ctl, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void historicoDePesquisas()
+        {
+            fmAnaliseInformacao analise = abrir<fmAnaliseInformacao>();
+            selecionarVendas(analise);
+            long cod = salvarSelecao(analise, "Vendas de fevereiro");
+            analise.Close();
+
+            // Lista e detalhe: os três atributos da seleção, cada um com os 2 elementos.
+            fmHistoricoPesquisa fm = abrir<fmHistoricoPesquisa>();
+            DataGridView hist = controle<DataGridView>(fm, "dtgHistoricoPesquisa");
+            Assert.Equal(new[] { cod.ToString() }, hist.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["codPesquisa"].Value.ToString()));
+            controle<CheckBox>(fm, "chbDetalhe").Checked = true;
+            DataGridView det = controle<DataGridView>(fm, "dtgDetalhePesquisa");
+            Assert.Equal(new[] { "", "2", "", "2024/02", "", "002" }, det.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["txtCodigo"].Value.ToString().Trim()));
+
+            // Reexecução: nova pesquisa (operação 5) que refaz a seleção nas tabelas da amostra.
             respostaMensagem = DialogResult.Yes;
-            controle<Button>(fm, "btnSalvar").PerformClick();
-            Assert.Equal(new[] { "RS", "SP" }, elementos(ultimaPesquisa()));
+            controle<Button>(fm, "btnReprocessar").PerformClick();
+            long reexecutada = ultimaPesquisa();
+            Assert.Equal("5", clUsoGeral.bdInterfaceExecuteScalar("select codOperacao from fennotra.HistoricoPesquisa where codPesquisa = " + reexecutada));
+            Assert.Equal(new[] { "1", "12" }, elementos(reexecutada));
+
+            // Renomear (duplo clique, fmDescricaoAltera) e ver o nome inteiro (fmModeloTextoObs).
+            hist.CurrentCell = hist.Rows.Cast<DataGridViewRow>().First(r => r.Cells["codPesquisa"].Value.ToString() == cod.ToString()).Cells["txtDescricao"];
+            aoAbrirDialogo.Enqueue(dlg => { controle<TextBox>(dlg, "txtDescricao").Text = "Feijão em fevereiro"; clicar(dlg, "btnSalvar"); });
+            clicarDuasVezes(hist);
+            Assert.Equal("Feijão em fevereiro", clUsoGeral.bdInterfaceExecuteScalar("select txtDescricao from fennotra.HistoricoPesquisa where codPesquisa = " + cod));
+            string texto = null;
+            aoAbrirDialogo.Enqueue(dlg => { texto = controle<TextBox>(dlg, "txtTexto").Text; dlg.Close(); });
+            clicarDuasVezes(controle<Label>(fm, "labHistorico"));
+            Assert.Equal("Feijão em fevereiro", texto);
+
+            // Gráfico (uma série por atributo), elementos da pesquisa (fmExibeElementos) e exportação do detalhe.
+            int series = 0;
+            aoAbrirDialogo.Enqueue(dlg => { series = controle<System.Windows.Forms.DataVisualization.Charting.Chart>(dlg, "chrSelecao").Series.Count; dlg.Close(); });
+            controle<Button>(fm, "btnGrafico").PerformClick();
+            Assert.Equal(3, series);
+            det.CurrentCell = det.Rows[0].Cells["txtDescricaoCod"];
+            string[] nomes = null;
+            aoAbrirDialogo.Enqueue(dlg => { nomes = controle<DataGridView>(dlg, "dtgElementos").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nomeElemento"].Value.ToString()).ToArray(); dlg.Close(); });
+            controle<Button>(fm, "btnVerElementos").PerformClick();
+            Assert.Equal(new[] { "Ana Souza", "Marcos Ribeiro" }, nomes);
+            string csv = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "j20-exportada.csv");
+            System.IO.File.Delete(csv);
+            escolherArquivo(csv);
+            controle<Button>(fm, "btnExportar").PerformClick();
+            Assert.Contains("2;2024/02;;100.00;", System.IO.File.ReadAllLines(csv));
             fm.Close();
         }
     }
