@@ -14,6 +14,8 @@ namespace Fennotra.Tests
         public TestePesquisa()
         {
             carregarCatalogo();
+            // Repositório novo, sem HistoricoAcesso: como numa sessão que ainda não registrou acesso.
+            clUsoGeral.identityLiberado = false;
         }
 
         /// <summary>Elementos de uma pesquisa do repositório, em ordem.</summary>
@@ -21,6 +23,17 @@ namespace Fennotra.Tests
         {
             return clUsoGeral.bdInterfaceDataReader("select codElemento from fennotra.ElementosPesquisa where codPesquisa = " + codPesquisa + " order by codElemento")
                 .Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+        }
+
+        /// <summary>Grava uma pesquisa de códigos digitados do tipo de elemento dado, como fmCriarPesquisa a grava.</summary>
+        private static long pesquisa(string tipoElemento, string nome, params string[] codigos)
+        {
+            clUsoGeral.bdInterfaceExecuteNonQuery(string.Format("insert into fennotra.HistoricoPesquisa (codOperacao, datSelecao, txtSQL, indSituacao, codUsuario, " +
+                "codTipoElemento, txtDescricao, qtdElementos, codAcervo, codUnidadeAuditoria) values (6, now(), '', 1, 1, {0}, '{1}', {2}, 1, 1)", tipoElemento, nome, codigos.Length));
+            long cod = ultimaPesquisa();
+            foreach (string c in codigos)
+                clUsoGeral.bdInterfaceExecuteNonQuery(string.Format("insert into fennotra.ElementosPesquisa (codElemento, codPesquisa) values ('{0}', {1})", c, cod));
+            return cod;
         }
 
         /// <summary>Código da última pesquisa gravada.</summary>
@@ -270,6 +283,25 @@ namespace Fennotra.Tests
             escolherArquivo(csv);
             controle<Button>(fm, "btnExportar").PerformClick();
             Assert.Contains("2;2024/02;;100.00;", System.IO.File.ReadAllLines(csv));
+            fm.Close();
+        }
+        [Theory]
+        [InlineData("1", new[] { "3", "4" })]
+        [InlineData("2", new[] { "1", "2" })]
+        [InlineData("3", new[] { "1", "2", "3", "4", "5" })]
+        public void combinarPesquisas(string combinacao, string[] esperados)
+        {
+            // B = {3,4,5} e, depois, A = {1,2,3,4}: a grade lista A primeiro, e a subtração é A - B.
+            pesquisa("1", "B", "3", "4", "5");
+            pesquisa("1", "A", "1", "2", "3", "4");
+            fmHistoricoPesquisa fm = abrir<fmHistoricoPesquisa>();
+            foreach (DataGridViewRow r in controle<DataGridView>(fm, "dtgHistoricoPesquisa").Rows)
+                r.Cells["chbSelecionar"].Value = "1";
+            controle<ComboBox>(fm, "cboCombinacao").SelectedValue = combinacao;
+            respostaMensagem = DialogResult.Yes;
+            aoAbrirDialogo.Enqueue(dlg => clicar(dlg, "btnSalvar"));
+            controle<Button>(fm, "btnExecutar").PerformClick();
+            Assert.Equal(esperados, elementos(ultimaPesquisa()));
             fm.Close();
         }
     }
