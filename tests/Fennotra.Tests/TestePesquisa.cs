@@ -304,5 +304,28 @@ namespace Fennotra.Tests
             Assert.Equal(esperados, elementos(ultimaPesquisa()));
             fm.Close();
         }
+        [Fact]
+        public void derivarPesquisaDeOutroTipo()
+        {
+            // Clientes 1 e 2 -> produtos que compraram (tema Vendas): 2 e 8 (cliente 1), 4, 10 e 2 (cliente 2).
+            long cod = pesquisa("1", "Clientes 1 e 2", "1", "2");
+            fmDerivaElemento fm = abrir<fmDerivaElemento>();
+            controle<ComboBox>(fm, "cboTipoElementoDe").SelectedValue = "1";
+            controle<ComboBox>(fm, "cboTipoElementoPara").SelectedValue = "2";
+            controle<ComboBox>(fm, "cboPesquisa").SelectedValue = cod.ToString();
+            controle<ComboBox>(fm, "cboReferencia").SelectedValue = "1";
+            controle<Button>(fm, "btnDerivar").PerformClick();
+            Assert.Equal("4", controle<TextBox>(fm, "txtElementosPara").Text);
+            string[] nomes = null;
+            aoAbrirDialogo.Enqueue(dlg => { nomes = controle<DataGridView>(dlg, "dtgElementos").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nomeElemento"].Value.ToString()).ToArray(); dlg.Close(); });
+            controle<Button>(fm, "btnExibirPara").PerformClick();
+            Assert.Equal(new[] { "Refrigerante 2 L", "Feijão 1 kg", "Suco de uva 1 L", "Caderno 96 folhas" }, nomes);
+            respostaMensagem = DialogResult.Yes;
+            controle<Button>(fm, "btnSalvar").PerformClick();
+            long derivada = ultimaPesquisa();
+            Assert.Equal(new[] { "10", "2", "4", "8" }, elementos(derivada));
+            Assert.Equal("2", clUsoGeral.bdInterfaceExecuteScalar("select codTipoElemento from fennotra.HistoricoPesquisa where codPesquisa = " + derivada));
+            fm.Close();
+        }
     }
 }
