@@ -128,7 +128,6 @@ namespace Fennotra
             btnImprimir.Text = FenraTec.clDicionario.palImprimir;
             btnRetornar.Text = FenraTec.clDicionario.palRetornar;
 
-            if (cboPesquisa.Text == "") return;
             if (FenraTec.clUsoGeral.contexto.Acervo == null) return;
             if ((FenraTec.clUsoGeral.contexto.Acervo == "") || (FenraTec.clUsoGeral.contexto.Acervo == "0"))
             {
@@ -138,6 +137,7 @@ namespace Fennotra
             }
             string qryExecutarNomeElementos = string.Format(qrySelecionarElementosAcervo, clUsoGeral.contexto.Acervo);
             if (!FenraTec.clUsoGeral.fnPovoarCombo(cboPesquisa, qryExecutarNomeElementos, "")) return;
+            if (cboPesquisa.Text == "") return;
             string qryExecutar = string.Format(qrySelecionarHistoricoPesquisa, qryVisbilidade,
                                                                                 clUsoGeral.contexto.Acervo,
                                                                                 cboPesquisa.SelectedValue.ToString());

@@ -28,8 +28,13 @@ namespace Fennotra.Tests
         /// <summary>Grava uma pesquisa de códigos digitados do tipo de elemento dado, como fmCriarPesquisa a grava.</summary>
         private static long pesquisa(string tipoElemento, string nome, params string[] codigos)
         {
+            return pesquisa("1", tipoElemento, nome, codigos);
+        }
+
+        private static long pesquisa(string acervo, string tipoElemento, string nome, params string[] codigos)
+        {
             clUsoGeral.bdInterfaceExecuteNonQuery(string.Format("insert into fennotra.HistoricoPesquisa (codOperacao, datSelecao, txtSQL, indSituacao, codUsuario, " +
-                "codTipoElemento, txtDescricao, qtdElementos, codAcervo, codUnidadeAuditoria) values (6, now(), '', 1, 1, {0}, '{1}', {2}, 1, 1)", tipoElemento, nome, codigos.Length));
+                "codTipoElemento, txtDescricao, qtdElementos, codAcervo, codUnidadeAuditoria) values (6, now(), '', 1, 1, {0}, '{1}', {2}, {3}, 1)", tipoElemento, nome, codigos.Length, acervo));
             long cod = ultimaPesquisa();
             foreach (string c in codigos)
                 clUsoGeral.bdInterfaceExecuteNonQuery(string.Format("insert into fennotra.ElementosPesquisa (codElemento, codPesquisa) values ('{0}', {1})", c, cod));
@@ -325,6 +330,25 @@ namespace Fennotra.Tests
             long derivada = ultimaPesquisa();
             Assert.Equal(new[] { "10", "2", "4", "8" }, elementos(derivada));
             Assert.Equal("2", clUsoGeral.bdInterfaceExecuteScalar("select codTipoElemento from fennotra.HistoricoPesquisa where codPesquisa = " + derivada));
+            fm.Close();
+        }
+
+        [Fact]
+        public void clonarPesquisasDeOutroAcervo()
+        {
+            // O usuário (visibilidade 1) vê as suas pesquisas de outros acervos e copia a marcada para o corrente.
+            clUsoGeral.bdInterfaceExecuteNonQuery("insert into fennotra.Acervo (codAcervo, txtNome, txtDescricao, indVisibilidade, indSituacao) values (2, 'Outro acervo', 'Outro', 1, 1)");
+            long cod = pesquisa("2", "2", "Produtos do outro acervo", "3", "7");
+            pesquisa("2", "2", "Outra", "9");
+            fmClonarPesquisa fm = abrir<fmClonarPesquisa>();
+            controle<ComboBox>(fm, "cboPesquisa").SelectedValue = "2";
+            marcar(fm, "dtgHistoricoPesquisa", "codPesquisa", cod.ToString());
+            respostaMensagem = DialogResult.Yes;
+            controle<Button>(fm, "btnFuncao3").PerformClick();
+            long clone = ultimaPesquisa();
+            Assert.Equal(new[] { "3", "7" }, elementos(clone));
+            DataRow hp = clUsoGeral.bdInterfaceDataReader("select codAcervo, codTipoElemento, codOperacao from fennotra.HistoricoPesquisa where codPesquisa = " + clone).Rows[0];
+            Assert.Equal(new[] { "1", "2", "9" }, hp.ItemArray.Select(v => v.ToString()));
             fm.Close();
         }
     }
