@@ -25,12 +25,7 @@ namespace Fennotra.Tests
                 .Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
         }
 
-        /// <summary>Grava uma pesquisa de códigos digitados do tipo de elemento dado, como fmCriarPesquisa a grava.</summary>
-        private static long pesquisa(string tipoElemento, string nome, params string[] codigos)
-        {
-            return pesquisa("1", tipoElemento, nome, codigos);
-        }
-
+        /// <summary>Grava no acervo uma pesquisa de códigos digitados do tipo de elemento dado, como fmCriarPesquisa a grava.</summary>
         private static long pesquisa(string acervo, string tipoElemento, string nome, params string[] codigos)
         {
             clUsoGeral.bdInterfaceExecuteNonQuery(string.Format("insert into fennotra.HistoricoPesquisa (codOperacao, datSelecao, txtSQL, indSituacao, codUsuario, " +
@@ -297,8 +292,8 @@ namespace Fennotra.Tests
         public void combinarPesquisas(string combinacao, string[] esperados)
         {
             // B = {3,4,5} e, depois, A = {1,2,3,4}: a grade lista A primeiro, e a subtração é A - B.
-            pesquisa("1", "B", "3", "4", "5");
-            pesquisa("1", "A", "1", "2", "3", "4");
+            pesquisa("1", "1", "B", "3", "4", "5");
+            pesquisa("1", "1", "A", "1", "2", "3", "4");
             fmHistoricoPesquisa fm = abrir<fmHistoricoPesquisa>();
             foreach (DataGridViewRow r in controle<DataGridView>(fm, "dtgHistoricoPesquisa").Rows)
                 r.Cells["chbSelecionar"].Value = "1";
@@ -313,7 +308,7 @@ namespace Fennotra.Tests
         public void derivarPesquisaDeOutroTipo()
         {
             // Clientes 1 e 2 -> produtos que compraram (tema Vendas): 2 e 8 (cliente 1), 4, 10 e 2 (cliente 2).
-            long cod = pesquisa("1", "Clientes 1 e 2", "1", "2");
+            long cod = pesquisa("1", "1", "Clientes 1 e 2", "1", "2");
             fmDerivaElemento fm = abrir<fmDerivaElemento>();
             controle<ComboBox>(fm, "cboTipoElementoDe").SelectedValue = "1";
             controle<ComboBox>(fm, "cboTipoElementoPara").SelectedValue = "2";
@@ -350,6 +345,105 @@ namespace Fennotra.Tests
             DataRow hp = clUsoGeral.bdInterfaceDataReader("select codAcervo, codTipoElemento, codOperacao from fennotra.HistoricoPesquisa where codPesquisa = " + clone).Rows[0];
             Assert.Equal(new[] { "1", "2", "9" }, hp.ItemArray.Select(v => v.ToString()));
             fm.Close();
+        }
+        /// <summary>Seleção de um atributo em ##ResumoSelecao, como as telas de seleção a deixam: a linha total
+        /// (indTipo 0) e uma linha por código (indTipo 1), ou por faixa {operador1, valor1, operador2, valor2}.</summary>
+        private static void resumo(string atributo, params string[] codigos)
+        {
+            clUsoGeral.bdInterfaceExecuteNonQuery("insert into ##ResumoSelecao (indTipo, codAtributo, indGrupoSelecionado, codigo, qtdRegistros, qtdElementos, " +
+                "qtdRegistrosSelecionados, qtdElementosSelecionados) values (0, " + atributo + ", 1, ' ', 0, 0, 0, 0)");
+            foreach (string c in codigos)
+            {
+                string[] f = c.Split(' ');
+                clUsoGeral.bdInterfaceExecuteNonQuery(string.Format("insert into ##ResumoSelecao (indTipo, codAtributo, indGrupoSelecionado, codigo, chave, qtdRegistros, qtdElementos, " +
+                    "qtdRegistrosSelecionados, qtdElementosSelecionados, operador1, valor1, operador2, valor2) values (1, {0}, 1, '{1}', '{1}', 0, 0, 0, 0, {2})", atributo, f[0],
+                    f.Length == 1 ? "null, null, null, null" : string.Format("'{0}', {1}, '{2}', {3}", f[0], f[1], f[2], f[3])));
+            }
+        }
+
+        private static string[] coluna(DataTable dt)
+        {
+            return dt.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void restricoesDosAtributosSelecionados()
+        {
+            // Vendas: produto vendido (dimensão numérica) 2 ou 3, data da venda (filtro de data, por mês)
+            // 2024/02 e valor total (métrica) de 10 a 40 ou a partir de 80. Clientes: UF (dimensão de
+            // caracteres) RS ou SP, cidade (filtro de caracteres) e data de cadastro (filtro de data, por ano).
+            clUsoGeral.bdInterfaceExecuteNonQuery("delete from ##ResumoSelecao");
+            resumo("4", "2", "3");
+            resumo("5", "2024/02");
+            resumo("7", ">= 10 < 40", "N/A 0 >= 80");
+            resumo("11", "RS", "SP");
+            resumo("12", "Campinas", "Pelotas", "Santos");
+            resumo("13", "2023");
+            resumo("19", "RS", "SP");
+            resumo("20", "Campinas", "Pelotas", "Santos");
+            resumo("21", "2023");
+            // No MariaDB as restrições vão como listas de valores; o atributo analisado (6, 14) fica de fora.
+            string vendas = clUsoGeral.geraRestricoesAtributos(clUsoGeral.ServidorBD.MySql, "6");
+            Assert.Equal(new[] { "5", "15" }, coluna(clUsoGeral.bdInterfaceDataReader("select codVenda from amostra.venda TB5 where " + vendas + " order by codVenda")));
+            string clientes = clUsoGeral.geraRestricoesAtributos(clUsoGeral.ServidorBD.MySql, "14");
+            Assert.Equal(new[] { "7", "9" }, coluna(clUsoGeral.bdInterfaceDataReader("select codCliente from amostra.cliente TB3 where " + clientes + " order by codCliente")));
+            // No PostgreSQL elas leem X$ResumoSelecao da conexão do tema, preenchida com o resumo do repositório.
+            string pg = clUsoGeral.bdInterfaceExecuteScalar("select txtConexao from fennotra.BancoDados where codBancoDados = 2");
+            string clientesPg = clUsoGeral.geraRestricoesAtributos(clUsoGeral.ServidorBD.PgSql, "22");
+            Assert.Contains("##resumoSelecao", clientesPg);
+            Assert.Equal(new[] { "7", "9" }, coluna(clUsoGeral.bdInterfaceDataReader(clUsoGeral.ServidorBD.PgSql,
+                "select codcliente from public.cliente TB7 where " + clientesPg + " order by codcliente", pg)));
+            clUsoGeral.bdInterfaceExecuteNonQuery("delete from ##ResumoSelecao");
+        }
+
+        [Theory]
+        [InlineData(1, 0, 0, 0, 0, "TB1.coluna", "TB1.coluna")]
+        [InlineData(1, 0, 0, 2, 4, "substr(TB1.coluna,2,3)", "substr(TB1.coluna,2,3)")]
+        [InlineData(1, 0, 1, 2, 4, "TB1.coluna", "TB1.coluna")]
+        [InlineData(2, 0, 0, 1, 2, "substr(TB1.coluna,1,2)", "substr(TB1.coluna,1,2)")]
+        [InlineData(3, 0, 0, 0, 0, "date_format(TB1.coluna,'%Y')", "to_char(TB1.coluna,'yyyy')")]
+        [InlineData(3, 1, 0, 0, 0, "date_format(TB1.coluna,'%Y/%m')", "to_char(TB1.coluna,'yyyy/MM')")]
+        [InlineData(3, 2, 0, 0, 0, "date_format(TB1.coluna,'%Y/%m/%d')", "to_char(TB1.coluna,'yyyy/MM/dd')")]
+        public void colunaPesquisaPorTipoDeColuna(int indTipo, int data, int radical, int posInicial, int posFinal, string my, string pg)
+        {
+            Assert.Equal(my, clUsoGeral.colunaPesquisa("TB1.coluna", indTipo, data, radical, posInicial, posFinal, clUsoGeral.ServidorBD.MySql));
+            Assert.Equal(pg, clUsoGeral.colunaPesquisa("TB1.coluna", indTipo, data, radical, posInicial, posFinal, clUsoGeral.ServidorBD.PgSql));
+        }
+
+        [Fact]
+        public void lotesDasTabelasDeTrabalho()
+        {
+            // 1001 linhas: um lote de 1000, outro de 1 e nenhum depois; aspas dobradas e decimal com ponto.
+            DataTable linhas = new DataTable();
+            foreach (string c in new[] { "codAtributo", "indRegistroSelecionado", "qtdRegistros", "codigo", "valor", "codElemento" })
+                linhas.Columns.Add(c, c == "valor" ? typeof(decimal) : c.StartsWith("cod") && c != "codAtributo" ? typeof(string) : typeof(int));
+            for (int i = 0; i < 1001; i++)
+                linhas.Rows.Add(99, 1, 1, "d'Ávila", 1.5m, i.ToString());
+            int posicao = 0;
+            List<string> lotes = new List<string>();
+            string lote;
+            while ((lote = clUsoGeral.fnCriaElementosSelecaoTmp(clUsoGeral.ServidorBD.MySql, ref posicao, linhas)) != "")
+                lotes.Add(lote);
+            Assert.Equal(2, lotes.Count);
+            Assert.Equal(1001, posicao);
+            foreach (string l in lotes)
+                Assert.True(clUsoGeral.bdInterfaceExecuteNonQuery(l));
+            DataRow r = clUsoGeral.bdInterfaceDataReader("select count(*), count(distinct codElemento), max(codigo), sum(valor) from ##ElementosSelecao where codAtributo = 99").Rows[0];
+            Assert.Equal(new[] { "1001", "1001", "d'Ávila", "1501.50" }, r.ItemArray.Select(v => v.ToString()));
+            clUsoGeral.bdInterfaceExecuteNonQuery("delete from ##ElementosSelecao where codAtributo = 99");
+
+            // Pesquisa base de 1001 elementos e o resumo da seleção nas tabelas temporárias da conexão PostgreSQL.
+            clUsoGeral.bdInterfaceExecuteNonQuery("delete from ##ResumoSelecao");
+            resumo("19", "RS", "SP");
+            DataTable pesquisaBase = new DataTable();
+            pesquisaBase.Columns.Add("codElemento");
+            for (int i = 0; i < 1001; i++)
+                pesquisaBase.Rows.Add("E" + i);
+            string pg = clUsoGeral.bdInterfaceExecuteScalar("select txtConexao from fennotra.BancoDados where codBancoDados = 2");
+            DataRow t = clUsoGeral.bdInterfaceDataReader(clUsoGeral.ServidorBD.PgSql, "select (select count(distinct codElemento) from ##ElementosPesquisa), " +
+                "(select count(*) from ##ResumoSelecao), (select string_agg(codigo, ',' order by codigo) from ##ResumoSelecao where indTipo = 1)", pg, pesquisaBase).Rows[0];
+            Assert.Equal(new[] { "1001", "3", "RS,SP" }, t.ItemArray.Select(v => v.ToString()));
+            clUsoGeral.bdInterfaceExecuteNonQuery("delete from ##ResumoSelecao");
         }
     }
 }
