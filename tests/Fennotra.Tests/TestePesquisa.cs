@@ -93,7 +93,7 @@ namespace Fennotra.Tests
                 controle<Button>(fm, "btnIncluir").PerformClick();
             }
             
-            Assert.Single(mensagens);
+            Assert.StartsWith(clUsoGeral.msgRegistroInexistente, mensagens.Single());
             controle<TextBox>(fm, "txtNomePesquisa").Text = "Criada";
             respostaMensagem = DialogResult.Yes;
             controle<Button>(fm, "btnSalvar").PerformClick();
@@ -105,9 +105,10 @@ namespace Fennotra.Tests
         public void importarPesquisaDeArquivo()
         {
             string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "j18-codigos.txt");
-            System.IO.File.WriteAllLines(arquivo, new[] { "x;2", "x;999", "x;5", "x" });
+            // Siglas de UF (chave caractere da amostra PostgreSQL) na segunda coluna; ZZ não existe e a última linha não tem a coluna.
+            System.IO.File.WriteAllLines(arquivo, new[] { "x;PR", "x;ZZ", "x;BA", "x" });
             fmImportarPesquisa fm = abrir<fmImportarPesquisa>();
-            controle<ComboBox>(fm, "cboTipoElemento").SelectedValue = "2";
+            controle<ComboBox>(fm, "cboTipoElemento").SelectedValue = "4";
             controle<TextBox>(fm, "txtColuna").Text = "2";
             escolherArquivo(arquivo);
             controle<Button>(fm, "btnImportar").PerformClick();
@@ -118,16 +119,17 @@ namespace Fennotra.Tests
             controle<Button>(fm, "btnExibir").PerformClick();
             Form exibe = Application.OpenForms.Cast<Form>().First(f => f.Name == "fmExibeElementos");
             Application.DoEvents();
-            Assert.Equal(new[] { "Feijão 1 kg", "Água mineral 1,5 L", clDicionario.palElementoInexistente },
+            Assert.Equal(new[] { "Bahia", "Paraná", clDicionario.palElementoInexistente },
                          controle<DataGridView>(exibe, "dtgElementos").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nomeElemento"].Value.ToString()));
             exibe.Close();
 
             controle<TextBox>(fm, "txtNomePesquisa").Text = "Importada";
             respostaMensagem = DialogResult.Yes;
             controle<Button>(fm, "btnSalvar").PerformClick();
-            Assert.Equal(new[] { "2", "5" }, elementos(ultimaPesquisa()));
+            Assert.Equal(new[] { "BA", "PR" }, elementos(ultimaPesquisa()));
             fm.Close();
         }
+
         /// <summary>Quantidade de elementos da seleção corrente, como fmAnaliseInformacao a mostra.</summary>
         private static string qtdAtual(Form fm)
         {
