@@ -51,12 +51,15 @@ namespace Fennotra
             " group by codElemento,codPesquisa) my " +
             "group by my.codElemento " +
             "having count(*) = {0} ";
-        private string qryOperacaoSubtractMy = "insert into ##ElementosPesquisa Select chave from ##trabalho " +
-            "where chave not in (select codElemento from fennotra.ElementosPesquisa where codPesquisa = {0}) ";
+        // The element codes go through ##ElementosTrabalho (varchar), not the integer column of ##Trabalho,
+        // so codes that are not numbers (e.g. UF) keep their value.
+        private string qryOperacaoSubtractMy = "insert into ##ElementosPesquisa Select codElemento from ##ElementosTrabalho " +
+            "where codElemento not in (select codElemento from fennotra.ElementosPesquisa where codPesquisa = {0}) ";
         private string qryOperacaoSubtractPgSql = "insert into ##ElementosPesquisa Select chave from ##trabalho " +
             "where chave in (Select distinct chave from ##trabalho intercept select codElemento from fennotra.ElementosPesquisa where codPesquisa = {0}) ";
-        private string qryInicializarTrabalho = "insert into ##Trabalho select codElemento from fennotra.ElementosPesquisa where codPesquisa = {0} ";
-        private string qryCopiaTrabalho = "insert into ##Trabalho select codElemento from ##ElementosPesquisa ";
+        private string qryInicializarTrabalho = "insert into ##ElementosTrabalho (codElemento) select codElemento from fennotra.ElementosPesquisa where codPesquisa = {0} ";
+        private string qryCopiaTrabalho = "insert into ##ElementosTrabalho (codElemento) select codElemento from ##ElementosPesquisa ";
+        private string qryLimparElementosTrabalhoWRK = "delete from ##ElementosTrabalho";
         private string qryCriarHistoricoPesquisa = "INSERT INTO fennotra.HistoricoPesquisa " +
             "(codOperacao,datSelecao,txtSQL,indSituacao,codUsuario,codTipoElemento,txtDescricao,qtdElementos, codAcervo, codUnidadeAuditoria) " +
             "VALUES ({0},{1},'{2}',{3},'{4}',{5},'{6}',{7}, {8}, {9}) ";
@@ -243,13 +246,12 @@ namespace Fennotra
                 else if (this.Tag.ToString() == 2.ToString())
                 {
                     int count = 0;
-                    // ##Trabalho still holds the search codes from the loop above and must be
-                    // emptied before it is seeded with element codes.
+                    // ##ElementosTrabalho must be emptied before it is seeded with element codes.
                     if (!bdInterfaceExecuteNonQuery(qryLimparElementosPesquisaWRK)) { return; }
-                    if (!bdInterfaceExecuteNonQuery(qryLimparTrabalhoWRK)) { return; }
+                    if (!bdInterfaceExecuteNonQuery(qryLimparElementosTrabalhoWRK)) { return; }
                     // The first grid row is the starting set. Each later row subtracts its
-                    // elements, and the remainder is copied back into ##Trabalho for the next
-                    // step.
+                    // elements, and the remainder is copied back into ##ElementosTrabalho for the
+                    // next step.
                     if (!bdInterfaceExecuteNonQuery(string.Format(qryInicializarTrabalho, dtgCombinacao.Rows[0].Cells["codPesquisa"].Value.ToString()))) { return; }
                     for (int n = 1; n < dtgCombinacao.RowCount; n++)
                     {
@@ -267,7 +269,7 @@ namespace Fennotra
                         // criarHistorico copies into the new search.
                         if (n < dtgCombinacao.RowCount - 1)
                         {
-                            if (!bdInterfaceExecuteNonQuery(qryLimparTrabalhoWRK)) { return; }
+                            if (!bdInterfaceExecuteNonQuery(qryLimparElementosTrabalhoWRK)) { return; }
 
                             if (!bdInterfaceExecuteNonQuery(qryCopiaTrabalho)) { return; }
                         }

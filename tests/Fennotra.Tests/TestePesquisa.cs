@@ -288,20 +288,22 @@ namespace Fennotra.Tests
             fm.Close();
         }
         [Theory]
-        [InlineData("1", new[] { "3", "4" })]
-        [InlineData("2", new[] { "1", "2" })]
-        [InlineData("3", new[] { "1", "2", "3", "4", "5" })]
+        [InlineData("1", new[] { "RS", "SP" })]
+        [InlineData("2", new[] { "PE", "PR" })]
+        [InlineData("3", new[] { "BA", "PE", "PR", "RS", "SP" })]
         public void combinarPesquisas(string combinacao, string[] esperados)
         {
-            // B = {3,4,5} e, depois, A = {1,2,3,4}: a grade lista A primeiro, e a subtração é A - B.
-            pesquisa("1", "1", "B", "3", "4", "5");
-            pesquisa("1", "1", "A", "1", "2", "3", "4");
+            // Siglas de UF (códigos que não são números). B = {BA,RS,SP} e, depois, A = {PE,PR,RS,SP}:
+            // a grade lista A primeiro, e a subtração é A - B.
+            pesquisa("1", "4", "B", "BA", "RS", "SP");
+            pesquisa("1", "4", "A", "PE", "PR", "RS", "SP");
             fmHistoricoPesquisa fm = abrir<fmHistoricoPesquisa>();
             foreach (DataGridViewRow r in controle<DataGridView>(fm, "dtgHistoricoPesquisa").Rows)
                 r.Cells["chbSelecionar"].Value = "1";
             controle<ComboBox>(fm, "cboCombinacao").SelectedValue = combinacao;
             respostaMensagem = DialogResult.Yes;
-            aoAbrirDialogo.Enqueue(dlg => clicar(dlg, "btnSalvar"));
+            // fmCombinaPesquisa fecha ao gravar; se nada foi gravado, o teste a fecha e falha adiante.
+            aoAbrirDialogo.Enqueue(dlg => dlg.BeginInvoke((Action)(() => { controle<Button>(dlg, "btnSalvar").PerformClick(); if (!dlg.IsDisposed) dlg.Close(); })));
             controle<Button>(fm, "btnExecutar").PerformClick();
             Assert.Equal(esperados, elementos(ultimaPesquisa()));
             fm.Close();
