@@ -21,8 +21,7 @@ namespace Fennotra.Tests
         /// <summary>Elementos de uma pesquisa do repositório, em ordem.</summary>
         private static string[] elementos(long codPesquisa)
         {
-            return clUsoGeral.bdInterfaceDataReader("select codElemento from fennotra.ElementosPesquisa where codPesquisa = " + codPesquisa + " order by codElemento")
-                .Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+            return coluna(clUsoGeral.bdInterfaceDataReader("select codElemento from fennotra.ElementosPesquisa where codPesquisa = " + codPesquisa + " order by codElemento"));
         }
 
         /// <summary>Grava no acervo uma pesquisa de códigos digitados do tipo de elemento dado, como fmCriarPesquisa a grava.</summary>
@@ -82,52 +81,16 @@ namespace Fennotra.Tests
             return fm;
         }
 
-        [Fact]
-        public void criarPesquisaComCodigosDigitados()
+        /// <summary>Primeira coluna das linhas de uma consulta, em texto.</summary>
+        private static string[] coluna(DataTable dt)
         {
-            fmCriarPesquisa fm = abrir<fmCriarPesquisa>();
-            controle<ComboBox>(fm, "cboTipoElemento").SelectedValue = "1";
-            foreach (string cod in new[] { "3", "999", "1" })
-            {
-                controle<TextBox>(fm, "txtPalavra").Text = cod;
-                controle<Button>(fm, "btnIncluir").PerformClick();
-            }
-            
-            Assert.StartsWith(clUsoGeral.msgRegistroInexistente, mensagens.Single());
-            controle<TextBox>(fm, "txtNomePesquisa").Text = "Criada";
-            respostaMensagem = DialogResult.Yes;
-            controle<Button>(fm, "btnSalvar").PerformClick();
-            Assert.Equal(new[] { "1", "3" }, elementos(ultimaPesquisa()));
-            Assert.Equal("Criada", clUsoGeral.bdInterfaceExecuteScalar("select txtDescricao from fennotra.HistoricoPesquisa where codPesquisa = " + ultimaPesquisa()));
-            fm.Close();
+            return dt.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
         }
-        [Fact]
-        public void importarPesquisaDeArquivo()
+
+        /// <summary>Valores de uma coluna de uma grade do formulário.</summary>
+        private static string[] valores(Form fm, string grade, string coluna)
         {
-            string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "j18-codigos.txt");
-            // Siglas de UF (chave caractere da amostra PostgreSQL) na segunda coluna; ZZ não existe e a última linha não tem a coluna.
-            System.IO.File.WriteAllLines(arquivo, new[] { "x;PR", "x;ZZ", "x;BA", "x" });
-            fmImportarPesquisa fm = abrir<fmImportarPesquisa>();
-            controle<ComboBox>(fm, "cboTipoElemento").SelectedValue = "4";
-            controle<TextBox>(fm, "txtColuna").Text = "2";
-            escolherArquivo(arquivo);
-            controle<Button>(fm, "btnImportar").PerformClick();
-            Assert.Equal("4", controle<TextBox>(fm, "txtLidos").Text);
-            Assert.Equal("2", controle<TextBox>(fm, "txtAceitos").Text);
-            Assert.Equal("2", controle<TextBox>(fm, "txtRejeitados").Text);
-
-            controle<Button>(fm, "btnExibir").PerformClick();
-            Form exibe = Application.OpenForms.Cast<Form>().First(f => f.Name == "fmExibeElementos");
-            Application.DoEvents();
-            Assert.Equal(new[] { "Bahia", "Paraná", clDicionario.palElementoInexistente },
-                         controle<DataGridView>(exibe, "dtgElementos").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nomeElemento"].Value.ToString()));
-            exibe.Close();
-
-            controle<TextBox>(fm, "txtNomePesquisa").Text = "Importada";
-            respostaMensagem = DialogResult.Yes;
-            controle<Button>(fm, "btnSalvar").PerformClick();
-            Assert.Equal(new[] { "BA", "PR" }, elementos(ultimaPesquisa()));
-            fm.Close();
+            return controle<DataGridView>(fm, grade).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[coluna].Value.ToString()).ToArray();
         }
 
         /// <summary>Quantidade de elementos da seleção corrente, como fmAnaliseInformacao a mostra.</summary>
@@ -158,8 +121,7 @@ namespace Fennotra.Tests
                 controle<TextBox>(dlg, "txtFaixas").Text = "2";
                 controle<Button>(dlg, "btnFaixas").PerformClick();
                 DataGridView dtg = controle<DataGridView>(dlg, "dtgMetrica");
-                typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(dtg, new object[] { new DataGridViewCellEventArgs(1, 1) });
+                evento(dtg, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 1));
                 controle<Button>(dlg, "btnFiltrar").PerformClick();
                 controle<Button>(dlg, "btnAnalise").PerformClick();
                 foreach (DataGridViewRow r in dtg.Rows)
@@ -182,6 +144,74 @@ namespace Fennotra.Tests
             return ultimaPesquisa();
         }
 
+        /// <summary>Seleção de um atributo em ##ResumoSelecao, como as telas de seleção a deixam: a linha total
+        /// (indTipo 0) e uma linha por código (indTipo 1), ou por faixa {operador1, valor1, operador2, valor2}.</summary>
+        private static void resumo(string atributo, params string[] codigos)
+        {
+            clUsoGeral.bdInterfaceExecuteNonQuery("insert into ##ResumoSelecao (indTipo, codAtributo, indGrupoSelecionado, codigo, qtdRegistros, qtdElementos, " +
+                "qtdRegistrosSelecionados, qtdElementosSelecionados) values (0, " + atributo + ", 1, ' ', 0, 0, 0, 0)");
+            foreach (string c in codigos)
+            {
+                string[] f = c.Split(' ');
+                clUsoGeral.bdInterfaceExecuteNonQuery(string.Format("insert into ##ResumoSelecao (indTipo, codAtributo, indGrupoSelecionado, codigo, chave, qtdRegistros, qtdElementos, " +
+                    "qtdRegistrosSelecionados, qtdElementosSelecionados, operador1, valor1, operador2, valor2) values (1, {0}, 1, '{1}', '{1}', 0, 0, 0, 0, {2})", atributo, f[0],
+                    f.Length == 1 ? "null, null, null, null" : string.Format("'{0}', {1}, '{2}', {3}", f[0], f[1], f[2], f[3])));
+            }
+        }
+
+        /// <summary>Dispara um evento de um controle pelo seu método On... (os tratadores dos formulários são privados).</summary>
+        private static void evento(Control ctl, string metodo, EventArgs e)
+        {
+            ctl.GetType().GetMethod(metodo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ctl, new object[] { e });
+        }
+
+        [Fact]
+        public void criarPesquisaComCodigosDigitados()
+        {
+            fmCriarPesquisa fm = abrir<fmCriarPesquisa>();
+            controle<ComboBox>(fm, "cboTipoElemento").SelectedValue = "1";
+            foreach (string cod in new[] { "3", "999", "1" })
+            {
+                controle<TextBox>(fm, "txtPalavra").Text = cod;
+                controle<Button>(fm, "btnIncluir").PerformClick();
+            }
+            Assert.StartsWith(clUsoGeral.msgRegistroInexistente, mensagens.Single());
+            controle<TextBox>(fm, "txtNomePesquisa").Text = "Criada";
+            respostaMensagem = DialogResult.Yes;
+            controle<Button>(fm, "btnSalvar").PerformClick();
+            Assert.Equal(new[] { "1", "3" }, elementos(ultimaPesquisa()));
+            Assert.Equal("Criada", clUsoGeral.bdInterfaceExecuteScalar("select txtDescricao from fennotra.HistoricoPesquisa where codPesquisa = " + ultimaPesquisa()));
+            fm.Close();
+        }
+
+        [Fact]
+        public void importarPesquisaDeArquivo()
+        {
+            string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "j18-codigos.txt");
+            // Siglas de UF (chave caractere da amostra PostgreSQL) na segunda coluna; ZZ não existe e a última linha não tem a coluna.
+            System.IO.File.WriteAllLines(arquivo, new[] { "x;PR", "x;ZZ", "x;BA", "x" });
+            fmImportarPesquisa fm = abrir<fmImportarPesquisa>();
+            controle<ComboBox>(fm, "cboTipoElemento").SelectedValue = "4";
+            controle<TextBox>(fm, "txtColuna").Text = "2";
+            escolherArquivo(arquivo);
+            controle<Button>(fm, "btnImportar").PerformClick();
+            Assert.Equal("4", controle<TextBox>(fm, "txtLidos").Text);
+            Assert.Equal("2", controle<TextBox>(fm, "txtAceitos").Text);
+            Assert.Equal("2", controle<TextBox>(fm, "txtRejeitados").Text);
+
+            controle<Button>(fm, "btnExibir").PerformClick();
+            Form exibe = Application.OpenForms.Cast<Form>().First(f => f.Name == "fmExibeElementos");
+            Application.DoEvents();
+            Assert.Equal(new[] { "Bahia", "Paraná", clDicionario.palElementoInexistente }, valores(exibe, "dtgElementos", "nomeElemento"));
+            exibe.Close();
+
+            controle<TextBox>(fm, "txtNomePesquisa").Text = "Importada";
+            respostaMensagem = DialogResult.Yes;
+            controle<Button>(fm, "btnSalvar").PerformClick();
+            Assert.Equal(new[] { "BA", "PR" }, elementos(ultimaPesquisa()));
+            fm.Close();
+        }
+
         [Fact]
         public void selecionarInformacaoPorAtributos()
         {
@@ -201,6 +231,7 @@ namespace Fennotra.Tests
             Assert.Equal("6", clUsoGeral.bdInterfaceExecuteScalar("select count(*) from fennotra.Selecao where codPesquisa = " + cod));
             fm.Close();
         }
+
         [Fact]
         public void selecionarInformacaoNoPostgreSQL()
         {
@@ -218,7 +249,7 @@ namespace Fennotra.Tests
             atributo(fm, "20");
             aoAbrirDialogo.Enqueue(dlg =>
             {
-                cidades = controle<DataGridView>(dlg, "dtgFiltro").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["txtCodigo"].Value.ToString()).ToArray();
+                cidades = valores(dlg, "dtgFiltro", "txtCodigo");
                 marcar(dlg, "dtgFiltro", "txtCodigo", "Campinas", "Pelotas");
                 clicar(dlg, "btnFuncao1");
             });
@@ -226,15 +257,10 @@ namespace Fennotra.Tests
             Assert.Equal(new[] { "Belo Horizonte", "Campinas", "Pelotas", "Porto Alegre", "Santos", "São Paulo", "Uberlândia" }, cidades);
             Assert.Equal("2", qtdAtual(fm));
             // Clientes de SP e RS (5 registros) e os das duas cidades (2).
-            Assert.Equal(new[] { "5", "2" }, controle<DataGridView>(fm, "dtgdetalhe").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colRegistro"].Value.ToString()));
+            Assert.Equal(new[] { "5", "2" }, valores(fm, "dtgdetalhe", "colRegistro"));
 
             Assert.Equal(new[] { "RS", "SP" }, elementos(salvarSelecao(fm, "Selecionada PostgreSQL")));
             fm.Close();
-        }
-        /// <summary>Dispara o evento DoubleClick de um controle (os tratadores são privados).</summary>
-        private static void clicarDuasVezes(Control ctl)
-        {
-            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ctl, new object[] { EventArgs.Empty });
         }
 
         [Fact]
@@ -248,10 +274,10 @@ namespace Fennotra.Tests
             // Lista e detalhe: os três atributos da seleção, cada um com os 2 elementos.
             fmHistoricoPesquisa fm = abrir<fmHistoricoPesquisa>();
             DataGridView hist = controle<DataGridView>(fm, "dtgHistoricoPesquisa");
-            Assert.Equal(new[] { cod.ToString() }, hist.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["codPesquisa"].Value.ToString()));
+            Assert.Equal(new[] { cod.ToString() }, valores(fm, "dtgHistoricoPesquisa", "codPesquisa"));
             controle<CheckBox>(fm, "chbDetalhe").Checked = true;
             DataGridView det = controle<DataGridView>(fm, "dtgDetalhePesquisa");
-            Assert.Equal(new[] { "", "2", "", "2024/02", "", "002" }, det.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["txtCodigo"].Value.ToString().Trim()));
+            Assert.Equal(new[] { "", "2", "", "2024/02", "", "002" }, valores(fm, "dtgDetalhePesquisa", "txtCodigo").Select(c => c.Trim()));
 
             // Reexecução: nova pesquisa (operação 5) que refaz a seleção nas tabelas da amostra.
             respostaMensagem = DialogResult.Yes;
@@ -263,11 +289,11 @@ namespace Fennotra.Tests
             // Renomear (duplo clique, fmDescricaoAltera) e ver o nome inteiro (fmModeloTextoObs).
             hist.CurrentCell = hist.Rows.Cast<DataGridViewRow>().First(r => r.Cells["codPesquisa"].Value.ToString() == cod.ToString()).Cells["txtDescricao"];
             aoAbrirDialogo.Enqueue(dlg => { controle<TextBox>(dlg, "txtDescricao").Text = "Feijão em fevereiro"; clicar(dlg, "btnSalvar"); });
-            clicarDuasVezes(hist);
+            evento(hist, "OnDoubleClick", EventArgs.Empty);
             Assert.Equal("Feijão em fevereiro", clUsoGeral.bdInterfaceExecuteScalar("select txtDescricao from fennotra.HistoricoPesquisa where codPesquisa = " + cod));
             string texto = null;
             aoAbrirDialogo.Enqueue(dlg => { texto = controle<TextBox>(dlg, "txtTexto").Text; dlg.Close(); });
-            clicarDuasVezes(controle<Label>(fm, "labHistorico"));
+            evento(controle<Label>(fm, "labHistorico"), "OnDoubleClick", EventArgs.Empty);
             Assert.Equal("Feijão em fevereiro", texto);
 
             // Gráfico (uma série por atributo), elementos da pesquisa (fmExibeElementos) e exportação do detalhe.
@@ -277,7 +303,7 @@ namespace Fennotra.Tests
             Assert.Equal(3, series);
             det.CurrentCell = det.Rows[0].Cells["txtDescricaoCod"];
             string[] nomes = null;
-            aoAbrirDialogo.Enqueue(dlg => { nomes = controle<DataGridView>(dlg, "dtgElementos").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nomeElemento"].Value.ToString()).ToArray(); dlg.Close(); });
+            aoAbrirDialogo.Enqueue(dlg => { nomes = valores(dlg, "dtgElementos", "nomeElemento"); dlg.Close(); });
             controle<Button>(fm, "btnVerElementos").PerformClick();
             Assert.Equal(new[] { "Ana Souza", "Marcos Ribeiro" }, nomes);
             string csv = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "j20-exportada.csv");
@@ -287,6 +313,7 @@ namespace Fennotra.Tests
             Assert.Contains("2;2024/02;;100.00;", System.IO.File.ReadAllLines(csv));
             fm.Close();
         }
+
         [Theory]
         [InlineData("1", new[] { "RS", "SP" })]
         [InlineData("2", new[] { "PE", "PR" })]
@@ -308,6 +335,7 @@ namespace Fennotra.Tests
             Assert.Equal(esperados, elementos(ultimaPesquisa()));
             fm.Close();
         }
+
         [Fact]
         public void derivarPesquisaDeOutroTipo()
         {
@@ -321,7 +349,7 @@ namespace Fennotra.Tests
             controle<Button>(fm, "btnDerivar").PerformClick();
             Assert.Equal("4", controle<TextBox>(fm, "txtElementosPara").Text);
             string[] nomes = null;
-            aoAbrirDialogo.Enqueue(dlg => { nomes = controle<DataGridView>(dlg, "dtgElementos").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nomeElemento"].Value.ToString()).ToArray(); dlg.Close(); });
+            aoAbrirDialogo.Enqueue(dlg => { nomes = valores(dlg, "dtgElementos", "nomeElemento"); dlg.Close(); });
             controle<Button>(fm, "btnExibirPara").PerformClick();
             Assert.Equal(new[] { "Refrigerante 2 L", "Feijão 1 kg", "Suco de uva 1 L", "Caderno 96 folhas" }, nomes);
             respostaMensagem = DialogResult.Yes;
@@ -349,25 +377,6 @@ namespace Fennotra.Tests
             DataRow hp = clUsoGeral.bdInterfaceDataReader("select codAcervo, codTipoElemento, codOperacao from fennotra.HistoricoPesquisa where codPesquisa = " + clone).Rows[0];
             Assert.Equal(new[] { "1", "2", "9" }, hp.ItemArray.Select(v => v.ToString()));
             fm.Close();
-        }
-        /// <summary>Seleção de um atributo em ##ResumoSelecao, como as telas de seleção a deixam: a linha total
-        /// (indTipo 0) e uma linha por código (indTipo 1), ou por faixa {operador1, valor1, operador2, valor2}.</summary>
-        private static void resumo(string atributo, params string[] codigos)
-        {
-            clUsoGeral.bdInterfaceExecuteNonQuery("insert into ##ResumoSelecao (indTipo, codAtributo, indGrupoSelecionado, codigo, qtdRegistros, qtdElementos, " +
-                "qtdRegistrosSelecionados, qtdElementosSelecionados) values (0, " + atributo + ", 1, ' ', 0, 0, 0, 0)");
-            foreach (string c in codigos)
-            {
-                string[] f = c.Split(' ');
-                clUsoGeral.bdInterfaceExecuteNonQuery(string.Format("insert into ##ResumoSelecao (indTipo, codAtributo, indGrupoSelecionado, codigo, chave, qtdRegistros, qtdElementos, " +
-                    "qtdRegistrosSelecionados, qtdElementosSelecionados, operador1, valor1, operador2, valor2) values (1, {0}, 1, '{1}', '{1}', 0, 0, 0, 0, {2})", atributo, f[0],
-                    f.Length == 1 ? "null, null, null, null" : string.Format("'{0}', {1}, '{2}', {3}", f[0], f[1], f[2], f[3])));
-            }
-        }
-
-        private static string[] coluna(DataTable dt)
-        {
-            return dt.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
         }
 
         [Fact]
