@@ -9,13 +9,20 @@ using Xunit;
 namespace Fennotra.Tests
 {
     /// <summary>Seleção de Informação (JOBS §2.3 J17-J23) sobre o catálogo da amostra (dados/catalogo.sql).</summary>
-    public class TestePesquisa : BaseTeste
+    public class TestePesquisa : BaseTeste, IDisposable
     {
         public TestePesquisa()
         {
             carregarCatalogo();
             // Repositório novo, sem HistoricoAcesso: como numa sessão que ainda não registrou acesso.
             clUsoGeral.identityLiberado = false;
+        }
+
+        /// <summary>As tabelas de trabalho são da sessão compartilhada: ficam vazias para as outras classes de teste.</summary>
+        public void Dispose()
+        {
+            foreach (string t in new[] { "Trabalho", "ResumoSelecao", "ResumoAjuste", "ElementosSelecao", "ElementosPesquisa", "CodigoAnalisado", "ExtratoCadastro" })
+                clUsoGeral.bdInterfaceExecuteNonQuery("delete from ##" + t);
         }
 
         /// <summary>Elementos de uma pesquisa do repositório, em ordem.</summary>
@@ -406,7 +413,6 @@ namespace Fennotra.Tests
             Assert.Contains("##resumoSelecao", clientesPg);
             Assert.Equal(new[] { "7", "9" }, coluna(clUsoGeral.bdInterfaceDataReader(clUsoGeral.ServidorBD.PgSql,
                 "select codcliente from public.cliente TB7 where " + clientesPg + " order by codcliente", pg)));
-            clUsoGeral.bdInterfaceExecuteNonQuery("delete from ##ResumoSelecao");
         }
 
         [Theory]
@@ -443,7 +449,6 @@ namespace Fennotra.Tests
                 Assert.True(clUsoGeral.bdInterfaceExecuteNonQuery(l));
             DataRow r = clUsoGeral.bdInterfaceDataReader("select count(*), count(distinct codElemento), max(codigo), sum(valor) from ##ElementosSelecao where codAtributo = 99").Rows[0];
             Assert.Equal(new[] { "1001", "1001", "d'Ávila", "1501.50" }, r.ItemArray.Select(v => v.ToString()));
-            clUsoGeral.bdInterfaceExecuteNonQuery("delete from ##ElementosSelecao where codAtributo = 99");
 
             // Pesquisa base de 1001 elementos e o resumo da seleção nas tabelas temporárias da conexão PostgreSQL.
             clUsoGeral.bdInterfaceExecuteNonQuery("delete from ##ResumoSelecao");
@@ -456,7 +461,6 @@ namespace Fennotra.Tests
             DataRow t = clUsoGeral.bdInterfaceDataReader(clUsoGeral.ServidorBD.PgSql, "select (select count(distinct codElemento) from ##ElementosPesquisa), " +
                 "(select count(*) from ##ResumoSelecao), (select string_agg(codigo, ',' order by codigo) from ##ResumoSelecao where indTipo = 1)", pg, pesquisaBase).Rows[0];
             Assert.Equal(new[] { "1001", "3", "RS,SP" }, t.ItemArray.Select(v => v.ToString()));
-            clUsoGeral.bdInterfaceExecuteNonQuery("delete from ##ResumoSelecao");
         }
     }
 }
