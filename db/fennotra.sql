@@ -82,11 +82,11 @@ CREATE TABLE Usuario (
 CREATE TABLE UsuarioAcervo (
   codUsuarioAcervo int AUTO_INCREMENT PRIMARY KEY, codUsuario int, codAcervo int,
   indAcervoCorrente smallint DEFAULT 0, datInclusao datetime, datExclusao datetime, indSituacao smallint DEFAULT 1);
--- "View corporativa" (fmApresenta.cs:166), chaveada pelo LOGIN, sem tabela de contatos, e-mail e telefones vêm nulos.
-CREATE VIEW DadosCorporativosUsr AS
-  SELECT u.codLoginAcesso AS codUsuario, u.txtNome, CAST(NULL AS char(200)) AS txtEmail,
-         CAST(NULL AS char(30)) AS txtCelular, CAST(NULL AS char(30)) AS txtTelefone
-  FROM Usuario u;
+-- "View corporativa" (fmApresenta.cs:166): cadastro corporativo chaveado pelo LOGIN; dá o e-mail da senha
+-- nova (enviarMsgEmail) e o nome dos usuários de outra autenticação (fmUsuarioMan.existeUsr).
+CREATE TABLE DadosCorporativosUsr (
+  codUsuario varchar(100) PRIMARY KEY, txtNome varchar(100), txtEmail varchar(200), txtCelular varchar(30),
+  txtTelefone varchar(30));
 
 -- ===== pesquisas =====
 CREATE TABLE HistoricoPesquisa (

@@ -103,7 +103,7 @@ namespace Fennotra.Tests
             }
         }
 
-        private static void iniciarSessao()
+        public static void iniciarSessao()
         {
             clUsoGeral.codIdioma = arquivoIni[0][0].ToString();
             clUsoGeral.ServidorBDFennotra = (clUsoGeral.ServidorBD)(arquivoIni[0][1] - '0');
