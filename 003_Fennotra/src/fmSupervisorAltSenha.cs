@@ -30,7 +30,7 @@ namespace Fennotra
         /// </summary>
         private string qryUsuario =
 
-                    "select US.codUsuario, US.txtNome, US.codUnidadeAuditoria, " +
+                    "select US.codUsuario, US.txtNome, US.codUnidadeAuditoria, US.indModoAutenticacao, " +
                     "(select txtDescricao from fennotra.UnidadeAuditoria UA where UA.codUnidadeAuditoria = US.codUnidadeAuditoria) AS txtUnidade, " +
                     "(select txtSigla from fennotra.UnidadeAuditoria UA where UA.codUnidadeAuditoria = US.codUnidadeAuditoria) AS txtSigla " +
 

@@ -220,5 +220,151 @@ namespace Fennotra.Tests
             Assert.Equal("1", valor("select indAlteracaoSenha from fennotra.Usuario where codUsuario = " + cod));
             Assert.Equal(clUsoGeral.msgUsuarioNaoAutorizado + ": -1", mensagens.Last());
         }
+
+        private static DataGridViewRow linha(DataGridView dtg, string coluna, string texto)
+        {
+            return dtg.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells[coluna].Value.ToString() == texto);
+        }
+
+        private static void selecionar(DataGridView dtg, DataGridViewRow r)
+        {
+            dtg.CurrentCell = r.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            r.Selected = true;
+        }
+
+        [Fact]
+        public void unidadeIncluidaAlteradaEExcluida()
+        {
+            fmUnidadeEmpresarial fm = new fmUnidadeEmpresarial();
+            fm.Show();
+            Application.DoEvents();
+            noDialogo(dlg =>
+            {
+                controle<TextBox>(dlg, "txtSigla").Text = "UJ13";
+                controle<TextBox>(dlg, "txtDescricao").Text = "Unidade do teste";
+                controle<Button>(dlg, "btnSalvar").PerformClick();
+                dlg.Close();
+            });
+            fm.btnIncluir_Click(null, EventArgs.Empty);
+            DataGridView dtg = controle<DataGridView>(fm, "dtgUnidades");
+            Assert.NotNull(linha(dtg, "txtSigla", "UJ13"));
+            Assert.Equal("Unidade do teste", valor("select txtDescricao from fennotra.UnidadeAuditoria where txtSigla = 'UJ13' and indSituacao = 1"));
+
+            selecionar(dtg, linha(dtg, "txtSigla", "UJ13"));
+            noDialogo(dlg =>
+            {
+                controle<TextBox>(dlg, "txtDescricao").Text = "Unidade alterada";
+                controle<RadioButton>(dlg, "radNaoVigente").Checked = true;
+                controle<Button>(dlg, "btnSalvar").PerformClick();
+            });
+            fm.btnAlterar_Click(null, EventArgs.Empty);
+            Assert.Equal("Não vigente", linha(dtg, "txtSigla", "UJ13").Cells["txtSituacao"].Value.ToString());
+            Assert.Equal("Unidade alterada", valor("select txtDescricao from fennotra.UnidadeAuditoria where txtSigla = 'UJ13' and indSituacao = 0"));
+
+            selecionar(dtg, linha(dtg, "txtSigla", "UJ13"));
+            respostaMensagem = DialogResult.Yes;
+            fm.btnExcluir_Click(null, EventArgs.Empty);
+            Assert.Null(linha(dtg, "txtSigla", "UJ13"));
+            Assert.Equal("0", valor("select count(*) from fennotra.UnidadeAuditoria where txtSigla = 'UJ13'"));
+        }
+
+        [Fact]
+        public void perfilIncluidoComOsNiveisDosGrupos()
+        {
+            fmPerfil fm = new fmPerfil();
+            fm.Show();
+            Application.DoEvents();
+            noDialogo(dlg =>
+            {
+                controle<TextBox>(dlg, "txtSigla").Text = "Perfil J13";
+                controle<TextBox>(dlg, "txtDescricao").Text = "Consulta sem acesso";
+                foreach (string cbo in new[] { "cboAcesso", "cboAmbiente", "cboAuditoria", "cboConfigura", "cboExtracao", "cboSelecao", "cboRelatorios" })
+                    controle<ComboBox>(dlg, cbo).SelectedValue = cbo == "cboAcesso" ? "1" : "2";
+                controle<Button>(dlg, "btnSalvar").PerformClick();
+                dlg.Close();
+            });
+            fm.btnIncluir_Click(null, EventArgs.Empty);
+            DataRow per = clUsoGeral.bdInterfaceDataReader("select * from fennotra.PerfilUsuario where txtNome = 'Perfil J13'").Rows[0];
+            Assert.Equal("1", per["frmAcesso"].ToString());
+            Assert.Equal("2", per["frmRelatorios"].ToString());
+            DataGridViewRow r = linha(controle<DataGridView>(fm, "dtgPerfil"), "txtNome", "Perfil J13");
+            Assert.Equal("Sem acesso", r.Cells["frmAcesso"].Value.ToString());
+            Assert.Equal("Consulta", r.Cells["frmSelecao"].Value.ToString());
+        }
+
+        private static void novaSenha(Form dlg, string senha)
+        {
+            controle<TextBox>(dlg, "txtNovaSenha").Text = senha;
+            controle<TextBox>(dlg, "txtVerificacao").Text = senha;
+            controle<Button>(dlg, "btnSalvar").PerformClick();
+        }
+
+        [Fact]
+        public void usuarioIncluidoRecebeSenhaDadaNaLista()
+        {
+            fmUsuario fm = new fmUsuario();
+            fm.Show();
+            Application.DoEvents();
+            respostaMensagem = DialogResult.Yes;
+            noDialogo(dlg =>
+            {
+                controle<TextBox>(dlg, "txtLoginAcesso").Text = "uj13";
+                controle<TextBox>(dlg, "txtNome").Text = "Usuário J13";
+                controle<ComboBox>(dlg, "cboUnidade").SelectedValue = "1";
+                controle<ComboBox>(dlg, "cboVisibilidade").SelectedValue = "3";
+                controle<ComboBox>(dlg, "cboPerfil").SelectedValue = "1";
+                controle<Button>(dlg, "btnSalvar").PerformClick();
+                dlg.Close();
+            });
+            fm.btnIncluir_Click(null, EventArgs.Empty);
+            DataRow usr = clUsoGeral.bdInterfaceDataReader("select * from fennotra.Usuario where codLoginAcesso = 'uj13'").Rows[0];
+            Assert.Equal("Usuário J13", usr["txtNome"].ToString());
+            Assert.Equal("1", usr["indModoAutenticacao"].ToString());
+            Assert.Equal("0", usr["indAlteracaoSenha"].ToString());
+            DataGridView dtg = controle<DataGridView>(fm, "dtgUsuario");
+            Assert.Equal("Mesmo acervo", linha(dtg, "codLoginAcesso", "uj13").Cells["txtVisibilidade"].Value.ToString());
+
+            selecionar(dtg, linha(dtg, "codLoginAcesso", "uj13"));
+            noDialogo(dlg => novaSenha(dlg, "4321"));
+            fm.btnFuncao2_Click(null, EventArgs.Empty);
+            Assert.Equal(clUsoGeral.gerarMD5("4321"), valor("select txtSenha from fennotra.Usuario where codLoginAcesso = 'uj13'"));
+            Assert.Equal("0", valor("select indAlteracaoSenha from fennotra.Usuario where codLoginAcesso = 'uj13'"));
+        }
+
+        [Fact]
+        public void senhaTrocadaPeloSupervisorEPeloProprioUsuario()
+        {
+            string cod = novoUsuario("sj13", "1111", 1);
+            executar("insert into fennotra.Usuario (codLoginAcesso, txtNome, codUnidadeAuditoria, codPerfilUsuario, indModoAutenticacao) values ('wj13', 'Usuário Windows', 1, 1, 2)");
+            fmSupervisorAltSenha sup = new fmSupervisorAltSenha { Tag = clUsoGeral.codUsrLogin };
+            sup.Show();
+            Application.DoEvents();
+            controle<TextBox>(sup, "txtLoginUsuario").Text = "wj13";
+            controle<Button>(sup, "btnSalvar").PerformClick();
+            Assert.Equal(clUsoGeral.msgUsuarioNaoFENNOTRA, mensagens.Last());
+            controle<TextBox>(sup, "txtLoginUsuario").Text = "sj13";
+            respostaMensagem = DialogResult.Yes;
+            noDialogo(dlg => novaSenha(dlg, "2468"));
+            controle<Button>(sup, "btnSalvar").PerformClick();
+            Assert.Equal("Usuário sj13", controle<TextBox>(sup, "txtNomeUsuario").Text);
+            Assert.Equal(clUsoGeral.gerarMD5("2468"), valor("select txtSenha from fennotra.Usuario where codUsuario = " + cod));
+            Assert.Equal("0", valor("select indAlteracaoSenha from fennotra.Usuario where codUsuario = " + cod));
+
+            // O próprio usuário (sessão de sj13) confirma a senha atual e troca por outra.
+            clUsoGeral.usrLogin = "sj13";
+            clUsoGeral.codUsrLogin = cod;
+            fmUsuarioAltSenha fm = new fmUsuarioAltSenha();
+            fm.Show();
+            Application.DoEvents();
+            controle<TextBox>(fm, "txtSenhaAtual").Text = "1111";
+            controle<Button>(fm, "btnSalvar").PerformClick();
+            Assert.Equal(clUsoGeral.msgLoginInvalido, mensagens.Last());
+            controle<TextBox>(fm, "txtSenhaAtual").Text = "2468";
+            noDialogo(dlg => novaSenha(dlg, "1357"));
+            controle<Button>(fm, "btnSalvar").PerformClick();
+            Assert.Equal(clUsoGeral.gerarMD5("1357"), valor("select txtSenha from fennotra.Usuario where codUsuario = " + cod));
+            Assert.Equal("1", valor("select indAlteracaoSenha from fennotra.Usuario where codUsuario = " + cod));
+            Assert.True(fm.IsDisposed);
+        }
     }
 }
