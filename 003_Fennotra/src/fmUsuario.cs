@@ -16,9 +16,9 @@ namespace Fennotra
                     case clUsoGeral.Visbilidade.Usuario:
                         return string.Format(" and US.codUsuario = {0} ", clUsoGeral.codUsrLogin);
                     case clUsoGeral.Visbilidade.MesmoAcervo:
-                        return string.Format(" and US.codUsuario in (select codUsuarioAcervo from fennotra.usuarioAcervo where codAcervo = {0}) ", clUsoGeral.contexto.Acervo);
+                        return string.Format(" and US.codUsuario in (select codUsuario from fennotra.usuarioAcervo where codAcervo = {0}) ", clUsoGeral.contexto.Acervo);
                     case clUsoGeral.Visbilidade.MesmaUnidadeAcervo:
-                        return string.Format(" and US.codUsuario in (select codUsuarioAcervo from fennotra.UsuarioAcervo where codAcervo = {1} ) and codUsuario in (select codUsuario from fennotra.Usuario where codUnidadeAuditoria = {0}) ", clUsoGeral.usrCodigoUnidade, clUsoGeral.codUsrLogin);
+                        return string.Format(" and US.codUsuario in (select codUsuario from fennotra.UsuarioAcervo where codAcervo = {1} ) and codUsuario in (select codUsuario from fennotra.Usuario where codUnidadeAuditoria = {0}) ", clUsoGeral.usrCodigoUnidade, clUsoGeral.contexto.Acervo);
                     default:
                         return "Erro";
                 }

@@ -51,20 +51,19 @@ namespace Fennotra
                     case (clUsoGeral.Visbilidade.Usuario):   
                             { return string.Format(" and US." + clTabelas.tbUsuario.codUsuario + " = {0} ", clUsoGeral.codUsrLogin); }
                     case (clUsoGeral.Visbilidade.MesmoAcervo):
-                            { return string.Format(" and US." + clTabelas.tbUsuario.codUsuario + " in (select " + clTabelas.tbUsuarioAcervo.codUsuarioAcervo + " from " + 
+                            { return string.Format(" and US." + clTabelas.tbUsuario.codUsuario + " in (select " + clTabelas.tbUsuarioAcervo.codUsuario + " from " + 
                                 "fennotra.usuarioAcervo where " + clTabelas.tbUsuarioAcervo.codAcervo + " = {0}) ",
                                 clUsoGeral.contexto.Acervo
                                 ); }
                     case (clUsoGeral.Visbilidade.MesmaUnidadeAcervo):
                         {
-                            // {1} takes codUsrLogin and {0} takes usrCodigoUnidade, the reverse of
-                            // their order in the argument list.
-                            return string.Format(" and US." + clTabelas.tbUsuario.codUsuario + " in (select " + clTabelas.tbUsuarioAcervo.codUsuarioAcervo +
+                            // {1} takes the current collection and {0} takes usrCodigoUnidade.
+                            return string.Format(" and US." + clTabelas.tbUsuario.codUsuario + " in (select " + clTabelas.tbUsuarioAcervo.codUsuario +
                             " from fennotra.UsuarioAcervo where " + clTabelas.tbUsuarioAcervo.codAcervo + " = {1} ) " +
                             "and " + clTabelas.tbUsuario.codUsuario + " in (select " + clTabelas.tbUsuario.codUsuario + " from fennotra." + clTabelas.tbUsuario.tabela + " where " +
                              clTabelas.tbUsuario.codUnidadeAuditoria + " = {0}) ",
                             clUsoGeral.usrCodigoUnidade,
-                            clUsoGeral.codUsrLogin
+                            clUsoGeral.contexto.Acervo
                             ); }
                     // "Erro" is a sentinel that the Load handler checks before building any query.
                     default: return "Erro";

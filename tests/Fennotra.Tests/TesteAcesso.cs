@@ -366,5 +366,99 @@ namespace Fennotra.Tests
             Assert.Equal("1", valor("select indAlteracaoSenha from fennotra.Usuario where codUsuario = " + cod));
             Assert.True(fm.IsDisposed);
         }
+
+        [Fact]
+        public void limiteDeUsuariosDosParametros()
+        {
+            fmUsuario fm = new fmUsuario();
+            fm.Show();
+            Application.DoEvents();
+            short total = Convert.ToInt16(valor("select count(*) from fennotra.Usuario"));
+            string aberto = "";
+            clUsoGeral.maxUsuariosAtivos = total;
+            fm.btnIncluir_Click(null, EventArgs.Empty);
+            Assert.Equal(clUsoGeral.msgMaxUsuarios, mensagens.Last());
+
+            clUsoGeral.maxUsuariosAtivos = (short)(total + 1);
+            noDialogo(dlg => { aberto = dlg.Name; dlg.Close(); });
+            fm.btnIncluir_Click(null, EventArgs.Empty);
+            Assert.Equal("fmUsuarioMan", aberto);
+
+            // Modo 0: o usuário padrão (1) inclui além do limite.
+            aberto = "";
+            clUsoGeral.maxUsuariosAtivos = total;
+            clUsoGeral.executavel = clUsoGeral.modoOperacao.Demo;
+            noDialogo(dlg => { aberto = dlg.Name; dlg.Close(); });
+            fm.btnIncluir_Click(null, EventArgs.Empty);
+            Assert.Equal("fmUsuarioMan", aberto);
+        }
+
+        [Fact]
+        public void visibilidadeDaListaDeUsuarios()
+        {
+            executar("insert into fennotra.UnidadeAuditoria (txtSigla, txtDescricao) values ('VJ13', 'Outra unidade')");
+            string unidade = valor("select codUnidadeAuditoria from fennotra.UnidadeAuditoria where txtSigla = 'VJ13'");
+            // Códigos de acervo e de vínculo longe dos códigos dos usuários, para que não coincidam.
+            string acervo = "77";
+            executar("insert into fennotra.Acervo (codAcervo, txtNome, txtDescricao) values (77, 'Acervo VJ13', 'Visibilidade')");
+            string[] cod = new[] { "vj1", "vj2", "vj3", "vj4" }.Select(l => novoUsuario(l, "1234", 1)).ToArray();
+            executar("update fennotra.Usuario set codUnidadeAuditoria = " + unidade + " where codUsuario = " + cod[2]);
+            for (int i = 0; i < 3; i++)
+                executar("insert into fennotra.UsuarioAcervo (codUsuarioAcervo, codUsuario, codAcervo, datInclusao) values (" + (770 + i) + ", " + cod[i] + ", 77, now())");
+            clUsoGeral.codUsrLogin = cod[0];
+            clUsoGeral.contexto.Acervo = acervo;
+
+            // Os logins "vj" da lista de usuários (ou da matriz de autorização de acervos).
+            Func<clUsoGeral.Visbilidade, bool, string> lista = (vis, matriz) =>
+            {
+                clUsoGeral.indVisibilidadeUsuario = vis;
+                Form fm = matriz ? (Form)new fmUsuarioAcervo() : new fmUsuario();
+                fm.Show();
+                Application.DoEvents();
+                string logins = string.Join(",", controle<DataGridView>(fm, matriz ? "dtgUsuarioAcervo" : "dtgUsuario").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["codLoginAcesso"].Value.ToString()).Where(l => l.StartsWith("vj")).Distinct().OrderBy(l => l));
+                fm.Close();
+                return logins;
+            };
+            foreach (bool matriz in new[] { false, true })
+            {
+                clUsoGeral.executavel = clUsoGeral.modoOperacao.Demo;
+                Assert.Equal("vj1", lista(clUsoGeral.Visbilidade.Usuario, matriz));
+                Assert.Equal("vj1,vj2,vj3", lista(clUsoGeral.Visbilidade.MesmoAcervo, matriz));
+                Assert.Equal("vj1,vj2", lista(clUsoGeral.Visbilidade.MesmaUnidadeAcervo, matriz));
+                Assert.Equal("", lista(clUsoGeral.Visbilidade.AssumeAcervo, matriz));
+                Assert.Equal(clUsoGeral.msgAcervoIndefinido, mensagens.Last());
+                clUsoGeral.executavel = clUsoGeral.modoOperacao.Completo;
+                Assert.Equal("vj1,vj2,vj3,vj4", lista(clUsoGeral.Visbilidade.Usuario, matriz));
+            }
+        }
+
+        [Fact]
+        public void autorizacaoDeAcervoMarcadaEDesmarcada()
+        {
+            string cod = novoUsuario("aj12", "1234", 1);
+            executar("insert into fennotra.Acervo (codAcervo, txtNome, txtDescricao) values (78, 'Acervo J12', 'Autorização')");
+            fmUsuarioAcervo fm = new fmUsuarioAcervo();
+            fm.Show();
+            Application.DoEvents();
+            DataGridView dtg = controle<DataGridView>(fm, "dtgUsuarioAcervo");
+            Func<DataGridViewRow> par = () => dtg.Rows.Cast<DataGridViewRow>()
+                .Single(r => r.Cells["codLoginAcesso"].Value.ToString() == "aj12" && r.Cells["txtAcervo"].Value.ToString() == "Acervo J12");
+            string vinculo = "select {0} from fennotra.UsuarioAcervo where codUsuario = " + cod + " and codAcervo = 78";
+
+            // O clique na coluna de seleção (dtgUsuarioAcervo_CellContentClick) e Salvar.
+            clUsoGeral.usrClickGrid(dtg, new DataGridViewCellEventArgs(dtg.Columns["chbSelecionar"].Index, par().Index), "chbSelecionar");
+            fm.btnAlterar_Click(null, EventArgs.Empty);
+            Assert.Equal(clUsoGeral.msgExito, mensagens.Last());
+            Assert.Equal("1", valor(string.Format(vinculo, "indSituacao")));
+            Assert.Equal("0", valor(string.Format(vinculo, "indAcervoCorrente")));
+            Assert.Equal("1", par().Cells["chbSelecionar"].Value.ToString());
+
+            clUsoGeral.usrClickGrid(dtg, new DataGridViewCellEventArgs(dtg.Columns["chbSelecionar"].Index, par().Index), "chbSelecionar");
+            fm.btnAlterar_Click(null, EventArgs.Empty);
+            Assert.Equal("0", valor(string.Format(vinculo, "indSituacao")));
+            Assert.NotEqual("", valor(string.Format(vinculo, "datExclusao")));
+            Assert.Equal("0", par().Cells["chbSelecionar"].Value.ToString());
+        }
     }
 }
