@@ -375,7 +375,8 @@ namespace Fennotra
         public override void cboPesquisa_SelectedIndexChanged(object sender, EventArgs e)
         {
 
-            if (clUsoGeral.contexto.Acervo == "0") return;
+            // The model's Load calls this before the user combo is filled.
+            if (clUsoGeral.contexto.Acervo == "0" || cboPesquisa.SelectedValue == null) return;
 
             // A value of "0" removes the user restriction.
             if (cboPesquisa.SelectedValue.ToString() == "0")
@@ -441,7 +442,7 @@ namespace Fennotra
         {
 
             // Fills labDescricao like exibeSQL. The operations window opens unless the button 3
-            // text is palImagemNormal. The table is handed over through Tag.
+            // text is palImagemNormal. The table goes in Tag, the event id in labFuncionalidade.Tag.
             if (dtgEventos.CurrentRow == null) return;
 
             string qryCMD = String.Format(qryOperacoesBD, dtgEventos.CurrentRow.Cells["codHistoricoAcesso"].Value);
@@ -470,6 +471,7 @@ namespace Fennotra
             {
                 fmRegistroAcessoSql dlgReg = new fmRegistroAcessoSql();
                 dlgReg.Tag = tabCMD;
+                dlgReg.labFuncionalidade.Tag = dtgEventos.CurrentRow.Cells["codHistoricoAcesso"].Value;
                 
                 dlgReg.ShowDialog();
             }

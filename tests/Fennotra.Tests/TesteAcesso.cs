@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -459,6 +460,46 @@ namespace Fennotra.Tests
             Assert.Equal("0", valor(string.Format(vinculo, "indSituacao")));
             Assert.NotEqual("", valor(string.Format(vinculo, "datExclusao")));
             Assert.Equal("0", par().Cells["chbSelecionar"].Value.ToString());
+        }
+
+        [Fact]
+        public void relatorioDeAcessoMostraEventosImagemESql()
+        {
+            // Um evento de outro trabalho (fechar a lista de unidades) e o SQL que vem depois dele (abrir os perfis).
+            fmUnidadeEmpresarial unidades = new fmUnidadeEmpresarial();
+            unidades.Show();
+            Application.DoEvents();
+            unidades.Close();
+            string evento = valor("select max(codHistoricoAcesso) from fennotra.HistoricoAcesso where txtFormulario = 'fmUnidadeEmpresarial'");
+            fmPerfil perfis = new fmPerfil();
+            perfis.Show();
+            Application.DoEvents();
+            perfis.Close();
+            Assert.NotEqual("0", valor("select count(*) from fennotra.DadosFormulario where codHistoricoAcesso = " + evento));
+
+            fmRegistroAcesso fm = new fmRegistroAcesso();
+            fm.Show();
+            Application.DoEvents();
+            DataGridView dtg = controle<DataGridView>(fm, "dtgEventos");
+            DataGridViewRow r = linha(dtg, "codHistoricoAcesso", evento);
+            Assert.Equal("fmUnidadeEmpresarial", r.Cells["txtFormulario"].Value.ToString());
+            Assert.Equal("admin", r.Cells["txtCodUsuario"].Value.ToString());
+            selecionar(dtg, r);
+            Application.DoEvents();
+            PictureBox imagem = controle<PictureBox>(fm, "pbxEvento");
+            Assert.NotNull(imagem.Image);
+            Assert.Contains("fennotra.PerfilUsuario", controle<TextBox>(fm, "labDescricao").Text);
+
+            string sql = "", id = "";
+            noDialogo(dlg => { sql = controle<TextBox>(dlg, "txtSql").Text; id = ((Modelos.fmModeloAlteracaoDetalhe)dlg).labFuncionalidade.Text; dlg.Close(); });
+            fm.btnFuncao2_Click(null, EventArgs.Empty);
+            Assert.Contains("fennotra.PerfilUsuario", sql);
+            Assert.Equal("ID: " + evento, id);
+
+            Image expandida = null;
+            noDialogo(dlg => { expandida = controle<PictureBox>(dlg, "pbxExpande").Image; dlg.Close(); });
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(imagem, new object[] { EventArgs.Empty });
+            Assert.Same(imagem.Image, expandida);
         }
     }
 }
