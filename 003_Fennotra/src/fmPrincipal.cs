@@ -436,7 +436,9 @@ namespace Fennotra
             if ((clUsoGeral.usrCancel || clUsoGeral.codUsrLogin == "0") || !clUsoGeral.executavelLiberado)
             {
                 if (Tag != null) if (Tag.ToString() != "") clUsoGeral.mensagemFennotra(Tag.ToString(),"FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                Close();
+                // Closed after Load returns: on Mono a Close inside Load leaves Show/Application.Run
+                // with a disposed form.
+                BeginInvoke(new MethodInvoker(Close));
             }
             else
             {
