@@ -25,6 +25,8 @@ namespace Fennotra.Tests
         private static fmPrincipal principal()
         {
             fmPrincipal fm = new fmPrincipal("");
+            // O Application.Exit da recusa deixa um WM_QUIT na fila, que encerraria o próximo laço modal.
+            Application.DoEvents();
             iniciarSessao();
             mensagens.Clear();
             return fm;
@@ -39,7 +41,9 @@ namespace Fennotra.Tests
 
         private static ToolStripMenuItem item(Form fm, string nome)
         {
-            return (ToolStripMenuItem)controle<MenuStrip>(fm, "mstFennotra").Items.Find(nome, true).Single();
+            Func<ToolStripItemCollection, IEnumerable<ToolStripMenuItem>> todos = null;
+            todos = itens => itens.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(todos(i.DropDownItems)));
+            return todos(controle<MenuStrip>(fm, "mstFennotra").Items).Single(i => i.Name == nome);
         }
 
         /// <summary>Abre o grupo do item (DropDownOpened dá o nível do grupo) e clica no item.</summary>
@@ -67,6 +71,90 @@ namespace Fennotra.Tests
             // A carga fecha a janela (Close postado), como Application.Run faria.
             for (int i = 0; i < 20 && !fm.IsDisposed; i++) Application.DoEvents();
             Assert.True(fm.IsDisposed);
+        }
+
+        [Fact]
+        public void gruposDoMenuPeloPerfilERotuloDoAcervo()
+        {
+            fmPrincipal fm = principal();
+            clUsoGeral.Autoriza.frmAcesso = "1";
+            clUsoGeral.Autoriza.frmRelatorios = "1";
+            clUsoGeral.Autoriza.frmSelecao = "2";
+            mostrar(fm);
+            Assert.False(item(fm, "acessoToolStripMenuItem").Available);
+            Assert.False(item(fm, "relatóriosToolStripMenuItem").Available);
+            Assert.True(item(fm, "seleçãoDeInformaçãoToolStripMenuItem").Available);
+            Assert.True(item(fm, "usuárioToolStripMenuItem").Available);
+            Assert.Equal("Acervo de teste", controle<Label>(fm, "labAcervo").Text);
+            Assert.Equal("Administrador\nAdministrador", controle<Label>(fm, "labUsuario").Text);
+            clicar(fm, "históricoDePesquisaToolStripMenuItem");
+            Assert.Equal("2", clUsoGeral.Autoriza.nivelAutorizacaoGrupoItens);
+            Assert.Equal(item(fm, "históricoDePesquisaToolStripMenuItem").Text, clUsoGeral.itemMenuFennotra);
+
+            // Acervo corrente que não existe (mais): rótulo "não autorizado" e acervo 0.
+            fm = principal();
+            clUsoGeral.contexto.Acervo = "999";
+            mostrar(fm);
+            Assert.Equal("Acervo não Autorizado", controle<Label>(fm, "labAcervo").Text);
+            Assert.Equal("0", clUsoGeral.contexto.Acervo);
+        }
+
+        [Fact]
+        public void trialVencidoDesabilitaSelecaoEExtracao()
+        {
+            string hoje = DateTime.Now.ToString("yyyyMMdd"), ontem = DateTime.Now.AddDays(-1).ToString("yyyyMMdd");
+            clUsoGeral.txtDataLimiteUso = hoje;
+            Assert.True(clUsoGeral.executavelEmDia());
+            clUsoGeral.txtDataLimiteUso = DateTime.Now.AddDays(1).ToString("yyyyMMdd");
+            Assert.True(clUsoGeral.executavelEmDia());
+            clUsoGeral.txtDataLimiteUso = ontem;
+            Assert.False(clUsoGeral.executavelEmDia());
+
+            foreach (string limite in new[] { ontem, hoje })
+            {
+                fmPrincipal fm = principal();
+                clUsoGeral.txtDataLimiteUso = limite;
+                mostrar(fm);
+                bool emDia = limite == hoje;
+                Assert.Equal(emDia, item(fm, "seleçãoDeInformaçãoToolStripMenuItem").Enabled);
+                Assert.Equal(emDia, item(fm, "análiseDeInformaçãoToolStripMenuItem").Enabled);
+                Assert.True(item(fm, "configuraçãoFennotraToolStripMenuItem").Enabled);
+                Assert.Equal(emDia ? 0 : 1, mensagens.Count(m => m.StartsWith(clUsoGeral.msgContratoVencido)));
+            }
+        }
+
+        [Fact]
+        public void cadaItemDoMenuAbreSeuFormulario()
+        {
+            string[] itens =
+            {
+                "alteraçãoDeSenhaToolStripMenuItem1 fmUsuarioAltSenha", "toolStripMenuItem1 fmDadosEmpresa",
+                "cadastroUnidades fmUnidadeEmpresarial", "cadastroDePerfisToolStripMenuItem1 fmPerfil",
+                "cadastroDeUsuáriosToolStripMenuItem1 fmUsuario", "alteraçãoDeSenhaToolStripMenuItem fmSupervisorAltSenha",
+                "configuraçãoToolStripMenuItem fmConfigura", "bancoDeDadosTstServidorBD fmServidor", "bancoDeDadosTstBancoDados fmBancoDados",
+                "bancoDeDadosTstSchema fmSchema", "bancoDeDadosTstTabela fmTabela", "bancoDeDadosTstColuna fmColuna",
+                "exportaçãoToolStripMenuItem fmExportObjetos", "importaçãoToolStripMenuItem fmImportObjetos",
+                "atributoToolStripMenuItem fmAtributo", "dimensãoToolStripMenuItem fmDimensao", "tipoDeElementoToolStripMenuItem fmElemento",
+                "temaToolStripMenuItem fmTema", "acervoToolStripMenuItem fmAcervo", "autorizaçãoDeAcervosToolStripMenuItem2 fmUsuarioAcervo",
+                "DeinirAcervoToolStripMenuItem fmAcervoSel", "MapaTemasToolStripMenuItem fmTemaMapa", "DicionarioAcervoToolStripMenuItem fmAcervoDic",
+                "históricoDePesquisaToolStripMenuItem fmHistoricoPesquisa", "análiseDeInfrormaçãoToolStripMenuItem fmAnaliseInformacao",
+                "resumoDaPesquisaToolStripMenuItem fmResumoPesquisa", "informarElementosToolStripMenuItem fmCriarPesquisa",
+                "importarElementosToolStripMenuItem fmImportarPesquisa", "alteraçãoDeTipoDeElementoToolStripMenuItem fmDerivaElemento",
+                "clonarPesquisaToolStripMenuItem fmClonarPesquisa", "definiçãoDeModeloToolStripMenuItem fmModeloExtracao",
+                "eXtraçaoDeInformaçãoToolStripMenuItem fmExtracaoInformacao", "extraçãoDaPesquisaToolStripMenuItem fmExtracaoPesquisa",
+                "deAcessoToolStripMenuItem fmRegistroAcesso", "fennotraToolStripMenuItem fmSobreFennotra"
+            };
+            List<string> errados = new List<string>();
+            foreach (string[] par in itens.Select(i => i.Split(' ')))
+            {
+                fmPrincipal fm = principal();
+                // Dados do Download: no modo 0 o formulário recebe o usuário (nos outros, o registro da empresa).
+                if (par[0] == "toolStripMenuItem1") clUsoGeral.executavel = clUsoGeral.modoOperacao.Demo;
+                mostrar(fm);
+                clicar(fm, par[0]);
+                if (!fm.MdiChildren.Any(f => f.Name == par[1])) errados.Add(par[0]);
+            }
+            Assert.Empty(errados);
         }
     }
 }
