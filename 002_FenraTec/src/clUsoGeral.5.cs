@@ -180,7 +180,7 @@ namespace FenraTec
         public static void fnExibeManualUsuario()
         {
             //Cria nome pdf
-            string userMan = System.IO.Path.GetDirectoryName(System.AppDomain.CurrentDomain.BaseDirectory.ToString());
+            string userMan = System.AppDomain.CurrentDomain.BaseDirectory;
             string pastaTempFennotra = pastaArquivosTempFennotra;
             string manPT = "";
 
@@ -228,7 +228,7 @@ namespace FenraTec
         public static void fnExibeApresentaçãoFennotra()
         {
             //Cria nome ppsx
-            string userMan = System.IO.Path.GetDirectoryName(System.AppDomain.CurrentDomain.BaseDirectory.ToString());
+            string userMan = System.AppDomain.CurrentDomain.BaseDirectory;
             string pastaTempFennotra = pastaArquivosTempFennotra;
             string ppsxPT = "";
 
@@ -271,7 +271,7 @@ namespace FenraTec
         public static void fnExibeManualConfiguracao()
         {
             //Cria nome pdf
-            string userMan = System.IO.Path.GetDirectoryName(System.AppDomain.CurrentDomain.BaseDirectory.ToString());
+            string userMan = System.AppDomain.CurrentDomain.BaseDirectory;
             string pastaTempFennotra = pastaArquivosTempFennotra;
             string manPT = "";
 
@@ -314,7 +314,7 @@ namespace FenraTec
         public static void fnExibeManualInstalacao()
         {
             //Cria nome pdf
-            string userMan = System.IO.Path.GetDirectoryName(System.AppDomain.CurrentDomain.BaseDirectory.ToString());
+            string userMan = System.AppDomain.CurrentDomain.BaseDirectory;
             string pastaTempFennotra = pastaArquivosTempFennotra;
             string manPT = "";
 

@@ -14,8 +14,19 @@ namespace Fennotra.Tests
     /// </summary>
     public class TestePrincipal : BaseTeste, IDisposable
     {
+        private readonly string temporarios = Path.Combine(Path.GetTempPath(), "fennotra-principal") + Path.DirectorySeparatorChar;
+        private readonly string pastaTemp = clUsoGeral.pastaArquivosTempFennotra;
+
+        public TestePrincipal()
+        {
+            // Cópias dos manuais e arquivos temporários numa pasta só deste teste.
+            Directory.CreateDirectory(temporarios);
+            clUsoGeral.pastaArquivosTempFennotra = temporarios;
+        }
+
         public void Dispose()
         {
+            clUsoGeral.pastaArquivosTempFennotra = pastaTemp;
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
             clUsoGeral.bdInterfaceExecuteNonQuery("update fennotra.UsuarioAcervo set indAcervoCorrente = case when codAcervo = 1 then 1 else 0 end where codUsuario = 1");
             iniciarSessao();
@@ -155,6 +166,57 @@ namespace Fennotra.Tests
                 if (!fm.MdiChildren.Any(f => f.Name == par[1])) errados.Add(par[0]);
             }
             Assert.Empty(errados);
+        }
+
+        [Fact]
+        public void ajudaSobreManuaisEApresentacao()
+        {
+            fmPrincipal fm = mostrar(principal());
+            clicar(fm, "fennotraToolStripMenuItem");
+            Form sobre = fm.MdiChildren.Single();
+            Assert.EndsWith(": EMPRESA EXEMPLO", controle<Label>(sobre, "labFantasia").Text);
+            Assert.Equal(clUsoGeral.fennotraPropriedade, controle<Label>(sobre, "labFennotra").Text);
+            Assert.NotNull(controle<PictureBox>(sobre, "picFennotra").Image);
+
+            // Idioma 1: as versões PT, copiadas da pasta do programa para a pasta temporária e abertas de lá.
+            string[][] arquivos =
+            {
+                new[] { "manuaisToolStripMenuItem", "Fennotra userman-PT.pdf", "*E.pdf" },
+                new[] { "manualConfiguraçToolStripMenuItem", "Fennotra cnfgman-PT.pdf", "*E.pdf" },
+                new[] { "manualDeInstalaçãoToolStripMenuItem", "Fennotra instman-PT.pdf", "*E.pdf" },
+                new[] { "ApresntatoolStripMenuItem", "Fennotra apresenta-PT.ppsx", "*J.ppsx" }
+            };
+            foreach (string[] a in arquivos)
+            {
+                clicar(fm, a[0]);
+                string copia = Directory.GetFiles(temporarios, "jusr1-" + a[2]).Single();
+                Assert.Equal(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, a[1])), File.ReadAllBytes(copia));
+            }
+            Assert.Empty(mensagens);
+        }
+
+        [Fact]
+        public void fecharTodosESairApagaOsTemporarios()
+        {
+            fmPrincipal fm = mostrar(principal());
+            clicar(fm, "cadastroUnidades");
+            clicar(fm, "cadastroDePerfisToolStripMenuItem1");
+            clicar(fm, "manuaisToolStripMenuItem");
+            File.WriteAllText(temporarios + "jusr1-x.tmp", "");
+            File.WriteAllText(temporarios + "jusr2-x.tmp", "");
+            Assert.Equal(2, fm.MdiChildren.Length);
+            respostaMensagem = DialogResult.Yes;
+            clicar(fm, "fecharFormstoolStripMenuItem");
+            Assert.Empty(fm.MdiChildren);
+            Assert.True(fm.Visible);
+
+            Assert.Equal(3, Directory.GetFiles(temporarios).Length);
+            clicar(fm, "sairToolStripMenuItem");
+            Assert.Equal(clUsoGeral.msgSairSistema, mensagens.Last());
+            Assert.True(fm.IsDisposed);
+            // Só os temporários deste usuário (jusr1-) saem.
+            Assert.Equal(new[] { temporarios + "jusr2-x.tmp" }, Directory.GetFiles(temporarios));
+            File.Delete(temporarios + "jusr2-x.tmp");
         }
     }
 }
