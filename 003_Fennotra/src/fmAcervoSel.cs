@@ -27,7 +27,7 @@ namespace Fennotra
         /// cleared before the new one is flagged.
         /// </summary>
         private string qryAtualizaAcervoCorrente1 = @"update fennotra.UsuarioAcervo set indAcervoCorrente = 0 where codUsuario = {0} ";
-        private string qryAtualizaAcervoCorrente2 = @"update fennotra.UsuarioAcervo set indAcervoCorrente = 1 where codAcervo = {0} and indSituacao = 1 ";
+        private string qryAtualizaAcervoCorrente2 = @"update fennotra.UsuarioAcervo set indAcervoCorrente = 1 where codAcervo = {0} and indSituacao = 1 and codUsuario = {1} ";
 
         public fmAcervoSel()
         {
@@ -109,7 +109,7 @@ namespace Fennotra
                 //***** Atualizar Registros
                 //*****
                 if (!clUsoGeral.bdInterfaceExecuteNonQuery(string
-                    .Format(qryAtualizaAcervoCorrente2, clUsoGeral.contexto.Acervo)))
+                    .Format(qryAtualizaAcervoCorrente2, clUsoGeral.contexto.Acervo, clUsoGeral.codUsrLogin)))
                     return;
 
                 // This point is reached only when both updates succeed. If either fails, the

@@ -218,5 +218,41 @@ namespace Fennotra.Tests
             Assert.Equal(new[] { temporarios + "jusr2-x.tmp" }, Directory.GetFiles(temporarios));
             File.Delete(temporarios + "jusr2-x.tmp");
         }
+
+        private static string valor(string sql)
+        {
+            return clUsoGeral.bdInterfaceExecuteScalar(sql);
+        }
+
+        [Fact]
+        public void acervoCorrenteEscolhidoNaJanelaPrincipal()
+        {
+            // Acervo 79 autorizado ao admin e a outro usuário, para quem ele não é o corrente.
+            foreach (string sql in new[] {
+                "insert into fennotra.Acervo (codAcervo, txtNome, txtDescricao, indVisibilidade) values (79, 'Acervo J14', 'Escolha', 3)",
+                "insert into fennotra.UsuarioAcervo (codUsuario, codAcervo, datInclusao) values (1, 79, now())",
+                "insert into fennotra.Usuario (codUsuario, codLoginAcesso, txtNome, codUnidadeAuditoria, codPerfilUsuario) values (714, 'oj14', 'Outro J14', 1, 1)",
+                "insert into fennotra.UsuarioAcervo (codUsuario, codAcervo, datInclusao, indAcervoCorrente) values (714, 79, now(), 0)" })
+                Assert.True(clUsoGeral.bdInterfaceExecuteNonQuery(sql));
+            fmPrincipal fm = mostrar(principal());
+            clicar(fm, "DeinirAcervoToolStripMenuItem");
+            Form sel = fm.MdiChildren.Single();
+            Assert.Equal(new[] { "Acervo de teste", "Acervo J14" }, controle<ComboBox>(sel, "cboAcervo").Items.Cast<clUsoGeral.ComboItem>().Select(i => i.txtItem));
+            controle<ComboBox>(sel, "cboAcervo").SelectedValue = "79";
+            controle<Button>(sel, "btnSalvar").PerformClick();
+            Assert.Equal(clUsoGeral.msgExito, mensagens.Last());
+            Assert.Equal("Acervo J14", controle<Label>(fm, "labAcervo").Text);
+            Assert.Equal("79", clUsoGeral.contexto.Acervo);
+            Assert.Equal(clUsoGeral.Visbilidade.MesmoAcervo, clUsoGeral.indVisibilidadeAcervo);
+            Assert.Equal("79", valor("select group_concat(codAcervo) from fennotra.UsuarioAcervo where codUsuario = 1 and indAcervoCorrente = 1"));
+            Assert.Equal("0", valor("select indAcervoCorrente from fennotra.UsuarioAcervo where codUsuario = 714"));
+
+            // Com outro formulário aberto a troca é recusada.
+            clicar(fm, "cadastroUnidades");
+            controle<ComboBox>(sel, "cboAcervo").SelectedValue = "1";
+            controle<Button>(sel, "btnSalvar").PerformClick();
+            Assert.Equal(clUsoGeral.msgFecharAnalise, mensagens.Last());
+            Assert.Equal("79", clUsoGeral.contexto.Acervo);
+        }
     }
 }
