@@ -254,5 +254,38 @@ namespace Fennotra.Tests
             Assert.Equal(clUsoGeral.msgFecharAnalise, mensagens.Last());
             Assert.Equal("79", clUsoGeral.contexto.Acervo);
         }
+
+        [Fact]
+        public void configuracaoGravaParametrosConexaoEIni()
+        {
+            string ini = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "FENNOTRA IS", "fennotra.ini");
+            string[] linhas = File.ReadAllLines(ini);
+            Assert.True(clUsoGeral.bdInterfaceExecuteNonQuery("insert into fennotra.Conexao (codProdutoBD, txtStringConexao) values (3, '')"));
+            try
+            {
+                fmPrincipal fm = mostrar(principal());
+                clicar(fm, "configuraçãoToolStripMenuItem");
+                Form cfg = fm.MdiChildren.Single();
+                Assert.Equal("Repositório de teste", controle<TextBox>(cfg, "txtIdFennotra").Text);
+                Assert.Contains(controle<DataGridView>(cfg, "dtgParametros").Rows.Cast<DataGridViewRow>(),
+                    r => r.Cells[0].Value.ToString() == "qtdUsuarios" && r.Cells[1].Value.ToString() == "10");
+                // Os mesmos idioma, produto e conexão do fennotra.ini deste computador: o arquivo fica igual.
+                controle<TextBox>(cfg, "txtIdFennotra").Text = "Repositório J31";
+                controle<ComboBox>(cfg, "cboIdioma").SelectedValue = linhas[0].Substring(0, 1);
+                controle<ComboBox>(cfg, "cboProdutoBD").SelectedValue = linhas[0].Substring(1, 1);
+                controle<TextBox>(cfg, "txtStringConexao").Text = linhas[1];
+                controle<Button>(cfg, "btnSalvar").PerformClick();
+                Assert.Equal(clUsoGeral.msgExito, mensagens.Last());
+                Assert.Equal("Repositório J31", valor("select txtIdFennotra from fennotra.Parametros"));
+                Assert.Equal(linhas[1], valor("select txtStringConexao from fennotra.Conexao where codProdutoBD = 3"));
+                Assert.Equal(linhas, File.ReadAllLines(ini));
+            }
+            finally
+            {
+                File.WriteAllLines(ini, linhas);
+                clUsoGeral.bdInterfaceExecuteNonQuery("update fennotra.Parametros set txtIdFennotra = 'Repositório de teste'");
+                clUsoGeral.bdInterfaceExecuteNonQuery("delete from fennotra.Conexao");
+            }
+        }
     }
 }
