@@ -81,7 +81,9 @@ namespace Fennotra.Tests
         [Fact]
         public void loginRecusaCampoVazioUsuarioDesconhecidoESenhaErrada()
         {
-            login("", "").Close();
+            login("", "fennotra").Close();
+            Assert.Equal(clUsoGeral.msgLoginInvalido, mensagens.Last());
+            login("admin", "").Close();
             Assert.Equal(clUsoGeral.msgLoginInvalido, mensagens.Last());
             login("ninguem", "1234").Close();
             Assert.Equal(clUsoGeral.msgUsuarioInvalido, mensagens.Last());
@@ -470,22 +472,19 @@ namespace Fennotra.Tests
             unidades.Show();
             Application.DoEvents();
             unidades.Close();
-            string evento = valor("select max(codHistoricoAcesso) from fennotra.HistoricoAcesso where txtFormulario = 'fmUnidadeEmpresarial'");
-            fmPerfil perfis = new fmPerfil();
-            perfis.Show();
+            string evento = valor("select max(codHistoricoAcesso) from fennotra.HistoricoAcesso");
+            new fmPerfil().Show();
             Application.DoEvents();
-            perfis.Close();
             Assert.NotEqual("0", valor("select count(*) from fennotra.DadosFormulario where codHistoricoAcesso = " + evento));
 
+            // O evento mais recente vem na primeira linha, a corrente.
             fmRegistroAcesso fm = new fmRegistroAcesso();
             fm.Show();
             Application.DoEvents();
-            DataGridView dtg = controle<DataGridView>(fm, "dtgEventos");
-            DataGridViewRow r = linha(dtg, "codHistoricoAcesso", evento);
+            DataGridViewRow r = controle<DataGridView>(fm, "dtgEventos").CurrentRow;
+            Assert.Equal(evento, r.Cells["codHistoricoAcesso"].Value.ToString());
             Assert.Equal("fmUnidadeEmpresarial", r.Cells["txtFormulario"].Value.ToString());
             Assert.Equal("admin", r.Cells["txtCodUsuario"].Value.ToString());
-            selecionar(dtg, r);
-            Application.DoEvents();
             PictureBox imagem = controle<PictureBox>(fm, "pbxEvento");
             Assert.NotNull(imagem.Image);
             Assert.Contains("fennotra.PerfilUsuario", controle<TextBox>(fm, "labDescricao").Text);
