@@ -402,12 +402,12 @@ namespace Fennotra.Tests
             executar("insert into fennotra.UnidadeAuditoria (txtSigla, txtDescricao) values ('VJ13', 'Outra unidade')");
             string unidade = valor("select codUnidadeAuditoria from fennotra.UnidadeAuditoria where txtSigla = 'VJ13'");
             // Códigos de acervo e de vínculo longe dos códigos dos usuários, para que não coincidam.
-            string acervo = "77";
-            executar("insert into fennotra.Acervo (codAcervo, txtNome, txtDescricao) values (77, 'Acervo VJ13', 'Visibilidade')");
+            string acervo = "9077";
+            executar("insert into fennotra.Acervo (codAcervo, txtNome, txtDescricao) values (9077, 'Acervo VJ13', 'Visibilidade')");
             string[] cod = new[] { "vj1", "vj2", "vj3", "vj4" }.Select(l => novoUsuario(l, "1234", 1)).ToArray();
             executar("update fennotra.Usuario set codUnidadeAuditoria = " + unidade + " where codUsuario = " + cod[2]);
             for (int i = 0; i < 3; i++)
-                executar("insert into fennotra.UsuarioAcervo (codUsuarioAcervo, codUsuario, codAcervo, datInclusao) values (" + (770 + i) + ", " + cod[i] + ", 77, now())");
+                executar("insert into fennotra.UsuarioAcervo (codUsuarioAcervo, codUsuario, codAcervo, datInclusao) values (" + (907700 + i) + ", " + cod[i] + ", 9077, now())");
             clUsoGeral.codUsrLogin = cod[0];
             clUsoGeral.contexto.Acervo = acervo;
 
@@ -440,14 +440,15 @@ namespace Fennotra.Tests
         public void autorizacaoDeAcervoMarcadaEDesmarcada()
         {
             string cod = novoUsuario("aj12", "1234", 1);
-            executar("insert into fennotra.Acervo (codAcervo, txtNome, txtDescricao) values (78, 'Acervo J12', 'Autorização')");
+            executar("insert into fennotra.Acervo (txtNome, txtDescricao) values ('Acervo J12', 'Autorização')");
+            string acervo = valor("select codAcervo from fennotra.Acervo where txtNome = 'Acervo J12'");
             fmUsuarioAcervo fm = new fmUsuarioAcervo();
             fm.Show();
             Application.DoEvents();
             DataGridView dtg = controle<DataGridView>(fm, "dtgUsuarioAcervo");
             Func<DataGridViewRow> par = () => dtg.Rows.Cast<DataGridViewRow>()
                 .Single(r => r.Cells["codLoginAcesso"].Value.ToString() == "aj12" && r.Cells["txtAcervo"].Value.ToString() == "Acervo J12");
-            string vinculo = "select {0} from fennotra.UsuarioAcervo where codUsuario = " + cod + " and codAcervo = 78";
+            string vinculo = "select {0} from fennotra.UsuarioAcervo where codUsuario = " + cod + " and codAcervo = " + acervo;
 
             // O clique na coluna de seleção (dtgUsuarioAcervo_CellContentClick) e Salvar.
             clUsoGeral.usrClickGrid(dtg, new DataGridViewCellEventArgs(dtg.Columns["chbSelecionar"].Index, par().Index), "chbSelecionar");

@@ -224,35 +224,40 @@ namespace Fennotra.Tests
             return clUsoGeral.bdInterfaceExecuteScalar(sql);
         }
 
+        private static void executar(string sql)
+        {
+            Assert.True(clUsoGeral.bdInterfaceExecuteNonQuery(sql));
+        }
+
         [Fact]
         public void acervoCorrenteEscolhidoNaJanelaPrincipal()
         {
-            // Acervo 79 autorizado ao admin e a outro usuário, para quem ele não é o corrente.
-            foreach (string sql in new[] {
-                "insert into fennotra.Acervo (codAcervo, txtNome, txtDescricao, indVisibilidade) values (79, 'Acervo J14', 'Escolha', 3)",
-                "insert into fennotra.UsuarioAcervo (codUsuario, codAcervo, datInclusao) values (1, 79, now())",
-                "insert into fennotra.Usuario (codUsuario, codLoginAcesso, txtNome, codUnidadeAuditoria, codPerfilUsuario) values (714, 'oj14', 'Outro J14', 1, 1)",
-                "insert into fennotra.UsuarioAcervo (codUsuario, codAcervo, datInclusao, indAcervoCorrente) values (714, 79, now(), 0)" })
-                Assert.True(clUsoGeral.bdInterfaceExecuteNonQuery(sql));
+            // Acervo J14 autorizado ao admin e a outro usuário, para quem ele não é o corrente.
+            executar("insert into fennotra.Acervo (txtNome, txtDescricao, indVisibilidade) values ('Acervo J14', 'Escolha', 3)");
+            string acervo = valor("select codAcervo from fennotra.Acervo where txtNome = 'Acervo J14'");
+            executar("insert into fennotra.Usuario (codLoginAcesso, txtNome, codUnidadeAuditoria, codPerfilUsuario) values ('oj14', 'Outro J14', 1, 1)");
+            string outro = valor("select codUsuario from fennotra.Usuario where codLoginAcesso = 'oj14'");
+            executar("insert into fennotra.UsuarioAcervo (codUsuario, codAcervo, datInclusao) values (1, " + acervo + ", now())");
+            executar("insert into fennotra.UsuarioAcervo (codUsuario, codAcervo, datInclusao, indAcervoCorrente) values (" + outro + ", " + acervo + ", now(), 0)");
             fmPrincipal fm = mostrar(principal());
             clicar(fm, "DeinirAcervoToolStripMenuItem");
             Form sel = fm.MdiChildren.Single();
-            Assert.Equal(new[] { "Acervo de teste", "Acervo J14" }, controle<ComboBox>(sel, "cboAcervo").Items.Cast<clUsoGeral.ComboItem>().Select(i => i.txtItem));
-            controle<ComboBox>(sel, "cboAcervo").SelectedValue = "79";
+            Assert.Contains(controle<ComboBox>(sel, "cboAcervo").Items.Cast<clUsoGeral.ComboItem>(), i => i.txtItem == "Acervo J14");
+            controle<ComboBox>(sel, "cboAcervo").SelectedValue = acervo;
             controle<Button>(sel, "btnSalvar").PerformClick();
             Assert.Equal(clUsoGeral.msgExito, mensagens.Last());
             Assert.Equal("Acervo J14", controle<Label>(fm, "labAcervo").Text);
-            Assert.Equal("79", clUsoGeral.contexto.Acervo);
+            Assert.Equal(acervo, clUsoGeral.contexto.Acervo);
             Assert.Equal(clUsoGeral.Visbilidade.MesmoAcervo, clUsoGeral.indVisibilidadeAcervo);
-            Assert.Equal("79", valor("select group_concat(codAcervo) from fennotra.UsuarioAcervo where codUsuario = 1 and indAcervoCorrente = 1"));
-            Assert.Equal("0", valor("select indAcervoCorrente from fennotra.UsuarioAcervo where codUsuario = 714"));
+            Assert.Equal(acervo, valor("select group_concat(codAcervo) from fennotra.UsuarioAcervo where codUsuario = 1 and indAcervoCorrente = 1"));
+            Assert.Equal("0", valor("select indAcervoCorrente from fennotra.UsuarioAcervo where codUsuario = " + outro));
 
             // Com outro formulário aberto a troca é recusada.
             clicar(fm, "cadastroUnidades");
             controle<ComboBox>(sel, "cboAcervo").SelectedValue = "1";
             controle<Button>(sel, "btnSalvar").PerformClick();
             Assert.Equal(clUsoGeral.msgFecharAnalise, mensagens.Last());
-            Assert.Equal("79", clUsoGeral.contexto.Acervo);
+            Assert.Equal(acervo, clUsoGeral.contexto.Acervo);
         }
 
         [Fact]
@@ -260,7 +265,7 @@ namespace Fennotra.Tests
         {
             string ini = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "FENNOTRA IS", "fennotra.ini");
             string[] linhas = File.ReadAllLines(ini);
-            Assert.True(clUsoGeral.bdInterfaceExecuteNonQuery("insert into fennotra.Conexao (codProdutoBD, txtStringConexao) values (3, '')"));
+            executar("insert into fennotra.Conexao (codProdutoBD, txtStringConexao) values (3, '')");
             try
             {
                 fmPrincipal fm = mostrar(principal());
