@@ -134,7 +134,8 @@ namespace Fennotra.Tests
                 X509Certificate2 cert = new X509Certificate2(Path.Combine(pasta, "c.pfx"), "x");
                 ServicePointManager.ServerCertificateValidationCallback = (o, c, cadeia, erros) => c.GetCertHashString() == cert.GetCertHashString();
                 escuta.Start();
-                tarefa = new Thread(() => atender(cert)) { IsBackground = true };
+                // Sem cliente (o envio falhou antes), o Stop do Dispose interrompe a espera: nada a fazer.
+                tarefa = new Thread(() => { try { atender(cert); } catch (Exception) { } }) { IsBackground = true };
                 tarefa.Start();
             }
 
@@ -210,13 +211,7 @@ namespace Fennotra.Tests
             Assert.Equal("0", valor("select indAlteracaoSenha from fennotra.Usuario where codUsuario = " + cod));
 
             string usuario = "";
-            noDialogo(dlg =>
-            {
-                usuario = controle<TextBox>(dlg, "txtUsuario").Text;
-                controle<TextBox>(dlg, "txtNovaSenha").Text = "5678";
-                controle<TextBox>(dlg, "txtVerificacao").Text = "5678";
-                controle<Button>(dlg, "btnSalvar").PerformClick();
-            });
+            noDialogo(dlg => { usuario = controle<TextBox>(dlg, "txtUsuario").Text; novaSenha(dlg, "5678"); });
             login("novato", "1234").Close();
             Assert.Equal("novato - Usuário novato", usuario);
             Assert.Equal(clUsoGeral.gerarMD5("5678"), valor("select txtSenha from fennotra.Usuario where codUsuario = " + cod));
