@@ -75,6 +75,17 @@ namespace Fennotra.Tests
             return (T)pai.Controls.Find(nome, true).First();
         }
 
+        /// <summary>Responde ao próximo diálogo de arquivo do Mono: o caminho completo na caixa do nome e o botão Abrir/Salvar.</summary>
+        public static void escolherArquivo(string caminho)
+        {
+            aoAbrirDialogo.Enqueue(dlg =>
+            {
+                Control[] todos = dlg.Controls.Cast<Control>().ToArray();
+                todos.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = caminho;
+                todos.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+            });
+        }
+
         private static void vigiarDialogos()
         {
             foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !dialogosVistos.Contains(f)).ToList())

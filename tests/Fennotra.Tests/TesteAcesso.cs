@@ -473,12 +473,15 @@ namespace Fennotra.Tests
             Application.DoEvents();
             Assert.NotEqual("0", valor("select count(*) from fennotra.DadosFormulario where codHistoricoAcesso = " + evento));
 
-            // O evento mais recente vem na primeira linha, a corrente.
+            // O evento mais recente vem na primeira linha, a corrente (a lista de perfis ainda registra a rolagem da grade).
             fmRegistroAcesso fm = new fmRegistroAcesso();
             fm.Show();
             Application.DoEvents();
-            DataGridViewRow r = controle<DataGridView>(fm, "dtgEventos").CurrentRow;
-            Assert.Equal(evento, r.Cells["codHistoricoAcesso"].Value.ToString());
+            DataGridView eventos = controle<DataGridView>(fm, "dtgEventos");
+            Assert.Equal(valor("select max(codHistoricoAcesso) from fennotra.HistoricoAcesso"), eventos.CurrentRow.Cells["codHistoricoAcesso"].Value.ToString());
+            DataGridViewRow r = eventos.Rows.Cast<DataGridViewRow>().First(l => l.Cells["codHistoricoAcesso"].Value.ToString() == evento);
+            eventos.CurrentCell = r.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Application.DoEvents();
             Assert.Equal("fmUnidadeEmpresarial", r.Cells["txtFormulario"].Value.ToString());
             Assert.Equal("admin", r.Cells["txtCodUsuario"].Value.ToString());
             PictureBox imagem = controle<PictureBox>(fm, "pbxEvento");

@@ -72,13 +72,6 @@ namespace Fennotra.Tests
             return escalar($"select codTabelaBD from fennotra.TabelaBD where codEsquemaBD = {sch} and txtNome = '{nome}'");
         }
 
-        // Responde ao diálogo de arquivo do Mono: nome completo na caixa do nome e o botão Salvar/Abrir.
-        private static void escolherArquivo(string caminho) => noDialogo(dlg =>
-        {
-            dlg.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = caminho;
-            ((Button)dlg.AcceptButton).PerformClick();
-        });
-
         [Fact]
         public void servidorIncluiAlteraConsultaFiltraExclui()
         {

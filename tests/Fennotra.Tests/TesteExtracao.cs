@@ -93,12 +93,7 @@ namespace Fennotra.Tests
         {
             string caminho = Path.Combine(clUsoGeral.pastaArquivosTempFennotra, nome);
             File.Delete(caminho);
-            aoAbrirDialogo.Enqueue(dlg =>
-            {
-                Control[] todos = dlg.Controls.Cast<Control>().ToArray();
-                todos.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = caminho;
-                todos.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-            });
+            escolherArquivo(caminho);
             return caminho;
         }
 

@@ -48,17 +48,6 @@ namespace Fennotra.Tests
             return Convert.ToInt64(clUsoGeral.bdInterfaceExecuteScalar("select max(codPesquisa) from fennotra.HistoricoPesquisa"));
         }
 
-        /// <summary>Escolhe o arquivo no próximo OpenFileDialog ou SaveFileDialog (o diálogo do Mono: nome do arquivo e botão Abrir).</summary>
-        private static void escolherArquivo(string caminho)
-        {
-            aoAbrirDialogo.Enqueue(dlg =>
-            {
-                Control[] todos = dlg.Controls.Cast<Control>().ToArray();
-                todos.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = caminho;
-                todos.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
-            });
-        }
-
         /// <summary>Marca a coluna chbSelecionar das linhas cuja coluna dada tem um dos valores.</summary>
         private static void marcar(Form fm, string grade, string coluna, params string[] valores)
         {
