@@ -14,13 +14,11 @@ namespace Fennotra
     /// seleção do atributo (contexto.Atributo) em ##CodigoAnalisado, ##ElementosSelecao e
     /// ##ResumoSelecao, refaz ##ElementosPesquisa e devolve retornoSalvo = true.
     /// </summary>
-    public class fmSelecionaDimensao : fmModeloAlteracao
+    public class fmSelecionaDimensao : fmSelecionaAtributo
     {
         #region "constantes"
         private string qryObterDadosAtributo = "select CO.codTabelaBD, CO.txtNome, AT.indReferencia from fennotra.Atributo AT inner join fennotra.ColunaTabela CO " +
                                        "on AT.codColunaTabela = CO.codColunaTabela where AT.indSituacao = 1 and CO.indSituacao = 1 and AT.codAtributo = {0} ";
-        private string qryObterColunaElemento = "select CO.txtNome, CO.codTabelaBD from fennotra.ColunaTabela CO inner join fennotra.Atributo AT on AT.codColunaTabela = CO.codColunaTabela " +
-                                    "inner join  fennotra.TemaAtributo TA on TA.codAtributo = AT.codAtributo and TA.codTema = {0} where AT.indClasse = {1} and AT.codTipoElemento = {2} and CO.indSituacao = 1 and AT.indSituacao = 1 and TA.indSituacao = 1 ";
         private string qryObterServidorObjetoAcervo = "Select codServidor from fennotra.AcervoObjeto where indTipoObjeto = {0} and codDimensao = {1} and indSituacao = 1 and codAcervo = {2} ";
         private string qryObterDadosDimensao = "select TB.codTabelaBD, DI.codCodigoTabela, DI.codDimensao, DI.txtNome, DI.txtAliasCodigo, DI.txtAliasDescricao, DI.txtDescricao, CO.txtNome colCodigo, DE.txtNome colDescricao, CH.txtNome colChave from fennotra.Dimensao DI inner join fennotra.ColunaTabela CO on CO.codColunaTabela = DI.codCodigoTabela inner join fennotra.ColunaTabela DE on DE.codColunaTabela = DI.codDescricaoCodigo inner join fennotra.tabelaBD TB on TB.codTabelaBD = CO.codTabelaBD right outer join fennotra.ColunaTabela CH on CH.codColunaTabela = DI.codChaveTabela where DI.codDimensao = {0}";
         private string qryCriarCodigosDimensao = "insert into ##CodigoAnalisado (codigo, descricao, chave) Select {0},{1},{3} from {2} ";
@@ -42,68 +40,16 @@ namespace Fennotra
         private string qryCriarElementosSelecao = "insert into ##ElementosSelecao (codAtributo,indRegistroSelecionado,qtdRegistros,codigo,valor,codElemento) " +
                                                   "select {0}, 1, 1, {1}, 0, {2} from {3} {4} {1} in (select chave from ##CodigoAnalisado) {5} ";
         private string qryCriarElementosSelecaoP1 = "select {0}, 1, 1, {1}, 0, {2} from {3} {4} {1} = '{{0}}' {5} ";
-        private string qryRestricaoBase = " and {0} in (select codElemento from fennotra.ElementosPesquisa where codPesquisa = {1}) ";
-        private string qryRestricaoBaseP1 = " and {0} in (select codElemento from ##ElementosPesquisa{1}) ";
-        private string qryPesquisaBase = "select codElemento from fennotra.ElementosPesquisa where codPesquisa = {0} ";
         /// <summary>
         /// When the attribute holds the dimension key, its rows arrive under the key and are moved
         /// to the code; the statement is kept as the code's txtSQL so a replay does the same.
         /// </summary>
         private string qryTrocarChaveCodigo = "update ##ElementosSelecao set codigo = '{0}' where codAtributo = {1} and codigo = '{2}' ";
-        private string qryCriarLinhaTotal = "insert into ##ResumoSelecao (indTipo, codAtributo, indGrupoSelecionado, codigo, descricao, qtdRegistros, qtdElementos, qtdRegistrosSelecionados, qtdElementosSelecionados, operadorRelacao, txtSql, txtServidor, txtStringConexao, codProdutoBD) " +
-                                            "select 0, {0}, 1, ' ', 'Total: {1}', coalesce(sum(qtdRegistros), 0), count(distinct codElemento), 0, 0, 1, '{2}', '{3}', '{4}', {5} from ##ElementosSelecao where codAtributo = {0} ";
-        private string qryCriarResumoSelecaoDetalheSql = "insert into ##ResumoSelecao (indTipo, codAtributo, indGrupoSelecionado, codigo, descricao, chave, qtdRegistros , qtdElementos, qtdRegistrosSelecionados, qtdElementosSelecionados, operadorRelacao, txtSQL) select 1, {0}, 1, CS.codigo, CS.descricao, CS.chave, coalesce(sum(qtdRegistros), 0), coalesce(count(distinct codElemento),0), coalesce(sum(qtdRegistros * indRegistroSelecionado), 0), coalesce({1},0), 0, CS.txtSQL from ##CodigoAnalisado CS left join ##ElementosSelecao ES on CS.codigo = ES.codigo and ES.codAtributo = {0} or ES.codAtributo is null group by CS.codigo, CS.descricao, CS.chave, CS.txtSQL ";
-        private string qryCriarResumoSelecaoDetalheMy = "insert into ##ResumoSelecao (indTipo, codAtributo, indGrupoSelecionado, codigo, descricao, chave, qtdRegistros , qtdElementos, qtdRegistrosSelecionados, qtdElementosSelecionados, operadorRelacao, txtSQL) select 1, {0}, 1, CS.codigo, CS.descricao, CS.chave, coalesce(sum(qtdRegistros), 0), coalesce(count(distinct codElemento),0), coalesce(sum(qtdRegistros * indRegistroSelecionado), 0), coalesce({1},0), 0, CS.txtSQL from ##CodigoAnalisado CS left join ##ElementosSelecao ES on CS.codigo = ES.codigo Where ES.codAtributo is null or ES.codAtributo = {0} group by CS.codigo, CS.descricao, CS.chave, CS.txtSQL ";
-        private string qryAtualizaIndicadorSelecaoSql = "update ES set ES.indRegistroSelecionado = RS.indGrupoSelecionado from ##ElementosSelecao ES inner join ##ResumoSelecao RS on ES.codAtributo = RS.codAtributo and RS.codigo = ES.codigo and RS.codAtributo > 0 and RS.indTipo = 1 ";
-        private string qryAtualizaIndicadorSelecaoOra = "merge into ##ElementosSelecao ES using ##ResumoSelecao RS on (ES.codAtributo = RS.codAtributo and RS.codigo = ES.codigo and RS.codAtributo > 0 and RS.indTipo = 1 ) when matched then update set Es.indRegistroSelecionado = rs.indGrupoSelecionado ";
-        private string qryAtualizaIndicadorSelecaoMy = "update ##ElementosSelecao ES inner join  ##ResumoSelecao RS on ES.codAtributo = RS.codAtributo set Es.indRegistroSelecionado = rs.indGrupoSelecionado where RS.codigo = ES.codigo and RS.codAtributo > 0 and RS.indTipo = 1 ";
-        private string qryAtualizaIndicadorSelecaoPgSql = "update ##ElementosSelecao ES set indRegistroSelecionado = RS.indGrupoSelecionado from ##ResumoSelecao RS where ES.codAtributo = RS.codAtributo and RS.codigo = ES.codigo and RS.codAtributo > 0 and RS.indTipo = 1 ";
-        private string qryRetirarElementosInexistentesPgSql = "update ##ElementosSelecao set indRegistroSelecionado = 0 where codAtributo > 0 and codElemento in (select distinct codElemento from ##ElementosSelecao except select codElemento from ##ElementosPesquisa) ";
-        private string qryRetirarElementosInexistentesPadrao = "update ##ElementosSelecao set indRegistroSelecionado = 0 where codAtributo > 0 and codElemento not in (select codElemento from ##ElementosPesquisa) ";
-        private string qryLimparCodigoAnalisadoWRK = "delete from  ##CodigoAnalisado ";
-        private string qryLimparResumoSelecaoAtributoWRK = "delete from ##ResumoSelecao where codAtributo = {0} ";
-        private string qryLimparElementosSelecaoAtributoWRK = "delete from ##ElementosSelecao where codAtributo = {0} ";
-        private string qryLimparElementosPesquisaWRK = "delete from  ##ElementosPesquisa ";
-        private string qryContaElementosPesquisaWRK = "Select count(*) from ##ElementosPesquisa  where codElemento !=' ' ";
-
         private string fmtColuna = "TB{0}.{1} ";
         private string fmtTabela = "{0} TB{1} ";
-
-        private string qryCriarResumoSelecaoDetalhe
-        {
-            get
-            {
-                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySql) return qryCriarResumoSelecaoDetalheMy;
-                return qryCriarResumoSelecaoDetalheSql;
-            }
-        }
-
-        private string qryAtualizaIndicadorSelecao
-        {
-            get
-            {
-                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.SQLServer) return qryAtualizaIndicadorSelecaoSql;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.Oracle) return qryAtualizaIndicadorSelecaoOra;
-                else if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql) return qryAtualizaIndicadorSelecaoPgSql;
-                else return qryAtualizaIndicadorSelecaoMy;
-            }
-        }
-
-        private string qryRetirarElementosInexistentes
-        {
-            get
-            {
-                if (clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.PgSql) return qryRetirarElementosInexistentesPgSql;
-                else return qryRetirarElementosInexistentesPadrao;
-            }
-        }
         #endregion
 
-        private bool retorno = false;
-        private string colNome = "", colElemento = "", tabelaTema = "", proximoJoin = "", indReferencia = "";
-        private string conexao = "", servidor = "";
-        private clUsoGeral.ServidorBD produtoBD;
-        private bool produtoBDResolve;
+        private string colNome = "", colElemento = "", tabelaTema = "", indReferencia = "";
 
         private DataGridView dtgDimensao;
         private DataGridViewCheckBoxColumn chbSelecionar;
@@ -116,26 +62,6 @@ namespace Fennotra
         public fmSelecionaDimensao()
         {
             InitializeComponent();
-        }
-
-        public bool retornoSalvo
-        {
-            get { return retorno; }
-            set { retorno = value; }
-        }
-
-        string tabelaComRestricoes()
-        {
-            string str = clUsoGeral.geraRestricoesAtributos(clUsoGeral.contexto.ProdutoBDTabelaProjecao, clUsoGeral.contexto.Atributo);
-
-            proximoJoin = " where ";
-            if (str == "") return clUsoGeral.contexto.TabelaProjecao;
-
-            proximoJoin = " and ";
-            if (clUsoGeral.contexto.TabelaProjecao.ToUpper().Contains(" WHERE "))
-                return clUsoGeral.contexto.TabelaProjecao + " and " + str;
-
-            return clUsoGeral.contexto.TabelaProjecao + " Where " + str;
         }
 
         public override void fmModeloAlteracao_Load(object sender, EventArgs e)
@@ -333,40 +259,7 @@ namespace Fennotra
             }
 
             // Linha total (com o comando da seleção, para a pesquisa salva) e uma linha por código
-            string tema = clUsoGeral.contexto.TemaNome + (clUsoGeral.contexto.HiperTema == "" ? "" : "." + clUsoGeral.contexto.HiperTemaNome) + "." + clUsoGeral.contexto.AtributoNome;
-            bd = string.Format(qryCriarLinhaTotal, clUsoGeral.contexto.Atributo, tema.Replace("'", "''"), selecao.Replace("'", "''"),
-                servidor.Replace("'", "''"), conexao.Replace("'", "''"), (int)produtoBD);
-            if (!clUsoGeral.bdInterfaceEmTransacao.incluir(bd)) return;
-            bd = string.Format(qryCriarResumoSelecaoDetalhe, clUsoGeral.contexto.Atributo, clUsoGeral.obterStringElementos(clUsoGeral.contexto.Atributo, "CS"));
-            if (!clUsoGeral.bdInterfaceEmTransacao.incluir(bd)) return;
-
-            // Atualizar agrupamento de elementos selecionados, como em fmSelecionaMetrica
-            string wStr = clUsoGeral.gerarStringIntersecao();
-            if (wStr == "Erro")
-            {
-                if (!clUsoGeral.bdInterfaceEmTransacao.cancelar()) return;
-                clUsoGeral.mensagemFennotra(clUsoGeral.msgErroGerarString, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            else if (wStr != "")
-            {
-                if (!clUsoGeral.bdInterfaceEmTransacao.incluir(qryAtualizaIndicadorSelecao)) return;
-                if (!clUsoGeral.bdInterfaceEmTransacao.incluir(qryLimparElementosPesquisaWRK)) return;
-                if (!clUsoGeral.bdInterfaceEmTransacao.incluir(wStr)) return;
-                if (clUsoGeral.bdInterfaceEmTransacao.executeScalar(qryContaElementosPesquisaWRK) == "0")
-                {
-                    if (!clUsoGeral.bdInterfaceEmTransacao.cancelar()) return;
-                    clUsoGeral.mensagemFennotra(clUsoGeral.msgNenhumSelecionado, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
-                }
-                if (!clUsoGeral.bdInterfaceEmTransacao.incluir(qryRetirarElementosInexistentes)) return;
-            }
-            if (!clUsoGeral.atualizarResumoSelecao()) return;
-            if (!clUsoGeral.bdInterfaceEmTransacao.concluir()) return;
-            this.retornoSalvo = true;
-
-            clUsoGeral.mensagemFennotra(clUsoGeral.msgExito, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            Close();
+            concluirSelecao(selecao);
         }
 
         protected override void Dispose(bool disposing)
