@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using FenraTec;
 using MySql.Data.MySqlClient;
+using Xunit;
 
 namespace Fennotra.Tests
 {
@@ -67,6 +68,30 @@ namespace Fennotra.Tests
                 iniciarSessao();
                 iniciado = true;
             }
+        }
+
+        /// <summary>Primeira coluna da primeira linha de uma consulta ao repositório.</summary>
+        public static string valor(string sql)
+        {
+            return clUsoGeral.bdInterfaceExecuteScalar(sql);
+        }
+
+        /// <summary>Executa um comando no repositório, que tem de dar certo.</summary>
+        public static void executar(string sql)
+        {
+            Assert.True(clUsoGeral.bdInterfaceExecuteNonQuery(sql));
+        }
+
+        /// <summary>A linha da grade cuja coluna tem o valor dado (null se não houver).</summary>
+        public static DataGridViewRow linha(DataGridView dtg, string coluna, string valor)
+        {
+            return dtg.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells[coluna].Value?.ToString() == valor);
+        }
+
+        /// <summary>Torna corrente a linha da grade cuja coluna tem o valor dado.</summary>
+        public static void selecionarLinha(DataGridView dtg, string coluna, string valor)
+        {
+            dtg.CurrentCell = linha(dtg, coluna, valor).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         }
 
         /// <summary>O controle de nome dado dentro do formulário (os controles dos formulários são privados).</summary>

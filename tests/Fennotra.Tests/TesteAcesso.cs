@@ -29,16 +29,6 @@ namespace Fennotra.Tests
             iniciarSessao();
         }
 
-        private static void executar(string sql)
-        {
-            Assert.True(clUsoGeral.bdInterfaceExecuteNonQuery(sql));
-        }
-
-        private static string valor(string sql)
-        {
-            return clUsoGeral.bdInterfaceExecuteScalar(sql);
-        }
-
         /// <summary>Usuário FENNOTRA na unidade e perfil 1, com senha (MD5) e indAlteracaoSenha dados.</summary>
         private static string novoUsuario(string login, string senha, int indAlteracaoSenha)
         {
@@ -217,11 +207,6 @@ namespace Fennotra.Tests
             Assert.Equal(clUsoGeral.gerarMD5("5678"), valor("select txtSenha from fennotra.Usuario where codUsuario = " + cod));
             Assert.Equal("1", valor("select indAlteracaoSenha from fennotra.Usuario where codUsuario = " + cod));
             Assert.Equal(clUsoGeral.msgUsuarioNaoAutorizado + ": -1", mensagens.Last());
-        }
-
-        private static DataGridViewRow linha(DataGridView dtg, string coluna, string texto)
-        {
-            return dtg.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells[coluna].Value.ToString() == texto);
         }
 
         private static void selecionar(DataGridView dtg, DataGridViewRow r)

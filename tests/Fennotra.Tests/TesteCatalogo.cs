@@ -12,8 +12,6 @@ namespace Fennotra.Tests
     /// <summary>Catálogo (menu Ambiente): servidores, bancos, esquemas, tabelas, colunas, exportação e importação.</summary>
     public class TesteCatalogo : BaseTeste
     {
-        private static string escalar(string sql) => clUsoGeral.bdInterfaceExecuteScalar(sql);
-
         private static T abrir<T>(T fm, string tag = null) where T : Form
         {
             if (tag != null) fm.Tag = tag;
@@ -50,33 +48,33 @@ namespace Fennotra.Tests
         private static string novoServidor(string nome)
         {
             clUsoGeral.bdInterfaceExecuteNonQuery($"insert into fennotra.Servidor (txtNome, txtDescricao, indSituacao, txtAlias) values ('{nome}', '{nome}', 1, '{nome}')");
-            return escalar($"select codServidor from fennotra.Servidor where txtNome = '{nome}'");
+            return valor($"select codServidor from fennotra.Servidor where txtNome = '{nome}'");
         }
 
         private static string novoBanco(string nome, string job, string produto, string conexao)
         {
             string srv = novoServidor("SRV" + job);
             clUsoGeral.bdInterfaceExecuteNonQuery($"insert into fennotra.BancoDados (txtNome, txtAlias, codServidor, indProdutoBD, txtConexao) values ('{nome}', '{nome}', {srv}, {produto}, '{conexao}')");
-            return escalar($"select codBancoDados from fennotra.BancoDados where codServidor = {srv}");
+            return valor($"select codBancoDados from fennotra.BancoDados where codServidor = {srv}");
         }
 
         private static string novoSchema(string bd, string nome)
         {
             clUsoGeral.bdInterfaceExecuteNonQuery($"insert into fennotra.EsquemaBD (codBancoDados, txtNome, txtAlias) values ({bd}, '{nome}', '{nome}')");
-            return escalar("select codEsquemaBD from fennotra.EsquemaBD where codBancoDados = " + bd);
+            return valor("select codEsquemaBD from fennotra.EsquemaBD where codBancoDados = " + bd);
         }
 
         private static string novaTabela(string sch, string nome)
         {
             clUsoGeral.bdInterfaceExecuteNonQuery($"insert into fennotra.TabelaBD (codEsquemaBD, txtNome, txtAlias, indCardinalidade) values ({sch}, '{nome}', '{nome}', 1)");
-            return escalar($"select codTabelaBD from fennotra.TabelaBD where codEsquemaBD = {sch} and txtNome = '{nome}'");
+            return valor($"select codTabelaBD from fennotra.TabelaBD where codEsquemaBD = {sch} and txtNome = '{nome}'");
         }
 
         [Fact]
         public void servidorIncluiAlteraConsultaFiltraExclui()
         {
             const string qryAcessos = "select count(*) from fennotra.HistoricoAcesso where txtFormulario = 'fmServidor' and txtEvento = 'Retornar'";
-            int acessos = int.Parse(escalar(qryAcessos));
+            int acessos = int.Parse(valor(qryAcessos));
             fmServidor fm = abrir(new fmServidor());
             noDialogo(dlg =>
             {
@@ -87,7 +85,7 @@ namespace Fennotra.Tests
                 dlg.Close();
             });
             fm.btnIncluir_Click(null, EventArgs.Empty);
-            string cod = escalar("select codServidor from fennotra.Servidor where txtNome = 'SRVJ2'");
+            string cod = valor("select codServidor from fennotra.Servidor where txtNome = 'SRVJ2'");
             Assert.Contains("SRVJ2", coluna(fm, "dtgServidor", "txtNome"));
 
             // Alterar: a linha corrente abre no diálogo, que grava e se fecha.
@@ -104,7 +102,7 @@ namespace Fennotra.Tests
             });
             fm.btnAlterar_Click(null, EventArgs.Empty);
             Assert.Equal("srvj2", lido);
-            Assert.Equal("Servidor alterado|0", escalar("select concat(txtDescricao, '|', indSituacao) from fennotra.Servidor where codServidor = " + cod));
+            Assert.Equal("Servidor alterado|0", valor("select concat(txtDescricao, '|', indSituacao) from fennotra.Servidor where codServidor = " + cod));
 
             // Consultar abre o mesmo diálogo com a linha lida do repositório.
             selecionar();
@@ -124,11 +122,11 @@ namespace Fennotra.Tests
             respostaMensagem = DialogResult.Yes;
             selecionar();
             controle<Button>(fm, "btnExcluir").PerformClick();
-            Assert.Equal("0", escalar("select count(*) from fennotra.Servidor where codServidor = " + cod));
+            Assert.Equal("0", valor("select count(*) from fennotra.Servidor where codServidor = " + cod));
             Assert.DoesNotContain("SRVJ2", coluna(fm, "dtgServidor", "txtNome"));
             fm.Close();
             Assert.All(mensagens, m => Assert.Matches("^J01[56] ", m));   // êxito e confirmação da exclusão, nada mais
-            Assert.Equal(acessos + 1, int.Parse(escalar(qryAcessos)));        // o fechamento ficou no histórico de acesso
+            Assert.Equal(acessos + 1, int.Parse(valor(qryAcessos)));        // o fechamento ficou no histórico de acesso
             Assert.Empty(aoAbrirDialogo);
         }
 
@@ -156,7 +154,7 @@ namespace Fennotra.Tests
             incluir("4", "amostrapg", conexaoPg);
             fm.btnIncluir_Click(null, EventArgs.Empty);
 
-            Assert.Equal("amostra|3|" + conexaoMy + ",amostrapg|4|" + conexaoPg, escalar(
+            Assert.Equal("amostra|3|" + conexaoMy + ",amostrapg|4|" + conexaoPg, valor(
                 "select group_concat(concat(txtNome, '|', indProdutoBD, '|', txtConexao) order by txtNome) from fennotra.BancoDados where codServidor = " + srv));
             Assert.Equal(new[] { "amostra", "amostrapg" }, coluna(fm, "dtgBancoDados", "txtNome"));
             // O erro do driver aparece na mensagem (J044) e nada se grava com a conexão errada.
@@ -175,7 +173,7 @@ namespace Fennotra.Tests
             fm.btnIncluir_Click(null, EventArgs.Empty);      // só um esquema por banco
             Assert.Equal(new[] { "amostra" }, coluna(fm, "dtgSchema", "txtNome"));
             Assert.Equal(new[] { clUsoGeral.msgExito, clUsoGeral.msgSchemaOracle }, mensagens);
-            string sch = escalar("select codEsquemaBD from fennotra.EsquemaBD where codBancoDados = " + bd);
+            string sch = valor("select codEsquemaBD from fennotra.EsquemaBD where codBancoDados = " + bd);
 
             // Alterar pelo fmSchemaMan.
             noDialogo(dlg =>
@@ -184,7 +182,7 @@ namespace Fennotra.Tests
                 controle<Button>(dlg, "btnSalvar").PerformClick();
             });
             fm.btnAlterar_Click(null, EventArgs.Empty);
-            Assert.Equal("Amostra de vendas", escalar("select txtDescricao from fennotra.EsquemaBD where codEsquemaBD = " + sch));
+            Assert.Equal("Amostra de vendas", valor("select txtDescricao from fennotra.EsquemaBD where codEsquemaBD = " + sch));
 
             // Conferir: uma tabela que existe (com uma coluna que não existe) e uma que não existe.
             clUsoGeral.bdInterfaceExecuteNonQuery($"insert into fennotra.TabelaBD (codEsquemaBD, txtNome, txtAlias) values ({sch}, 'cliente', 'cliente'), ({sch}, 'fornecedor', 'fornecedor')");
@@ -226,7 +224,7 @@ namespace Fennotra.Tests
                 Assert.Equal(new[] { "categoria", "cliente", "produto", "uf", "venda" }, oferecidas);
                 Assert.Equal(new[] { "cliente" }, coluna(fm, "dtgTabela", "txtNome"));
             }
-            Assert.Equal("cliente|500|1,cliente|500|1", escalar("select group_concat(concat(txtNome, '|', maxElementosPesquisa, '|', indCardinalidade)) from fennotra.TabelaBD where codEsquemaBD in (" + schMy + "," + schPg + ")"));
+            Assert.Equal("cliente|500|1,cliente|500|1", valor("select group_concat(concat(txtNome, '|', maxElementosPesquisa, '|', indCardinalidade)) from fennotra.TabelaBD where codEsquemaBD in (" + schMy + "," + schPg + ")"));
 
             // À mão, no fmTabelaMan: alias e cardinalidade da tabela importada (a do PostgreSQL, na grade).
             noDialogo(dlg =>
@@ -236,7 +234,7 @@ namespace Fennotra.Tests
                 controle<Button>(dlg, "btnSalvar").PerformClick();
             });
             controle<Button>(fm, "btnAlterar").PerformClick();
-            Assert.Equal("Clientes|3", escalar("select concat(txtAlias, '|', indCardinalidade) from fennotra.TabelaBD where codEsquemaBD = " + schPg));
+            Assert.Equal("Clientes|3", valor("select concat(txtAlias, '|', indCardinalidade) from fennotra.TabelaBD where codEsquemaBD = " + schPg));
             Assert.Equal(new[] { "Clientes" }, coluna(fm, "dtgTabela", "txtAlias"));
             Assert.All(mensagens, m => Assert.StartsWith("J016", m));
             fm.Close();
@@ -267,7 +265,7 @@ namespace Fennotra.Tests
             // Tipos mapeados: inteiros e decimais numéricos (tamanho = precisão + escala), datas sem tamanho; atributos
             // de métrica (4) para os numéricos e de filtro (3) para os demais.
             Assert.Equal("codVenda 2 10 4,codCliente 2 10 4,codProduto 2 10 4,datVenda 3 - 3,qtdItens 2 10 4,valTotal 2 14 4," +
-                         "codvenda 2 32 4,codcliente 2 32 4,codproduto 2 32 4,datvenda 3 - 3,qtditens 2 32 4,valtotal 2 14 4", escalar(
+                         "codvenda 2 32 4,codcliente 2 32 4,codproduto 2 32 4,datvenda 3 - 3,qtditens 2 32 4,valtotal 2 14 4", valor(
                 "select group_concat(concat_ws(' ', CO.txtNome, CO.indTipo, coalesce(CO.tamMaximo, '-'), AT.indClasse) order by CO.codColunaTabela) " +
                 "from fennotra.ColunaTabela CO inner join fennotra.Atributo AT on AT.codColunaTabela = CO.codColunaTabela where CO.codTabelaBD in (" + tabMy + "," + tabPg + ")"));
             Assert.Equal(new[] { "J098", "J016", "J098", "J016" }, mensagens.Select(m => m.Substring(0, 4)));
@@ -281,7 +279,7 @@ namespace Fennotra.Tests
                 controle<Button>(dlg, "btnSalvar").PerformClick();
             });
             controle<Button>(fm, "btnAlterar").PerformClick();
-            Assert.Equal("Quantidade", escalar("select txtAlias from fennotra.ColunaTabela where codTabelaBD = " + tabPg + " and txtNome = 'qtditens'"));
+            Assert.Equal("Quantidade", valor("select txtAlias from fennotra.ColunaTabela where codTabelaBD = " + tabPg + " and txtNome = 'qtditens'"));
             Assert.Contains("Quantidade", coluna(fm, "dtgColuna", "txtAlias"));
             fm.Close();
         }
@@ -299,7 +297,7 @@ namespace Fennotra.Tests
             string arquivo = Path.Combine(Path.GetTempPath(), "j16-" + Guid.NewGuid().ToString("N") + ".csv");
 
             fmExportObjetos exp = abrir(new fmExportObjetos());
-            controle<ComboBox>(exp, "cboPesquisa").SelectedValue = escalar("select codEsquemaBD from fennotra.TabelaBD where codTabelaBD = " + origem);
+            controle<ComboBox>(exp, "cboPesquisa").SelectedValue = valor("select codEsquemaBD from fennotra.TabelaBD where codTabelaBD = " + origem);
             controle<Button>(exp, "btnFuncao1").PerformClick();      // marcar todas
             escolherArquivo(arquivo);
             controle<Button>(exp, "btnFuncao2").PerformClick();      // exportar
@@ -314,7 +312,7 @@ namespace Fennotra.Tests
             controle<ComboBox>(imp, "cboPesquisa").SelectedValue = schDestino;
             controle<Button>(imp, "btnIncluir").PerformClick();      // criar os objetos no schema escolhido
             Assert.Equal(new[] { "Ok", "Ok", "Ok", "Ok", "Ok" }, coluna(imp, "dtgImport", "txtObserva"));
-            Assert.Equal("cliente codCliente Código Chave; do cliente 2 10 Atr codCliente 4,cliente nomCliente Nome Nome do cliente 1 100 Atr nomCliente 3", escalar(
+            Assert.Equal("cliente codCliente Código Chave; do cliente 2 10 Atr codCliente 4,cliente nomCliente Nome Nome do cliente 1 100 Atr nomCliente 3", valor(
                 "select group_concat(concat_ws(' ', TB.txtNome, CO.txtNome, CO.txtAlias, CO.txtDescricao, CO.indTipo, CO.tamMaximo, AT.txtNome, AT.indClasse) order by CO.txtNome) " +
                 "from fennotra.TabelaBD TB inner join fennotra.ColunaTabela CO on CO.codTabelaBD = TB.codTabelaBD inner join fennotra.Atributo AT on AT.codColunaTabela = CO.codColunaTabela where TB.codEsquemaBD = " + schDestino));
             Assert.Equal(new[] { "J016", "J107", "J016" }, mensagens.Select(m => m.Substring(0, 4)));   // exportado, confirmar criação, importado
@@ -362,7 +360,7 @@ namespace Fennotra.Tests
             fm.btnIncluir_Click(null, EventArgs.Empty);
             fm.Close();
             Assert.Equal(new[] { "Servidor: :" + clUsoGeral.msgCampoObrigatorio, clUsoGeral.msgExiste }, mensagens);
-            Assert.Equal("0", escalar("select count(*) from fennotra.Servidor where txtAlias = 'novo'"));
+            Assert.Equal("0", valor("select count(*) from fennotra.Servidor where txtAlias = 'novo'"));
         }
 
         [Fact]

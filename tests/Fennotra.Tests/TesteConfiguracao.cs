@@ -70,12 +70,6 @@ namespace Fennotra.Tests
             clUsoGeral.ComboItem.posicionaSelectedIndex(controle<ComboBox>(fm, combo), codigo);
         }
 
-        private static void selecionarLinha(DataGridView dtg, string coluna, string valor)
-        {
-            DataGridViewRow linha = dtg.Rows.Cast<DataGridViewRow>().First(r => r.Cells[coluna].Value?.ToString() == valor);
-            dtg.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-        }
-
         /// <summary>Executa um comando no repositório e devolve a chave que ele gerou na tabela.</summary>
         public static string inserir(string tabela, string sql)
         {

@@ -103,11 +103,6 @@ namespace Fennotra.Tests
             return dtg.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => (c.Value ?? "").ToString()))).ToArray();
         }
 
-        private static DataGridViewRow linha(DataGridView dtg, string coluna, string valor)
-        {
-            return dtg.Rows.Cast<DataGridViewRow>().First(r => r.Cells[coluna].Value.ToString() == valor);
-        }
-
         /// <summary>Eventos da grade que o mouse e o teclado dão (CellClick, CellDoubleClick, KeyPress).</summary>
         private static void evento(DataGridView dtg, string metodo, EventArgs e)
         {

@@ -219,16 +219,6 @@ namespace Fennotra.Tests
             File.Delete(temporarios + "jusr2-x.tmp");
         }
 
-        private static string valor(string sql)
-        {
-            return clUsoGeral.bdInterfaceExecuteScalar(sql);
-        }
-
-        private static void executar(string sql)
-        {
-            Assert.True(clUsoGeral.bdInterfaceExecuteNonQuery(sql));
-        }
-
         [Fact]
         public void acervoCorrenteEscolhidoNaJanelaPrincipal()
         {
