@@ -21,6 +21,10 @@ INSERT INTO TipoConstante (codTabela, codChave, txtDescricao) VALUES
  (11, 6, 'Manual'), (11, 7, 'Importação'), (11, 8, 'Derivação'), (11, 9, 'Clonar'),
  (14, 0, 'AAAA'), (14, 1, 'AAAA/MM'), (14, 2, 'AAAA/MM/DD');
 
+-- Uma conexão por produto de TipoConstante 9; a partida regrava a do produto do fennotra.ini.
+INSERT INTO Conexao (codProdutoBD, txtStringConexao) VALUES
+ (1, ''), (2, ''), (3, 'Server=127.0.0.1;Port=3306;Database=fennotra;Uid=fennotra;Pwd=fennotra;CharSet=utf8mb4'), (4, '');
+
 INSERT INTO UnidadeAuditoria (codUnidadeAuditoria, txtSigla, txtDescricao, indSituacao) VALUES
  (1, 'TESTE', 'Unidade de teste', 1);
 INSERT INTO PerfilUsuario (codPerfilUsuario, txtNome, txtDescricao, frmAcesso, frmAmbiente, frmConfiguracao,

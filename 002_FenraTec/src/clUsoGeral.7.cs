@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;
@@ -364,43 +365,19 @@ namespace FenraTec
                         return false;
                 }
 
-                //Insere os nao encontrados na memória com a marcação
+                //Insere os nao encontrados na memória com a marcação, uma vez cada, qualquer que seja a ordem das duas listas
                 if (baseElementos.Rows.Count != tabLocalRemoto.Rows.Count)
                 {
-                    int b = 0;
-                    int r = 0;
+                    HashSet<string> encontrados = new HashSet<string>();
+                    foreach (DataRow linha in tabLocalRemoto.Rows) encontrados.Add(linha[0].ToString());
                     bdInterfaceEmTransacao.iniciar();
 
-                    while (b < baseElementos.Rows.Count)
+                    foreach (DataRow linha in baseElementos.Rows)
                     {
-                        if (r == tabLocalRemoto.Rows.Count)
-                        {
-                            // Insere em memória
-                            bdInterfaceEmTransacao.incluir("Insert into ##ExtratoCadastro" +
-                                servidorBD + " (codElemento,nomeElemento) values ('" +
-                                fnAspasSql(baseElementos.Rows[b][0].ToString()) +
-                                "','" + clDicionario.palElementoInexistente + "')");
-                            b++;
-                        }
-                        else
-                        {
-                            if (baseElementos.Rows[b][0].ToString() == tabLocalRemoto.Rows[r][0].ToString())
-                            {
-                                b++;
-                                r++;
-                            }
-                            else
-                            {
-                                // Insere em memória
-                                bdInterfaceEmTransacao.incluir("Insert into ##ExtratoCadastro" + servidorBD + " (codElemento,nomeElemento) values ('" + fnAspasSql(baseElementos.Rows[b][0].ToString()) + "','" + clDicionario.palElementoInexistente + "')");
-                                b++;
-                            }
-                        }
-
-                        if (baseElementos.Rows.Count - b == tabLocalRemoto.Rows.Count - r)
-                            break;
-                        else if (baseElementos.Rows.Count == b)
-                            break;
+                        // Add também marca o código: um código repetido entra uma só vez
+                        if (!encontrados.Add(linha[0].ToString())) continue;
+                        // Insere em memória
+                        bdInterfaceEmTransacao.incluir("Insert into ##ExtratoCadastro" + servidorBD + " (codElemento,nomeElemento) values ('" + fnAspasSql(linha[0].ToString()) + "','" + clDicionario.palElementoInexistente + "')");
                     }
                     bdInterfaceEmTransacao.concluir();
                 }

@@ -58,7 +58,7 @@ namespace Fennotra
             base.btnSalvar_Click(sender, e);
 
             string MsgErro = "";
-            MsgErro = FenraTec.clUsoGeral.validaPadraoNome(this.labNome, this.txtBancoDados, true, false);
+            MsgErro = FenraTec.clUsoGeral.validaPadraoNome(this.labBancoDados, this.txtBancoDados, true, false);
             MsgErro += FenraTec.clUsoGeral.validaPadraoNome(this.labDescricao, this.txtDescricao, false, true, true);
             MsgErro += FenraTec.clUsoGeral.validaPadraoNome(this.labAlias, this.txtAlias, true, true);
             if (MsgErro == "")

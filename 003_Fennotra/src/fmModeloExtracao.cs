@@ -127,8 +127,14 @@ namespace Fennotra {
             sigla.Text = linha.Cells["txtSigla"].Value.ToString();
             man.Controls.Find("txtElemento", true)[0].Text = linha.Cells["txtElemento"].Value.ToString();
             man.Controls.Find("labModelo", true)[0].Text = linha.Cells["txtNome"].Value.ToString();
+            int index = linha.Index;
             man.ShowDialog();
-            this.dtgModelo_SelectionChanged(sender, e);
+            //O tema do modelo é gravado junto com os atributos
+            this.btnFiltrar_Click(sender, e);
+            if (index < this.dtgModelo.Rows.Count) {
+                this.dtgModelo.Rows[index].Selected = true;
+                this.dtgModelo.CurrentCell = this.dtgModelo.Rows[index].Cells[1];
+            }
         }
 
         //Parâmetros do atributo: o código do atributo do modelo vai em Tag, o atributo e o tema no contexto

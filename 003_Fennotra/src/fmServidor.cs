@@ -92,6 +92,7 @@ namespace Fennotra {
                 base.Close();
             }
             this.cboPesquisa_SelectedIndexChanged(sender, e);
+            base.btnFuncao1.Enabled = base.btnAlterar.Enabled;
         }
 
         public override void btnRetornar_Click(object sender, EventArgs e) {

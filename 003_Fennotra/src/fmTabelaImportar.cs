@@ -108,7 +108,7 @@ namespace Fennotra
 
             movimento += clUsoGeral.validaPadraoNome(labAlias, txtAlias, true, true);
             movimento += clUsoGeral.validaPadraoNome(labDescricao, txtDescricao, false, true, true);
-            if (movimento == "") movimento += clUsoGeral.testeUnicidade("TabelaBD", "txtAlias", txtAliasText, "codTabelaBD", this.Tag.ToString(), "codEsquemaBD", txtSchema.Tag.ToString());
+            if (movimento == "") movimento += clUsoGeral.testeUnicidade("TabelaBD", "txtAlias", txtAliasText, "codTabelaBD", "0", "codEsquemaBD", txtSchema.Tag.ToString());
 
             if (txtMaxElementosPesquisa.Text.Trim() != "")
                 if (!txtMaxElementosPesquisa.Text.All(char.IsDigit))

@@ -103,7 +103,7 @@ namespace Fennotra
             string validacao = "";
 
             // realiza os testes de validação e unicidade indicados
-            validacao = validaPadraoNome(labTabela, txtTema, true, true);
+            validacao = validaPadraoNome(labTema, txtTema, true, true);
             validacao += validaPadraoNome(labDescricao, txtDescricao, false, true, true);
             if (validacao == "") validacao += testeUnicidade("Tema", "txtNome",
                                                               txtTema.Text,

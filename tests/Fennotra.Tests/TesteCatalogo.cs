@@ -204,7 +204,10 @@ namespace Fennotra.Tests
         [Fact]
         public void tabelasImportadasDoCatalogoVivoNosDoisProdutosEAlteradas()
         {
-            string schMy = novoSchema(novoBanco("amostra", "J5MY", "3", conexaoMy), "amostra");
+            // No esquema MariaDB, uma tabela já catalogada com o mesmo código do esquema.
+            string schMy = valor("select greatest((select coalesce(max(codTabelaBD), 0) from fennotra.TabelaBD), (select coalesce(max(codEsquemaBD), 0) from fennotra.EsquemaBD)) + 1");
+            executar($"insert into fennotra.EsquemaBD (codEsquemaBD, codBancoDados, txtNome, txtAlias) values ({schMy}, {novoBanco("amostra", "J5MY", "3", conexaoMy)}, 'amostra', 'amostra')");
+            executar($"insert into fennotra.TabelaBD (codTabelaBD, codEsquemaBD, txtNome, txtAlias, indCardinalidade) values ({schMy}, {schMy}, 'estoque', 'Produtos', 1)");
             string schPg = novoSchema(novoBanco("amostra", "J5PG", "4", conexaoPg), "public");
             fmTabela fm = abrir(new fmTabela(), "0");
             string[] oferecidas = null;
@@ -217,14 +220,25 @@ namespace Fennotra.Tests
                     oferecidas = cbo.Items.Cast<string>().OrderBy(t => t).ToArray();
                     cbo.SelectedItem = "cliente";
                     controle<TextBox>(dlg, "txtMaxElementosPesquisa").Text = "500";
+                    // O alias já usado no esquema (sem distinguir caixa) é recusado.
+                    if (sch == schMy)
+                    {
+                        TextBox alias = controle<TextBox>(dlg, "txtAlias");
+                        string sugerido = alias.Text;
+                        alias.Text = "PRODUTOS";
+                        controle<Button>(dlg, "btnSalvar").PerformClick();
+                        alias.Text = sugerido;
+                    }
                     controle<Button>(dlg, "btnSalvar").PerformClick();
                     dlg.Close();
                 });
                 controle<Button>(fm, "btnFuncao1").PerformClick();
                 Assert.Equal(new[] { "categoria", "cliente", "produto", "uf", "venda" }, oferecidas);
-                Assert.Equal(new[] { "cliente" }, coluna(fm, "dtgTabela", "txtNome"));
+                Assert.Equal(sch == schMy ? new[] { "cliente", "estoque" } : new[] { "cliente" }, coluna(fm, "dtgTabela", "txtNome").OrderBy(t => t));
+                Assert.Equal(sch == schMy ? clUsoGeral.msgExiste : "", mensagens.FirstOrDefault(m => !m.StartsWith("J016")) ?? "");
+                mensagens.Clear();
             }
-            Assert.Equal("cliente|500|1,cliente|500|1", valor("select group_concat(concat(txtNome, '|', maxElementosPesquisa, '|', indCardinalidade)) from fennotra.TabelaBD where codEsquemaBD in (" + schMy + "," + schPg + ")"));
+            Assert.Equal("cliente|500|1,cliente|500|1", valor("select group_concat(concat(txtNome, '|', maxElementosPesquisa, '|', indCardinalidade)) from fennotra.TabelaBD where txtNome = 'cliente' and codEsquemaBD in (" + schMy + "," + schPg + ")"));
 
             // À mão, no fmTabelaMan: alias e cardinalidade da tabela importada (a do PostgreSQL, na grade).
             noDialogo(dlg =>

@@ -208,6 +208,12 @@ namespace Fennotra.Tests
             Assert.Equal(codColuna("cliente", "codCliente"), dados["codChaveElemento"].ToString());
             Assert.Equal(codColuna("cliente", "nomCliente"), dados["codDescricaoElemento"].ToString());
             Assert.Contains(controle<DataGridView>(fm, "dtgElemento").Rows.Cast<DataGridViewRow>(), r => r.Cells["txtSigla"].Value.ToString() == "CLIJ9");
+
+            // O filtro lista também o tipo sem coluna descrição, como a lista sem filtro.
+            executar("insert into fennotra.TipoElemento (txtSigla, txtNome, codChaveElemento, indSituacao) values ('VNDJ9', 'Venda J9', " + codColuna("venda", "codVenda") + ", 1)");
+            controle<TextBox>(fm, "txtPalavra").Text = "j9";
+            controle<Button>(fm, "btnFiltrar").PerformClick();
+            Assert.Equal(new[] { "CLIJ9", "VNDJ9" }, controle<DataGridView>(fm, "dtgElemento").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["txtSigla"].Value.ToString()));
             fm.Close();
         }
 

@@ -439,6 +439,7 @@ namespace Fennotra.Tests
             Assert.Equal(new[] { "12|2|10|1|0", "11|2|12|0|1" }, clUsoGeral.bdInterfaceDataReader("select codAtributo, codTema, numOrdem, operadorRelacao, indDescricao from fennotra.ModeloAtributo where codModeloExtracao = " + modelo + " order by numOrdem")
                 .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
             Assert.Equal("2", clUsoGeral.bdInterfaceExecuteScalar("select codTema from fennotra.ModeloExtracao where codModeloExtracao = " + modelo));
+            Assert.Equal("Clientes|Clientes de SP e MG", dtgModelo.CurrentRow.Cells["txtTema"].Value + "|" + dtgModelo.CurrentRow.Cells["txtNome"].Value);
 
             // Parâmetros: as UFs SP e MG (fmModeloExtracaoDim) e as cidades Campinas e Santos (fmModeloExtracaoFil)
             DataGridView dtgAtributo = controle<DataGridView>(fm, "dtgAtributo");
@@ -464,7 +465,7 @@ namespace Fennotra.Tests
                 .Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]).ToArray());
 
             clicar(fm, "btnImprimir");
-            Assert.Matches("Clientes de SP e MG UF e cidade dos .*CLI Administrador Vigente", ultimoPdf(out int imagens));
+            Assert.Matches("Clientes de SP e MG UF e cidade dos .*CLI Clientes Administrador Vigente", ultimoPdf(out int imagens));
             fm.Close();
         }
 

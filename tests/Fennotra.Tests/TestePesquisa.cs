@@ -206,6 +206,24 @@ namespace Fennotra.Tests
             controle<Button>(fm, "btnSalvar").PerformClick();
             Assert.Equal(new[] { "BA", "PR" }, elementos(ultimaPesquisa()));
             fm.Close();
+
+            // Chave inteira da amostra MariaDB (VND, noutra conexão): a fonte ordena como número, o repositório
+            // como texto, e um código se repete; só o 88 não existe.
+            System.IO.File.WriteAllLines(arquivo, new[] { "x;3", "x;8", "x;88", "x;10", "x;8" });
+            fm = abrir<fmImportarPesquisa>();
+            controle<ComboBox>(fm, "cboTipoElemento").SelectedValue = "3";
+            controle<TextBox>(fm, "txtColuna").Text = "2";
+            escolherArquivo(arquivo);
+            controle<Button>(fm, "btnImportar").PerformClick();
+            Assert.Equal("5|3|1", string.Join("|", new[] { "txtLidos", "txtAceitos", "txtRejeitados" }.Select(t => controle<TextBox>(fm, t).Text)));
+            controle<Button>(fm, "btnExibir").PerformClick();
+            exibe = Application.OpenForms.Cast<Form>().First(f => f.Name == "fmExibeElementos");
+            Application.DoEvents();
+            Assert.Equal(new[] { "10", "3", "8", "88" }, valores(exibe, "dtgElementos", "codElemento"));
+            Assert.Equal(new[] { "88" }, controle<DataGridView>(exibe, "dtgElementos").Rows.Cast<DataGridViewRow>()
+                .Where(r => r.Cells["nomeElemento"].Value.ToString() == clDicionario.palElementoInexistente).Select(r => r.Cells["codElemento"].Value.ToString()));
+            exibe.Close();
+            fm.Close();
         }
 
         [Fact]

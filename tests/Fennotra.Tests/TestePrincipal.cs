@@ -255,13 +255,14 @@ namespace Fennotra.Tests
         {
             string ini = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "FENNOTRA IS", "fennotra.ini");
             string[] linhas = File.ReadAllLines(ini);
-            executar("insert into fennotra.Conexao (codProdutoBD, txtStringConexao) values (3, '')");
             try
             {
                 fmPrincipal fm = mostrar(principal());
                 clicar(fm, "configuraçãoToolStripMenuItem");
                 Form cfg = fm.MdiChildren.Single();
                 Assert.Equal("Repositório de teste", controle<TextBox>(cfg, "txtIdFennotra").Text);
+                // A conexão do produto, que a partida regravou a partir do fennotra.ini.
+                Assert.Equal(linhas[1], controle<TextBox>(cfg, "txtStringConexao").Text);
                 Assert.Contains(controle<DataGridView>(cfg, "dtgParametros").Rows.Cast<DataGridViewRow>(),
                     r => r.Cells[0].Value.ToString() == "qtdUsuarios" && r.Cells[1].Value.ToString() == "10");
                 // Os mesmos idioma, produto e conexão do fennotra.ini deste computador: o arquivo fica igual.
@@ -279,7 +280,6 @@ namespace Fennotra.Tests
             {
                 File.WriteAllLines(ini, linhas);
                 clUsoGeral.bdInterfaceExecuteNonQuery("update fennotra.Parametros set txtIdFennotra = 'Repositório de teste'");
-                clUsoGeral.bdInterfaceExecuteNonQuery("delete from fennotra.Conexao");
             }
         }
     }
