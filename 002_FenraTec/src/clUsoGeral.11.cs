@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Security.Cryptography;
@@ -502,7 +503,13 @@ namespace FenraTec
         #region DESCRIÇÃO: Rotinas de montagem das tabelas temporárias de seleção nos servidores de execução
 
         // Linhas por comando insert gerado: o SQL Server aceita no máximo 1000 linhas numa cláusula values
+        // e 2100 parâmetros por comando
         private const int qtdLinhasLoteTmp = 1000;
+        private const int qtdParametrosLoteTmp = 2000;
+        // Valores dos lotes montados por fnCriaLoteTmp, pelo texto (numerado, único) de cada lote: o comando
+        // que o executar os leva (fnParametrosSql)
+        private static long numeroLoteTmp = 0;
+        private static Dictionary<string, object[]> valoresLoteTmp = new Dictionary<string, object[]>();
 
         // Colunas de ##ResumoSelecao na ordem de qryCriarResumoSelecao; em tipos, N = numérica e T = texto
         private static string[] colunasResumoSelecao = { "indTipo", "codAtributo", "indGrupoSelecionado", "codigo", "descricao", "chave",
@@ -540,15 +547,16 @@ namespace FenraTec
             if (resumoSelecao == null) return "";
 
             // The table was just created on the target connection. The delete keeps the script a valid
-            // statement when the summary has no rows; each following insert carries one batch of rows.
+            // statement when the summary has no rows; each following insert carries one batch of rows,
+            // and the values of all batches go with the script.
             string script = bdTempNames(produto, "delete from ##ResumoSelecao");
             string lote = "";
             int posicao = 0;
-            // A new MySql session treats the backslash as an escape character, so it is doubled there.
-            while ((lote = fnCriaLoteTmp(produto, "##ResumoSelecao", colunasResumoSelecao, tiposResumoSelecao, produto == ServidorBD.MySql, ref posicao, resumoSelecao)) != "")
+            List<object> valores = new List<object>();
+            while ((lote = fnCriaLoteTmp(produto, "##ResumoSelecao", colunasResumoSelecao, tiposResumoSelecao, ref posicao, resumoSelecao, valores)) != "")
                 script += "; " + lote;
 
-            return script;
+            return fnGuardarLoteTmp(script, valores);
         }
 
         /// Descrição: Preencher a tabela temporária ##ResumoSelecao no servidor Oracle
@@ -610,9 +618,9 @@ namespace FenraTec
         /// Parametros de Retorno: comando insert do lote, ou string vazia quando não há mais linhas
         public static string fnCriaElementosPesquisaTmp(string servidor, ServidorBD produto, ref int posicao, DataTable pesquisaBase)
         {
-            // Only the first column is used. The batches normally run on a new session of the target
-            // server, so on MySql the backslash is doubled as well.
-            return fnCriaLoteTmp(produto, "##ElementosPesquisa", new string[] { "codElemento" }, "T", produto == ServidorBD.MySql, ref posicao, pesquisaBase);
+            // Only the first column is used.
+            List<object> valores = new List<object>();
+            return fnGuardarLoteTmp(fnCriaLoteTmp(produto, "##ElementosPesquisa", new string[] { "codElemento" }, "T", ref posicao, pesquisaBase, valores), valores);
         }
 
         public static string fnCriaElementosPesquisaTmp(string servidor, ServidorBD produto, DataTable pesquisaBase)
@@ -625,32 +633,42 @@ namespace FenraTec
         /// Parametros de Retorno: comando insert do lote, ou string vazia quando não há mais linhas
         public static string fnCriaElementosSelecaoTmp(ServidorBD produto, ref int posicao, DataTable elementos)
         {
-            // The batches run on the shared Fennotra connection, where MySql has no_backslash_escapes,
-            // so only the quotes are doubled.
-            return fnCriaLoteTmp(produto, "##ElementosSelecao", colunasElementosSelecao, tiposElementosSelecao, false, ref posicao, elementos);
+            List<object> valores = new List<object>();
+            return fnGuardarLoteTmp(fnCriaLoteTmp(produto, "##ElementosSelecao", colunasElementosSelecao, tiposElementosSelecao, ref posicao, elementos, valores), valores);
         }
 
-        /// Descrição: Montar um lote de inserts de uma tabela temporária com as linhas de um DataTable, até qtdLinhasLoteTmp linhas por lote
+        /// Descrição: Montar um lote de inserts de uma tabela temporária com as linhas de um DataTable, até qtdLinhasLoteTmp linhas
+        ///            e qtdParametrosLoteTmp valores por lote; os valores vão como parâmetros @p0, @p1, ...
         /// Parametros de Entrada: produto - produto de banco de dados em que o lote vai ser executado
         /// Parametros de Entrada: tabela - nome da tabela temporária (##Nome)
         /// Parametros de Entrada: colunas - colunas da tabela, na ordem das colunas do DataTable
         /// Parametros de Entrada: tipos - uma letra por coluna: N numérica, T texto
-        /// Parametros de Entrada: dobrarBarras - verdadeiro quando a barra invertida é caractere de escape na sessão (MySql)
         /// Parametros de Entrada: posicao - primeira linha do lote; volta apontando para a linha seguinte ao lote
         /// Parametros de Entrada: dados - linhas a inserir
+        /// Parametros de Entrada: valores - recebe os valores do lote, numerados a partir dos que já tem
         /// Parametros de Retorno: comando insert do lote, ou string vazia quando não há mais linhas
-        private static string fnCriaLoteTmp(ServidorBD produto, string tabela, string[] colunas, string tipos, bool dobrarBarras, ref int posicao, DataTable dados)
+        private static string fnCriaLoteTmp(ServidorBD produto, string tabela, string[] colunas, string tipos, ref int posicao, DataTable dados, List<object> valores)
         {
             if (dados == null || posicao >= dados.Rows.Count) return "";
 
-            int qtdLinhas = Math.Min(qtdLinhasLoteTmp, dados.Rows.Count - posicao);
+            int qtdLinhas = Math.Min(Math.Min(qtdLinhasLoteTmp, qtdParametrosLoteTmp / colunas.Length), dados.Rows.Count - posicao);
             string[] linhas = new string[qtdLinhas];
             for (int i = 0; i < qtdLinhas; i++)
             {
-                string[] valores = new string[colunas.Length];
+                string[] nomes = new string[colunas.Length];
                 for (int c = 0; c < colunas.Length; c++)
-                    valores[c] = fnValorLoteTmp(dados.Rows[posicao + i][c], tipos[c] == 'N', dobrarBarras);
-                linhas[i] = string.Join(", ", valores);
+                {
+                    object valor = dados.Rows[posicao + i][c];
+                    if (valor is bool) valor = (bool)valor ? 1 : 0;
+                    // Numbers go as numbers (an empty text is NULL), everything else as invariant text.
+                    if (valor != DBNull.Value && tipos[c] == 'N' && valor is string)
+                        valor = (string)valor == "" ? DBNull.Value : (object)Convert.ToDecimal(valor, CultureInfo.InvariantCulture);
+                    else if (valor != DBNull.Value && tipos[c] == 'T')
+                        valor = Convert.ToString(valor, CultureInfo.InvariantCulture);
+                    nomes[c] = "@p" + valores.Count;
+                    valores.Add(valor);
+                }
+                linhas[i] = string.Join(", ", nomes);
             }
 
             switch (produto)
@@ -674,22 +692,16 @@ namespace FenraTec
             }
         }
 
-        /// Descrição: Escrever um valor de DataTable como literal SQL de um lote de inserts
-        /// Parametros de Entrada: valor - conteúdo da célula
-        /// Parametros de Entrada: numerico - verdadeiro para coluna numérica, escrita sem aspas
-        /// Parametros de Entrada: dobrarBarras - verdadeiro quando a barra invertida também precisa ser dobrada
-        /// Parametros de Retorno: literal, ou NULL para valor nulo
-        private static string fnValorLoteTmp(object valor, bool numerico, bool dobrarBarras)
+        /// Descrição: Guardar os valores de um lote com o seu texto, para o comando que o executar (fnParametrosSql)
+        /// Parametros de Entrada: texto - comando do lote
+        /// Parametros de Entrada: valores - valores dos parâmetros do texto
+        /// Parametros de Retorno: o texto, numerado para que lotes iguais não se confundam
+        private static string fnGuardarLoteTmp(string texto, List<object> valores)
         {
-            if (valor == null || valor == DBNull.Value) return "NULL";
-            if (valor is bool) valor = (bool)valor ? 1 : 0;
-
-            // Numbers are written with the invariant culture, so 12,5 in a pt-BR session becomes 12.5.
-            string texto = Convert.ToString(valor, CultureInfo.InvariantCulture);
-            if (numerico) return texto == "" ? "NULL" : texto;
-
-            if (dobrarBarras) texto = texto.Replace("\\", "\\\\");
-            return "'" + texto.Replace("'", "''") + "'";
+            if (valores.Count == 0) return texto;
+            texto = "/* lote " + (++numeroLoteTmp) + " */ " + texto;
+            valoresLoteTmp[texto] = valores.ToArray();
+            return texto;
         }
 
         #endregion DESCRIÇÃO: Rotinas de montagem das tabelas temporárias de seleção nos servidores de execução

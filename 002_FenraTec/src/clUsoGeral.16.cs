@@ -476,7 +476,7 @@ namespace FenraTec
           /// <summary>
           /// Executar SQL de incusive, alteração e exclusão.
           /// </summary>
-          public static bool incluir(string pcomando)
+          public static bool incluir(string pcomando, object[] valores = null)
           {
 
             // Tarefa 1279
@@ -495,6 +495,7 @@ namespace FenraTec
                     // still recorded.
                     fnRegistraComandoSql(ServidorBDFennotra, stringConexaoFennotra, cmd);
                     cmdSql.CommandText = cmd;
+                    fnParametrosSql(cmdSql, valores);
                     cmdSql.ExecuteNonQuery();
                     return true;  
 
@@ -502,6 +503,7 @@ namespace FenraTec
                   case ServidorBD.Oracle:
                     fnRegistraComandoSql(ServidorBDFennotra, stringConexaoFennotra, cmd);
                     cmdOra.CommandText = cmd;
+                    fnParametrosSql(cmdOra, valores);
                     cmdOra.ExecuteNonQuery();
                     return true;  
 
@@ -510,6 +512,7 @@ namespace FenraTec
 
                     fnRegistraComandoSql(ServidorBDFennotra, stringConexaoFennotra, cmd);
                     cmdMySql.CommandText = cmd;
+                    fnParametrosSql(cmdMySql, valores);
                     cmdMySql.ExecuteNonQuery();
                     return true;  
 
@@ -518,6 +521,7 @@ namespace FenraTec
                       
                     fnRegistraComandoSql(ServidorBDFennotra, stringConexaoFennotra, cmd);
                     cmdPgSql.CommandText = cmd;
+                    fnParametrosSql(cmdPgSql, valores);
                     cmdPgSql.ExecuteNonQuery();
                     return true;  
 

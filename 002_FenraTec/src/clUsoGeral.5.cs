@@ -382,7 +382,7 @@ namespace FenraTec
         // ----------------------------------
         // Atualizar dataGridView
         // ----------------------------------
-        public static bool fnCarregaGrid(System.Windows.Forms.DataGridView dtg, string pqry, Label pesquisa)
+        public static bool fnCarregaGrid(System.Windows.Forms.DataGridView dtg, string pqry, Label pesquisa, object[] valores = null)
         {
             string qry2 = bdTempNames(pqry);
             // Tag holds the row count as text; it is reset to "0" first so that a failure leaves
@@ -404,6 +404,7 @@ namespace FenraTec
                         // that field.
                         ConectaPadrao.abrirConexao(stringConexaoFennotra);
                         SqlCommand cmd = new SqlCommand(qry2, connPadraoSql);
+                        fnParametrosSql(cmd, valores);
                         DataTable dt = new DataTable();
                         SqlDataAdapter da = new SqlDataAdapter(cmd);
 
@@ -423,6 +424,7 @@ namespace FenraTec
 
                         ConectaPadrao.abrirConexao(stringConexaoFennotra);
                         OracleCommand cmdOra = new OracleCommand(qry2, connPadraoOra);
+                        fnParametrosSql(cmdOra, valores);
                         OracleDataAdapter daOra = new OracleDataAdapter(cmdOra);
                         DataTable dtOra = new DataTable();
 
@@ -440,6 +442,7 @@ namespace FenraTec
                     case ServidorBD.MySql:
                         ConectaPadrao.abrirConexao(stringConexaoFennotra);
                         MySqlCommand cmdMySql = new MySqlCommand(qry2, connPadraoMySql);
+                        fnParametrosSql(cmdMySql, valores);
                         MySqlDataAdapter daMySql = new MySqlDataAdapter(cmdMySql);
                         DataTable dtMySql = new DataTable();
 
@@ -457,6 +460,7 @@ namespace FenraTec
                     case ServidorBD.PgSql:
                         ConectaPadrao.abrirConexao(stringConexaoFennotra);
                         Npgsql.NpgsqlCommand cmdPgSql = new Npgsql.NpgsqlCommand(qry2, connPadraoPgSql);
+                        fnParametrosSql(cmdPgSql, valores);
                         Npgsql.NpgsqlDataAdapter daPgSql = new Npgsql.NpgsqlDataAdapter(cmdPgSql);
                         DataTable dtPgSql = new DataTable();
 

@@ -747,11 +747,11 @@ namespace FenraTec
             string strSQLOracle = "INSERT INTO ##ExtratoPesquisa (indPosicao,codElemento,codAtributo,codLinha,codColuna,valor,indNivel,indSelecionado) VALUES (:1,:2,:3,:4,:5,:6,:7,:8)";
             string strMy = "LOAD Data infile '{0}' into table ##ExtratoPesquisa charset utf8 fields terminated by '|' LINES TERMINATED BY '\r\n'  ignore 0 lines ";
             string strPg = "copy ##ExtratoPesquisa from '{0}'  (Delimiter '|') ";
-            string strLimpaNivel = "Delete from ##ExtratoPesquisa where indNivel = {0} ";
+            string strLimpaNivel = "Delete from ##ExtratoPesquisa where indNivel = @p0 ";
             StreamReader streamRd;
             try
             {
-                if (!bdInterfaceExecuteNonQuery(String.Format(strLimpaNivel, JCubo.indNivel)))
+                if (!bdInterfaceExecuteNonQuery(strLimpaNivel, new object[] { JCubo.indNivel }))
                     return false;
 
                 switch (ServidorBDFennotra)

@@ -830,7 +830,7 @@ namespace FenraTec
         /// message box. A database NULL returns an empty string, because DBNull.ToString gives an
         /// empty string.
         /// </summary>
-        public static string bdInterfaceExecuteScalar(string psql)
+        public static string bdInterfaceExecuteScalar(string psql, object[] valores = null)
         {
             string sql = bdTempNames(psql);
             string tmp = "";
@@ -843,6 +843,7 @@ namespace FenraTec
                 {
                     case clUsoGeral.ServidorBD.SQLServer:
                         SqlCommand cmdSql = new SqlCommand(sql, connPadraoSql);
+                        fnParametrosSql(cmdSql, valores);
                         object resSql = cmdSql.ExecuteScalar();
                         if (resSql != null) tmp = resSql.ToString(); else tmp = null;
                         cmdSql.Dispose();
@@ -850,6 +851,7 @@ namespace FenraTec
 
                     case clUsoGeral.ServidorBD.Oracle:
                         OracleCommand cmdOra = new OracleCommand(sql, connPadraoOra);
+                        fnParametrosSql(cmdOra, valores);
                         object resOra = cmdOra.ExecuteScalar();
                         if (resOra != null) tmp = resOra.ToString(); else tmp = null;
                         cmdOra.Dispose();
@@ -857,6 +859,7 @@ namespace FenraTec
 
                     case clUsoGeral.ServidorBD.MySql:
                         MySqlCommand cmdMys = new MySqlCommand(sql, connPadraoMySql);
+                        fnParametrosSql(cmdMys, valores);
                         object resMys = cmdMys.ExecuteScalar();
                         if (resMys != null) tmp = resMys.ToString(); else tmp = null;
                         cmdMys.Dispose();
@@ -864,6 +867,7 @@ namespace FenraTec
 
                     case clUsoGeral.ServidorBD.PgSql:
                         NpgsqlCommand cmdPgS = new NpgsqlCommand(sql, connPadraoPgSql);
+                        fnParametrosSql(cmdPgS, valores);
                         object resPgS = cmdPgS.ExecuteScalar();
                         if (resPgS != null) tmp = resPgS.ToString(); else tmp = null;
                         cmdPgS.Dispose();
@@ -944,6 +948,30 @@ namespace FenraTec
                 mensagemFennotra(msgErroBD, excp.Message, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }
+        }
+
+        /// <summary>
+        /// Passa ao comando os valores dos parâmetros @p0, @p1, ... do texto (:p0, :p1, ... no Oracle),
+        /// como SqlParameter, OracleParameter, MySqlParameter ou NpgsqlParameter conforme o comando.
+        /// Sem valores, o texto de um lote de fnCriaLoteTmp leva os valores guardados com ele.
+        /// </summary>
+        public static void fnParametrosSql(System.Data.Common.DbCommand comando, object[] valores)
+        {
+            comando.Parameters.Clear();
+            if (valores == null && valoresLoteTmp.TryGetValue(comando.CommandText, out valores))
+                valoresLoteTmp.Remove(comando.CommandText);
+            if (valores == null) return;
+            if (comando is OracleCommand) comando.CommandText = comando.CommandText.Replace("@p", ":p");
+            for (int i = 0; i < valores.Length; i++)
+            {
+                System.Data.Common.DbParameter parametro = comando.CreateParameter();
+                parametro.ParameterName = (comando is OracleCommand ? "p" : "@p") + i;
+                parametro.Value = valores[i] ?? DBNull.Value;
+                comando.Parameters.Add(parametro);
+            }
+            // O MySql.Data escreve os textos com barra invertida, que a sessão com no_backslash_escapes
+            // não lê; preparado, o comando leva os valores à parte (um comando só, sem ';').
+            if (comando is MySqlCommand && !comando.CommandText.Contains(";")) comando.Prepare();
         }
 
         /// <summary>

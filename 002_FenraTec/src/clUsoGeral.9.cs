@@ -307,7 +307,7 @@ namespace FenraTec
         /// Runs a statement on the shared default connection of the ServidorBDFennotra product. It
         /// returns false when ConectaPadrao.abrirConexao cannot open stringConexaoFennotra.
         /// </summary>
-        public static bool bdInterfaceExecuteNonQuery(string psql)
+        public static bool bdInterfaceExecuteNonQuery(string psql, object[] valores = null)
         {
             string tempNames = bdTempNames(psql);
             try
@@ -317,25 +317,25 @@ namespace FenraTec
                     case ServidorBD.SQLServer:
                         // ** SQL SERVER INTERNO 
                         if (ConectaPadrao.abrirConexao(stringConexaoFennotra))
-                            return bdInterfaceExecuteNonQuery(connPadraoSql, tempNames);
+                            return bdInterfaceExecuteNonQuery(connPadraoSql, tempNames, valores);
                         else
                             return false;
                     case ServidorBD.Oracle:
                         // ** ORACLE
                         if (ConectaPadrao.abrirConexao(stringConexaoFennotra))
-                            return bdInterfaceExecuteNonQuery(connPadraoOra, tempNames);
+                            return bdInterfaceExecuteNonQuery(connPadraoOra, tempNames, valores);
                         else
                             return false;
                     case ServidorBD.MySql:
                         // ** MySql
                         if (ConectaPadrao.abrirConexao(stringConexaoFennotra))
-                            return bdInterfaceExecuteNonQuery(connPadraoMySql, tempNames);
+                            return bdInterfaceExecuteNonQuery(connPadraoMySql, tempNames, valores);
                         else
                             return false;
                     case ServidorBD.PgSql:
                         // ** PgSql
                         if (ConectaPadrao.abrirConexao(stringConexaoFennotra))
-                            return bdInterfaceExecuteNonQuery(connPadraoPgSql, tempNames);
+                            return bdInterfaceExecuteNonQuery(connPadraoPgSql, tempNames, valores);
                         else
                             return false;
                     default:
@@ -518,7 +518,7 @@ namespace FenraTec
         /// <summary>
         /// Esta função executa um comando que não retorna valor, com a conexão sendo passada por parâmetro.
         /// </summary>
-        public static bool bdInterfaceExecuteNonQuery(SqlConnection conexao, string psql)
+        public static bool bdInterfaceExecuteNonQuery(SqlConnection conexao, string psql, object[] valores = null)
         {
             string tempNames = bdTempNames(psql);
             tempNames = bdTruncarTabela(tempNames);
@@ -526,6 +526,7 @@ namespace FenraTec
             {
                 fnRegistraComandoSql(ServidorBD.SQLServer, conexao.ConnectionString, tempNames);
                 var sqlComm = new SqlCommand(tempNames, conexao);
+                fnParametrosSql(sqlComm, valores);
                 sqlComm.CommandTimeout = conexao.ConnectionTimeout;
                 sqlComm.ExecuteNonQuery();
                 sqlComm.Dispose();
@@ -546,7 +547,7 @@ namespace FenraTec
         /// Oracle counterpart of the SqlConnection overload. It is the only one that retries a
         /// failed statement, as handled in the catch below.
         /// </summary>
-        public static bool bdInterfaceExecuteNonQuery(OracleConnection conexao, string psql)
+        public static bool bdInterfaceExecuteNonQuery(OracleConnection conexao, string psql, object[] valores = null)
         {
             string tempNames = bdTempNames(psql);
             tempNames = bdTruncarTabela(tempNames);
@@ -554,6 +555,7 @@ namespace FenraTec
             {
                 fnRegistraComandoSql(ServidorBD.Oracle, conexao.ConnectionString, tempNames);
                 var oraComm = new OracleCommand(tempNames, conexao);
+                fnParametrosSql(oraComm, valores);
                 oraComm.CommandTimeout = conexao.ConnectionTimeout;
                 oraComm.ExecuteNonQuery();
                 oraComm.Dispose();
@@ -581,7 +583,7 @@ namespace FenraTec
         /// <summary>
         /// MySQL counterpart. The caller owns the connection and its lifetime.
         /// </summary>
-        public static bool bdInterfaceExecuteNonQuery(MySqlConnection conexao, string psql)
+        public static bool bdInterfaceExecuteNonQuery(MySqlConnection conexao, string psql, object[] valores = null)
         {
             string tempNames = bdTempNames(psql);
             tempNames = bdTruncarTabela(tempNames);
@@ -589,6 +591,7 @@ namespace FenraTec
             {
                 fnRegistraComandoSql(ServidorBD.MySql, conexao.ConnectionString, tempNames);
                 var mySqlComm = new MySqlCommand(tempNames, conexao);
+                fnParametrosSql(mySqlComm, valores);
                 mySqlComm.CommandTimeout = conexao.ConnectionTimeout;
                 mySqlComm.ExecuteNonQuery();
                 mySqlComm.Dispose();
@@ -608,7 +611,7 @@ namespace FenraTec
         /// <summary>
         /// PostgreSQL counterpart. The caller owns the connection and its lifetime.
         /// </summary>
-        public static bool bdInterfaceExecuteNonQuery(NpgsqlConnection conexao, string psql)
+        public static bool bdInterfaceExecuteNonQuery(NpgsqlConnection conexao, string psql, object[] valores = null)
         {
             string tempNames = bdTempNames(psql);
             tempNames = bdTruncarTabela(tempNames);
@@ -616,6 +619,7 @@ namespace FenraTec
             {
                 fnRegistraComandoSql(ServidorBD.PgSql, conexao.ConnectionString, tempNames);
                 var pgSqlCommand = new NpgsqlCommand(tempNames, conexao);
+                fnParametrosSql(pgSqlCommand, valores);
                 pgSqlCommand.CommandTimeout = conexao.ConnectionTimeout;
                 pgSqlCommand.ExecuteNonQuery();
                 pgSqlCommand.Dispose();
@@ -638,7 +642,7 @@ namespace FenraTec
         /// opened, the product is unknown or an error occurred. The shared connection stays open
         /// afterwards.
         /// </summary>
-        public static DataTable bdInterfaceDataReader(string psql)
+        public static DataTable bdInterfaceDataReader(string psql, object[] valores = null)
         {
             string tempNames = bdTempNames(psql);
             var tabHistorico = new DataTable();
@@ -653,6 +657,7 @@ namespace FenraTec
                         // ** SQL SERVER INTERNO 
                         fnRegistraComandoSql(ServidorBDFennotra, connPadraoSql.ConnectionString, tempNames);
                         var sqlComm = new SqlCommand(tempNames, connPadraoSql);
+                        fnParametrosSql(sqlComm, valores);
                         sqlComm.CommandTimeout = connPadraoSql.ConnectionTimeout;
                         SqlDataReader dr = sqlComm.ExecuteReader();
                         // Load reads the whole result set before the reader is closed. The reader
@@ -667,6 +672,7 @@ namespace FenraTec
                         // ** ORACLE
                         fnRegistraComandoSql(ServidorBDFennotra, connPadraoOra.ConnectionString, tempNames);
                         var oraComm = new OracleCommand(tempNames, connPadraoOra);
+                        fnParametrosSql(oraComm, valores);
                         oraComm.CommandTimeout = connPadraoOra.ConnectionTimeout;
                         OracleDataReader drOra = oraComm.ExecuteReader();
                         tabHistorico.Load(drOra);
@@ -678,6 +684,7 @@ namespace FenraTec
                         // ** MySql
                         fnRegistraComandoSql(ServidorBDFennotra, connPadraoMySql.ConnectionString, tempNames);
                         var mySqlComm = new MySqlCommand(tempNames, connPadraoMySql);
+                        fnParametrosSql(mySqlComm, valores);
                         mySqlComm.CommandTimeout = connPadraoMySql.ConnectionTimeout;
                         MySqlDataReader drMySql = mySqlComm.ExecuteReader();
                         tabHistorico.Load(drMySql);
@@ -690,6 +697,7 @@ namespace FenraTec
                         // ** PgSql
                         fnRegistraComandoSql(ServidorBDFennotra, connPadraoPgSql.ConnectionString, tempNames);
                         var pgSqlCommand = new NpgsqlCommand(tempNames, connPadraoPgSql);
+                        fnParametrosSql(pgSqlCommand, valores);
                         pgSqlCommand.CommandTimeout = connPadraoPgSql.ConnectionTimeout;
                         NpgsqlDataReader pgSqlReader = pgSqlCommand.ExecuteReader();
                         tabHistorico.Load(pgSqlReader);

@@ -13,8 +13,8 @@ namespace Fennotra
     /// </summary>
     public partial class fmAlteraSenha : Modelos.fmModeloAlteracaoDetalhe
     {
-        private string qryUsuario = "select codLoginAcesso, txtNome from fennotra.usuario where codUsuario = {0} ";
-        private string qryAtualizaSenha = "update fennotra.usuario set txtSenha = '{0}', indAlteracaoSenha = {1}, datAlteracaoSenha = {2} where codUsuario = {3} ";
+        private string qryUsuario = "select codLoginAcesso, txtNome from fennotra.usuario where codUsuario = @p0 ";
+        private string qryAtualizaSenha = "update fennotra.usuario set txtSenha = @p0, indAlteracaoSenha = @p1, datAlteracaoSenha = {0} where codUsuario = @p2 ";
 
         public fmAlteraSenha()
         {
@@ -29,7 +29,7 @@ namespace Fennotra
             txtPalavra.Visible = false;
             labFuncionalidade.Text = clDicionario.fnTraduzTexto("ALTERAR SENHA DE ACESSO");
 
-            DataTable dtUsuario = clUsoGeral.bdInterfaceDataReader(string.Format(qryUsuario, Tag.ToString()));
+            DataTable dtUsuario = clUsoGeral.bdInterfaceDataReader(qryUsuario, new object[] { Convert.ToInt64(Tag) });
             if (dtUsuario == null || dtUsuario.Rows.Count == 0) return;
 
             txtUsuario.Text = dtUsuario.Rows[0]["codLoginAcesso"].ToString() + " - " + dtUsuario.Rows[0]["txtNome"].ToString();
@@ -60,9 +60,9 @@ namespace Fennotra
             clUsoGeral.fnRegistrarDadosAcesso(this, (Button)sender);
 
             clUsoGeral.IndicadorAlteracaoSenha indAlteracao = Tag.ToString() == clUsoGeral.codUsrLogin ? clUsoGeral.IndicadorAlteracaoSenha.Usuario : clUsoGeral.IndicadorAlteracaoSenha.Suporte;
-            string qry = string.Format(qryAtualizaSenha, clUsoGeral.gerarMD5(txtNovaSenha.Text), (int)indAlteracao, clUsoGeral.fnDateTimeServidor(), Tag.ToString());
+            string qry = string.Format(qryAtualizaSenha, clUsoGeral.fnDateTimeServidor());
 
-            if (!clUsoGeral.bdInterfaceExecuteNonQuery(qry)) return;
+            if (!clUsoGeral.bdInterfaceExecuteNonQuery(qry, new object[] { clUsoGeral.gerarMD5(txtNovaSenha.Text), (int)indAlteracao, Convert.ToInt64(Tag) })) return;
 
             clUsoGeral.mensagemFennotra(clUsoGeral.msgExito, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
             Close();

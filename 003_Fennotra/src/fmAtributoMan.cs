@@ -17,11 +17,11 @@ namespace Fennotra
         private string qryTipoElemento = "select codTipoElemento AS codItem, txtSigla AS txtItem from fennotra.TipoElemento where indSituacao = 1 order by txtSigla ";
         private string qryDimensaoList = "select codDimensao AS codItem, txtNome AS txtItem from fennotra.Dimensao where indSituacao = 1 order by txtNome ";
         private string qryPivot = "select codAtributo AS codItem, txtNome AS txtItem from fennotra.Atributo where indClasse = 5 and indSituacao = 1 order by txtNome ";
-        private string qryAtributo = "select AT.*, CO.codTabelaBD from fennotra.Atributo AT inner join fennotra.ColunaTabela CO on CO.codColunaTabela = AT.codColunaTabela where AT.codAtributo = {0} ";
-        private string qryUpdateAtributo = "Update fennotra.Atributo set txtNome = '{0}', codColunaTabela = {1}, indClasse = {2}, codTipoElemento = {3}, codDimensao = {4}, codPivot = {5}, indRadical = {6}, tamMinimoRadical = {7}, posInicial = {8}, posFinal = {9}, indListaFiltro = {10}, indReferencia = {11}, indSituacao = {12} Where codAtributo = {13} ";
-        private string qryInsertAtributo = "Insert into fennotra.Atributo (txtNome, codColunaTabela, indClasse, codTipoElemento, codDimensao, codPivot, indRadical, tamMinimoRadical, posInicial, posFinal, indListaFiltro, indReferencia, indSituacao, indJCubo) values ('{0}', {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8}, {9}, {10}, {11}, {12}, 1)";
-        private string qryDependenciaElemento = "select count(*) from fennotra.TemaAtributo TA inner join fennotra.Atributo AT on AT.codAtributo = TA.codAtributo inner join fennotra.ColunaTabela CO on CO.codColunaTabela = AT.codColunaTabela where CO.codTabelaBD = {0} and AT.indClasse = 1 ";
-        private string qryDependenciaPivot = "select count(*) from fennotra.Atributo where codPivot = {0} ";
+        private string qryAtributo = "select AT.*, CO.codTabelaBD from fennotra.Atributo AT inner join fennotra.ColunaTabela CO on CO.codColunaTabela = AT.codColunaTabela where AT.codAtributo = @p0 ";
+        private string qryUpdateAtributo = "Update fennotra.Atributo set txtNome = @p0, codColunaTabela = @p1, indClasse = @p2, codTipoElemento = @p3, codDimensao = @p4, codPivot = @p5, indRadical = @p6, tamMinimoRadical = @p7, posInicial = @p8, posFinal = @p9, indListaFiltro = @p10, indReferencia = @p11, indSituacao = @p12 Where codAtributo = @p13 ";
+        private string qryInsertAtributo = "Insert into fennotra.Atributo (txtNome, codColunaTabela, indClasse, codTipoElemento, codDimensao, codPivot, indRadical, tamMinimoRadical, posInicial, posFinal, indListaFiltro, indReferencia, indSituacao, indJCubo) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, 1)";
+        private string qryDependenciaElemento = "select count(*) from fennotra.TemaAtributo TA inner join fennotra.Atributo AT on AT.codAtributo = TA.codAtributo inner join fennotra.ColunaTabela CO on CO.codColunaTabela = AT.codColunaTabela where CO.codTabelaBD = @p0 and AT.indClasse = 1 ";
+        private string qryDependenciaPivot = "select count(*) from fennotra.Atributo where codPivot = @p0 ";
 
         public fmAtributoMan()
         {
@@ -43,7 +43,7 @@ namespace Fennotra
             if (clUsoGeral.fnPovoarCombo(cboTabela, qryTabelaList, ""))
                 if (Tag.ToString() != "0")
                 {
-                    DataTable pDados = clUsoGeral.bdInterfaceDataReader(string.Format(qryAtributo, Tag.ToString()));
+                    DataTable pDados = clUsoGeral.bdInterfaceDataReader(qryAtributo, new object[] { Convert.ToInt64(Tag) });
                     DataRow linha = pDados.Rows[0];
                     clUsoGeral.ComboItem.posicionaSelectedIndex(cboTabela, linha["codTabelaBD"].ToString());
                     clUsoGeral.ComboItem.posicionaSelectedIndex(cboColuna, linha["codColunaTabela"].ToString());
@@ -131,22 +131,22 @@ namespace Fennotra
                 return;
             }
 
-            string qryExecutar = String.Format(Tag.ToString() != "0" ? qryUpdateAtributo : qryInsertAtributo,
-                clUsoGeral.fnAspas(txtNome.Text.Trim()),
-                cboColuna.SelectedValue.ToString(),
-                ((int)classe).ToString(),
-                codTipoElemento == "0" ? "Null" : codTipoElemento,
-                codDimensao == "0" ? "Null" : codDimensao,
-                codPivot == "0" ? "Null" : codPivot,
+            object[] valores = {
+                txtNome.Text.Trim(),
+                Convert.ToInt64(cboColuna.SelectedValue),
+                (int)classe,
+                codTipoElemento == "0" ? DBNull.Value : (object)Convert.ToInt64(codTipoElemento),
+                codDimensao == "0" ? DBNull.Value : (object)Convert.ToInt64(codDimensao),
+                codPivot == "0" ? DBNull.Value : (object)Convert.ToInt64(codPivot),
                 chbRadical.Checked ? 1 : 0,
-                txtTamMinimoRadical.Text.Trim() == "" ? "0" : txtTamMinimoRadical.Text.Trim(),
-                txtPosInicial.Text.Trim() == "" ? "0" : txtPosInicial.Text.Trim(),
-                txtPosFinal.Text.Trim() == "" ? "0" : txtPosFinal.Text.Trim(),
+                txtTamMinimoRadical.Text.Trim() == "" ? 0 : Convert.ToInt32(txtTamMinimoRadical.Text.Trim()),
+                txtPosInicial.Text.Trim() == "" ? 0 : Convert.ToInt32(txtPosInicial.Text.Trim()),
+                txtPosFinal.Text.Trim() == "" ? 0 : Convert.ToInt32(txtPosFinal.Text.Trim()),
                 chbListaFiltro.Checked ? 1 : 0,
                 chbReferencia.Checked ? 1 : 0,
                 radVigente.Checked ? 1 : 0,
-                Tag.ToString());
-            if (!clUsoGeral.bdInterfaceExecuteNonQuery(qryExecutar)) return;
+                Convert.ToInt64(Tag) };
+            if (!clUsoGeral.bdInterfaceExecuteNonQuery(Tag.ToString() != "0" ? qryUpdateAtributo : qryInsertAtributo, valores)) return;
             clUsoGeral.mensagemFennotra(clUsoGeral.msgExito, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
             if (Tag.ToString() != "0")
                 Close();
@@ -163,13 +163,13 @@ namespace Fennotra
         //Um atributo elemento não é excluído enquanto um tema usar o elemento da sua tabela
         public bool existeDependenciaElemento(string codTabelaBD)
         {
-            return clUsoGeral.bdInterfaceExecuteScalar(String.Format(qryDependenciaElemento, codTabelaBD)) != "0";
+            return clUsoGeral.bdInterfaceExecuteScalar(qryDependenciaElemento, new object[] { Convert.ToInt64(codTabelaBD) }) != "0";
         }
 
         //Um atributo pivot não é excluído enquanto algum atributo pivotado apontar para ele
         public bool existeDependenciaPivot(string codAtributo)
         {
-            return clUsoGeral.bdInterfaceExecuteScalar(String.Format(qryDependenciaPivot, codAtributo)) != "0";
+            return clUsoGeral.bdInterfaceExecuteScalar(qryDependenciaPivot, new object[] { Convert.ToInt64(codAtributo) }) != "0";
         }
     }
 }

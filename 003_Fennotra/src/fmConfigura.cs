@@ -17,9 +17,9 @@ namespace Fennotra
     {
         private string qryParametros = "select * from fennotra.Parametros ";
         private string qryProdutoBD = "select codChave AS codItem, txtDescricao AS txtItem from fennotra.TipoConstante where codTabela = 9 order by codChave ";
-        private string qryConexao = "select txtStringConexao from fennotra.conexao where codProdutoBD = {0} ";
-        private string qryAtualizaParametros = "update fennotra.Parametros set txtIdFennotra = '{0}', txtPastaPublica = '{1}' ";
-        private string qryAtualizaConexao = "update fennotra.conexao set txtStringConexao = '{0}' where codProdutoBD = {1} ";
+        private string qryConexao = "select txtStringConexao from fennotra.conexao where codProdutoBD = @p0 ";
+        private string qryAtualizaParametros = "update fennotra.Parametros set txtIdFennotra = @p0, txtPastaPublica = @p1 ";
+        private string qryAtualizaConexao = "update fennotra.conexao set txtStringConexao = @p0 where codProdutoBD = @p1 ";
 
         public fmConfigura()
         {
@@ -67,7 +67,7 @@ namespace Fennotra
         private void cboProdutoBD_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cboProdutoBD.SelectedValue == null) return;
-            txtStringConexao.Text = clUsoGeral.bdInterfaceExecuteScalar(string.Format(qryConexao, cboProdutoBD.SelectedValue.ToString()));
+            txtStringConexao.Text = clUsoGeral.bdInterfaceExecuteScalar(qryConexao, new object[] { Convert.ToInt32(cboProdutoBD.SelectedValue) });
         }
 
         public override void btnSalvar_Click(object sender, EventArgs e)
@@ -89,8 +89,8 @@ namespace Fennotra
 
             clUsoGeral.fnRegistrarDadosAcesso(this, (Button)sender);
 
-            if (!clUsoGeral.bdInterfaceExecuteNonQuery(string.Format(qryAtualizaParametros, clUsoGeral.fnAspas(txtIdFennotra.Text.Trim()), clUsoGeral.fnAspas(txtPastaPublica.Text.Trim())))) return;
-            if (!clUsoGeral.bdInterfaceExecuteNonQuery(string.Format(qryAtualizaConexao, clUsoGeral.fnAspas(txtStringConexao.Text.Trim()), cboProdutoBD.SelectedValue.ToString()))) return;
+            if (!clUsoGeral.bdInterfaceExecuteNonQuery(qryAtualizaParametros, new object[] { txtIdFennotra.Text.Trim(), txtPastaPublica.Text.Trim() })) return;
+            if (!clUsoGeral.bdInterfaceExecuteNonQuery(qryAtualizaConexao, new object[] { txtStringConexao.Text.Trim(), Convert.ToInt32(cboProdutoBD.SelectedValue) })) return;
 
             // fennotra.ini: linha 1 = idioma + produto, linha 2 = string de conexão (lido por fmPrincipal na partida)
             try

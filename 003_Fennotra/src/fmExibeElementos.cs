@@ -22,7 +22,7 @@ namespace Fennotra
         /// <summary>
         /// {1} must already have its quotes doubled.
         /// </summary>
-        private string qryExtratoCadastroFiltro = "select codElemento, nomeElemento from ##ExtratoCadastro{0} where (upper(codElemento) like upper('%{1}%') OR upper(nomeElemento) like upper('%{1}%')) order by codElemento ";
+        private string qryExtratoCadastroFiltro = "select codElemento, nomeElemento from ##ExtratoCadastro{0} where (upper(codElemento) like upper(@p0) OR upper(nomeElemento) like upper(@p1)) order by codElemento ";
 
         private string observacao = "";
 
@@ -59,13 +59,10 @@ namespace Fennotra
 
         public override void btnFiltrar_Click(object sender, EventArgs e)
         {
-            string str;
             string servidor = clUsoGeral.bdServidorTabelaExtracao(Tag.ToString());
-            if (txtPalavra.Text.Trim() == "")
-                str = string.Format(qryExtratoCadastro, servidor);
-            else
-                str = string.Format(qryExtratoCadastroFiltro, servidor, txtPalavra.Text.Trim().Replace("'", "''"));
-            if (!clUsoGeral.fnCarregaGrid(dtgElementos, str, labCombo))
+            string palavra = "%" + txtPalavra.Text.Trim() + "%";
+            string str = string.Format(txtPalavra.Text.Trim() == "" ? qryExtratoCadastro : qryExtratoCadastroFiltro, servidor);
+            if (!clUsoGeral.fnCarregaGrid(dtgElementos, str, labCombo, txtPalavra.Text.Trim() == "" ? null : new object[] { palavra, palavra }))
                 return;
             base.btnFiltrar_Click(sender, e);
             txtPalavra.Text = "";

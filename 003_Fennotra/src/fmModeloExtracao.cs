@@ -31,12 +31,12 @@ namespace Fennotra {
         private DataGridViewTextBoxColumn txtTemaAtributo;
         private DataGridViewTextBoxColumn txtClasse;
         private DataGridViewTextBoxColumn indClasse;
-        private string qryLoadModelo = "SELECT ME.codModeloExtracao, ME.txtNome, ME.txtDescricao, EL.txtSigla, EL.txtNome AS txtElemento, TE.txtNome AS txtTema, US.txtNome AS txtUsuario, T0.txtDescricao AS txtSituacao, ME.indSituacao, ME.codTipoElemento FROM fennotra.ModeloExtracao ME INNER JOIN fennotra.TipoElemento EL ON EL.codTipoElemento = ME.codTipoElemento INNER JOIN fennotra.TipoConstante T0 ON ME.indSituacao = T0.codChave AND T0.codTabela = 0 LEFT OUTER JOIN fennotra.Tema TE ON TE.codTema = ME.codTema LEFT OUTER JOIN fennotra.Usuario US ON US.codUsuario = ME.codUsuario WHERE ME.codAcervo = {0} {1} ORDER BY ME.txtNome ";
-        private string qryFiltroModelo = "and (upper(ME.txtNome) like '%{0}%' OR upper(ME.txtDescricao) like '%{0}%') ";
-        private string qryLoadAtributos = "SELECT MA.codModeloAtributo, MA.codAtributo, MA.codTema, AT.txtNome AS txtAtributo, TE.txtNome AS txtTemaAtributo, T2.txtDescricao AS txtClasse, AT.indClasse FROM fennotra.ModeloAtributo MA INNER JOIN fennotra.Atributo AT ON AT.codAtributo = MA.codAtributo INNER JOIN fennotra.Tema TE ON TE.codTema = MA.codTema INNER JOIN fennotra.TipoConstante T2 ON AT.indClasse = T2.codChave AND T2.codTabela = 2 WHERE MA.codModeloExtracao = {0} ORDER BY MA.numOrdem ";
-        private string qryDeleteParametros = "delete from fennotra.ParametroExtracao where codModeloAtributo in (select codModeloAtributo from fennotra.ModeloAtributo where codModeloExtracao = {0})";
-        private string qryDeleteAtributos = "delete from fennotra.ModeloAtributo where codModeloExtracao = {0}";
-        private string qryDeleteModelo = "delete from fennotra.ModeloExtracao where codModeloExtracao = {0}";
+        private string qryLoadModelo = "SELECT ME.codModeloExtracao, ME.txtNome, ME.txtDescricao, EL.txtSigla, EL.txtNome AS txtElemento, TE.txtNome AS txtTema, US.txtNome AS txtUsuario, T0.txtDescricao AS txtSituacao, ME.indSituacao, ME.codTipoElemento FROM fennotra.ModeloExtracao ME INNER JOIN fennotra.TipoElemento EL ON EL.codTipoElemento = ME.codTipoElemento INNER JOIN fennotra.TipoConstante T0 ON ME.indSituacao = T0.codChave AND T0.codTabela = 0 LEFT OUTER JOIN fennotra.Tema TE ON TE.codTema = ME.codTema LEFT OUTER JOIN fennotra.Usuario US ON US.codUsuario = ME.codUsuario WHERE ME.codAcervo = @p0 {0} ORDER BY ME.txtNome ";
+        private string qryFiltroModelo = "and (upper(ME.txtNome) like @p1 OR upper(ME.txtDescricao) like @p2) ";
+        private string qryLoadAtributos = "SELECT MA.codModeloAtributo, MA.codAtributo, MA.codTema, AT.txtNome AS txtAtributo, TE.txtNome AS txtTemaAtributo, T2.txtDescricao AS txtClasse, AT.indClasse FROM fennotra.ModeloAtributo MA INNER JOIN fennotra.Atributo AT ON AT.codAtributo = MA.codAtributo INNER JOIN fennotra.Tema TE ON TE.codTema = MA.codTema INNER JOIN fennotra.TipoConstante T2 ON AT.indClasse = T2.codChave AND T2.codTabela = 2 WHERE MA.codModeloExtracao = @p0 ORDER BY MA.numOrdem ";
+        private string qryDeleteParametros = "delete from fennotra.ParametroExtracao where codModeloAtributo in (select codModeloAtributo from fennotra.ModeloAtributo where codModeloExtracao = @p0)";
+        private string qryDeleteAtributos = "delete from fennotra.ModeloAtributo where codModeloExtracao = @p0";
+        private string qryDeleteModelo = "delete from fennotra.ModeloExtracao where codModeloExtracao = @p0";
 
         public fmModeloExtracao() {
             this.InitializeComponent();
@@ -50,7 +50,7 @@ namespace Fennotra {
             base.btnFuncao1.Text = clDicionario.fnTraduzTexto("Atributos");
             base.btnFuncao2.Visible = true;
             base.btnFuncao2.Text = clDicionario.fnTraduzTexto("Parâmetro");
-            if (!clUsoGeral.fnCarregaGrid(this.dtgModelo, string.Format(this.qryLoadModelo, clUsoGeral.contexto.Acervo, ""), base.labCombo)) {
+            if (!clUsoGeral.fnCarregaGrid(this.dtgModelo, string.Format(this.qryLoadModelo, ""), base.labCombo, new object[] { Convert.ToInt64(clUsoGeral.contexto.Acervo) })) {
                 base.Close();
             }
             this.cboPesquisa_SelectedIndexChanged(sender, e);
@@ -65,8 +65,8 @@ namespace Fennotra {
         }
 
         public override void btnFiltrar_Click(object sender, EventArgs e) {
-            string filtro = string.Format(this.qryFiltroModelo, clUsoGeral.fnAspas(base.txtPalavra.Text).Trim().ToUpper());
-            if (!clUsoGeral.fnCarregaGrid(this.dtgModelo, string.Format(this.qryLoadModelo, clUsoGeral.contexto.Acervo, filtro), base.labCombo)) {
+            string palavra = "%" + base.txtPalavra.Text.Trim().ToUpper() + "%";
+            if (!clUsoGeral.fnCarregaGrid(this.dtgModelo, string.Format(this.qryLoadModelo, this.qryFiltroModelo), base.labCombo, new object[] { Convert.ToInt64(clUsoGeral.contexto.Acervo), palavra, palavra })) {
                 base.Close();
             }
             base.txtPalavra.Text = "";
@@ -105,11 +105,11 @@ namespace Fennotra {
         public override void btnExcluir_Click(object sender, EventArgs e) {
             base.btnExcluir_Click(sender, e);
             if (clUsoGeral.mensagemFennotra(clUsoGeral.msgConfirmaExclusao, "FENNOTRA", MessageBoxButtons.YesNo, MessageBoxIcon.None) == DialogResult.No) return;
-            string codModelo = this.dtgModelo.CurrentRow.Cells["codModeloExtracao"].Value.ToString();
+            object[] codModelo = { Convert.ToInt64(this.dtgModelo.CurrentRow.Cells["codModeloExtracao"].Value) };
             if (!clUsoGeral.bdInterfaceEmTransacao.iniciar()) return;
-            if (!clUsoGeral.bdInterfaceEmTransacao.incluir(string.Format(this.qryDeleteParametros, codModelo))) return;
-            if (!clUsoGeral.bdInterfaceEmTransacao.incluir(string.Format(this.qryDeleteAtributos, codModelo))) return;
-            if (!clUsoGeral.bdInterfaceEmTransacao.incluir(string.Format(this.qryDeleteModelo, codModelo))) return;
+            if (!clUsoGeral.bdInterfaceEmTransacao.incluir(this.qryDeleteParametros, codModelo)) return;
+            if (!clUsoGeral.bdInterfaceEmTransacao.incluir(this.qryDeleteAtributos, codModelo)) return;
+            if (!clUsoGeral.bdInterfaceEmTransacao.incluir(this.qryDeleteModelo, codModelo)) return;
             if (!clUsoGeral.bdInterfaceEmTransacao.concluir()) return;
             this.btnFiltrar_Click(sender, e);
         }
@@ -172,7 +172,7 @@ namespace Fennotra {
             if (this.dtgModelo.CurrentRow == null)
                 this.dtgAtributo.DataSource = null;
             else
-                clUsoGeral.fnCarregaGrid(this.dtgAtributo, string.Format(this.qryLoadAtributos, this.dtgModelo.CurrentRow.Cells["codModeloExtracao"].Value.ToString()), base.labCombo);
+                clUsoGeral.fnCarregaGrid(this.dtgAtributo, this.qryLoadAtributos, base.labCombo, new object[] { Convert.ToInt64(this.dtgModelo.CurrentRow.Cells["codModeloExtracao"].Value) });
             this.cboPesquisa_SelectedIndexChanged(sender, e);
         }
 

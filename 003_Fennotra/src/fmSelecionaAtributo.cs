@@ -19,7 +19,7 @@ namespace Fennotra
         protected string qryRestricaoBaseP1 = " and {0} in (select codElemento from ##ElementosPesquisa{1}) ";
         protected string qryPesquisaBase = "select codElemento from fennotra.ElementosPesquisa where codPesquisa = {0} ";
         protected string qryCriarLinhaTotal = "insert into ##ResumoSelecao (indTipo, codAtributo, indGrupoSelecionado, codigo, descricao, qtdRegistros, qtdElementos, qtdRegistrosSelecionados, qtdElementosSelecionados, operadorRelacao, txtSql, txtServidor, txtStringConexao, codProdutoBD) " +
-                                            "select 0, {0}, 1, ' ', 'Total: {1}', coalesce(sum(qtdRegistros), 0), count(distinct codElemento), 0, 0, 1, '{2}', '{3}', '{4}', {5} from ##ElementosSelecao where codAtributo = {0} ";
+                                            "select 0, @p0, 1, ' ', @p1, coalesce(sum(qtdRegistros), 0), count(distinct codElemento), 0, 0, 1, @p2, @p3, @p4, @p5 from ##ElementosSelecao where codAtributo = @p6 ";
         protected string qryCriarResumoSelecaoDetalheSql = "insert into ##ResumoSelecao (indTipo, codAtributo, indGrupoSelecionado, codigo, descricao, chave, qtdRegistros , qtdElementos, qtdRegistrosSelecionados, qtdElementosSelecionados, operadorRelacao, txtSQL) select 1, {0}, 1, CS.codigo, CS.descricao, CS.chave, coalesce(sum(qtdRegistros), 0), coalesce(count(distinct codElemento),0), coalesce(sum(qtdRegistros * indRegistroSelecionado), 0), coalesce({1},0), 0, CS.txtSQL from ##CodigoAnalisado CS left join ##ElementosSelecao ES on CS.codigo = ES.codigo and ES.codAtributo = {0} or ES.codAtributo is null group by CS.codigo, CS.descricao, CS.chave, CS.txtSQL ";
         protected string qryCriarResumoSelecaoDetalheMy = "insert into ##ResumoSelecao (indTipo, codAtributo, indGrupoSelecionado, codigo, descricao, chave, qtdRegistros , qtdElementos, qtdRegistrosSelecionados, qtdElementosSelecionados, operadorRelacao, txtSQL) select 1, {0}, 1, CS.codigo, CS.descricao, CS.chave, coalesce(sum(qtdRegistros), 0), coalesce(count(distinct codElemento),0), coalesce(sum(qtdRegistros * indRegistroSelecionado), 0), coalesce({1},0), 0, CS.txtSQL from ##CodigoAnalisado CS left join ##ElementosSelecao ES on CS.codigo = ES.codigo Where ES.codAtributo is null or ES.codAtributo = {0} group by CS.codigo, CS.descricao, CS.chave, CS.txtSQL ";
         protected string qryAtualizaIndicadorSelecaoSql = "update ES set ES.indRegistroSelecionado = RS.indGrupoSelecionado from ##ElementosSelecao ES inner join ##ResumoSelecao RS on ES.codAtributo = RS.codAtributo and RS.codigo = ES.codigo and RS.codAtributo > 0 and RS.indTipo = 1 ";
@@ -96,9 +96,8 @@ namespace Fennotra
         {
             string bd;
             string tema = clUsoGeral.contexto.TemaNome + (clUsoGeral.contexto.HiperTema == "" ? "" : "." + clUsoGeral.contexto.HiperTemaNome) + "." + clUsoGeral.contexto.AtributoNome;
-            bd = string.Format(qryCriarLinhaTotal, clUsoGeral.contexto.Atributo, tema.Replace("'", "''"), selecao.Replace("'", "''"),
-                servidor.Replace("'", "''"), conexao.Replace("'", "''"), (int)produtoBD);
-            if (!clUsoGeral.bdInterfaceEmTransacao.incluir(bd)) return;
+            long atributo = Convert.ToInt64(clUsoGeral.contexto.Atributo);
+            if (!clUsoGeral.bdInterfaceEmTransacao.incluir(qryCriarLinhaTotal, new object[] { atributo, "Total: " + tema, selecao, servidor, conexao, (int)produtoBD, atributo })) return;
             bd = string.Format(qryCriarResumoSelecaoDetalhe, clUsoGeral.contexto.Atributo, clUsoGeral.obterStringElementos(clUsoGeral.contexto.Atributo, "CS"));
             if (!clUsoGeral.bdInterfaceEmTransacao.incluir(bd)) return;
 

@@ -23,15 +23,15 @@ namespace Fennotra
         private string qryObterDadosDimensao = "select TB.codTabelaBD, DI.codCodigoTabela, DI.codDimensao, DI.txtNome, DI.txtAliasCodigo, DI.txtAliasDescricao, DI.txtDescricao, CO.txtNome colCodigo, DE.txtNome colDescricao, CH.txtNome colChave from fennotra.Dimensao DI inner join fennotra.ColunaTabela CO on CO.codColunaTabela = DI.codCodigoTabela inner join fennotra.ColunaTabela DE on DE.codColunaTabela = DI.codDescricaoCodigo inner join fennotra.tabelaBD TB on TB.codTabelaBD = CO.codTabelaBD right outer join fennotra.ColunaTabela CH on CH.codColunaTabela = DI.codChaveTabela where DI.codDimensao = {0}";
         private string qryCriarCodigosDimensao = "insert into ##CodigoAnalisado (codigo, descricao, chave) Select {0},{1},{3} from {2} ";
         private string qryObterCodigosDimensao = "Select {0},{1},{3} from {2} ";
-        private string qryCriarCodigoDimensao = "insert into ##CodigoAnalisado (codigo, descricao, chave) values ('{0}', '{1}', '{2}') ";
+        private string qryCriarCodigoDimensao = "insert into ##CodigoAnalisado (codigo, descricao, chave) values (@p0, @p1, @p2) ";
         /// <summary>
         /// indSelecao is '0' for a code not yet chosen for the attribute, so a second visit shows
         /// the earlier choice ticked.
         /// </summary>
         private string qryDimensao = "select coalesce(RS.codigo,'0') indSelecao, CS.codigo txtCodigo, CS.descricao txtDescricao, CS.chave codChave from ##CodigoAnalisado CS " +
-                                     "left outer join ##ResumoSelecao RS on RS.codigo = CS.codigo and RS.codAtributo = {0} and RS.indTipo = 1 {1} order by CS.codigo ";
-        private string qryDimensaoFiltro = "where (upper(CS.codigo) like upper('%{0}%') OR upper(CS.descricao) like upper('%{0}%')) ";
-        private string qryCriarCodigoSelecionado = "insert into ##CodigoAnalisado (codigo, descricao, chave, txtSQL) values ('{0}', '{1}', '{2}', '{3}') ";
+                                     "left outer join ##ResumoSelecao RS on RS.codigo = CS.codigo and RS.codAtributo = @p0 and RS.indTipo = 1 {0} order by CS.codigo ";
+        private string qryDimensaoFiltro = "where (upper(CS.codigo) like upper(@p1) OR upper(CS.descricao) like upper(@p2)) ";
+        private string qryCriarCodigoSelecionado = "insert into ##CodigoAnalisado (codigo, descricao, chave, txtSQL) values (@p0, @p1, @p2, @p3) ";
         /// <summary>
         /// With the theme on the repository's server, one insert takes every chosen key left in
         /// ##CodigoAnalisado. Otherwise the select runs on the theme's server once per key, which
@@ -42,9 +42,11 @@ namespace Fennotra
         private string qryCriarElementosSelecaoP1 = "select {0}, 1, 1, {1}, 0, {2} from {3} {4} {1} = '{{0}}' {5} ";
         /// <summary>
         /// When the attribute holds the dimension key, its rows arrive under the key and are moved
-        /// to the code; the statement is kept as the code's txtSQL so a replay does the same.
+        /// to the code; the statement is kept, with its values written in, as the code's txtSQL so a
+        /// replay (fmAnaliseInformacao runs txtSQL as it is) does the same.
         /// </summary>
         private string qryTrocarChaveCodigo = "update ##ElementosSelecao set codigo = '{0}' where codAtributo = {1} and codigo = '{2}' ";
+        private string qryTrocarChaveCodigoP = "update ##ElementosSelecao set codigo = @p0 where codAtributo = @p1 and codigo = @p2 ";
         private string fmtColuna = "TB{0}.{1} ";
         private string fmtTabela = "{0} TB{1} ";
         #endregion
@@ -129,16 +131,16 @@ namespace Fennotra
                 if (dt == null) return;
                 foreach (DataRow r in dt.Rows)
                 {
-                    bd = string.Format(qryCriarCodigoDimensao, r[0].ToString().Replace("'", "''"), r[1].ToString().Replace("'", "''"), r[2].ToString().Replace("'", "''"));
-                    if (!clUsoGeral.bdInterfaceExecuteNonQuery(bd)) return;
+                    if (!clUsoGeral.bdInterfaceExecuteNonQuery(qryCriarCodigoDimensao, new object[] { r[0].ToString(), r[1].ToString(), r[2].ToString() })) return;
                 }
             }
             carregarGrid("");
         }
 
-        private void carregarGrid(string filtro)
+        private void carregarGrid(string palavra)
         {
-            if (!clUsoGeral.fnCarregaGrid(dtgDimensao, string.Format(qryDimensao, clUsoGeral.contexto.Atributo, filtro), labCombo)) return;
+            object[] valores = { Convert.ToInt64(clUsoGeral.contexto.Atributo), "%" + palavra + "%", "%" + palavra + "%" };
+            if (!clUsoGeral.fnCarregaGrid(dtgDimensao, string.Format(qryDimensao, palavra == "" ? "" : qryDimensaoFiltro), labCombo, valores)) return;
             for (int i = 0; i < dtgDimensao.RowCount; i++)
             {
                 if (dtgDimensao.Rows[i].Cells["indSelecao"].Value.ToString() != "0")
@@ -154,7 +156,7 @@ namespace Fennotra
         {
             base.btnFiltrar_Click(sender, e);
             clUsoGeral.fnRegistrarDadosAcesso(this, (Button)sender);
-            carregarGrid(txtPalavra.Text == "" ? "" : string.Format(qryDimensaoFiltro, txtPalavra.Text.Replace("'", "''")));
+            carregarGrid(txtPalavra.Text);
             txtPalavra.Text = "";
         }
 
@@ -180,16 +182,16 @@ namespace Fennotra
         /// </summary>
         public override void btnFuncao1_Click(object sender, EventArgs e)
         {
-            // codigo, descricao, chave of each ticked row, quotes doubled for the SQL literals
+            // codigo, descricao, chave of each ticked row
             List<string[]> marcados = new List<string[]>();
             for (int i = 0; i < dtgDimensao.RowCount; i++)
             {
                 if (dtgDimensao.Rows[i].Cells["chbSelecionar"].Value != null)
                     if (dtgDimensao.Rows[i].Cells["chbSelecionar"].Value.ToString() == "1")
                         marcados.Add(new string[] {
-                            dtgDimensao.Rows[i].Cells["txtCodigo"].Value.ToString().Replace("'", "''"),
-                            dtgDimensao.Rows[i].Cells["txtDescricao"].Value.ToString().Replace("'", "''"),
-                            dtgDimensao.Rows[i].Cells["codChave"].Value.ToString().Replace("'", "''") });
+                            dtgDimensao.Rows[i].Cells["txtCodigo"].Value.ToString(),
+                            dtgDimensao.Rows[i].Cells["txtDescricao"].Value.ToString(),
+                            dtgDimensao.Rows[i].Cells["codChave"].Value.ToString() });
             }
             if (marcados.Count == 0)
             {
@@ -226,8 +228,8 @@ namespace Fennotra
             if (!clUsoGeral.bdInterfaceEmTransacao.incluir(qryLimparCodigoAnalisadoWRK)) return;
             foreach (string[] m in marcados)
             {
-                string troca = m[0] == m[2] ? "" : string.Format(qryTrocarChaveCodigo, m[0], clUsoGeral.contexto.Atributo, m[2]);
-                if (!clUsoGeral.bdInterfaceEmTransacao.incluir(string.Format(qryCriarCodigoSelecionado, m[0], m[1], m[2], troca.Replace("'", "''")))) return;
+                string troca = m[0] == m[2] ? "" : string.Format(qryTrocarChaveCodigo, m[0].Replace("'", "''"), clUsoGeral.contexto.Atributo, m[2].Replace("'", "''"));
+                if (!clUsoGeral.bdInterfaceEmTransacao.incluir(qryCriarCodigoSelecionado, new object[] { m[0], m[1], m[2], troca })) return;
             }
 
             // Elementos dos códigos marcados
@@ -239,8 +241,8 @@ namespace Fennotra
                 foreach (string[] m in marcados)
                 {
                     DataTable elementos;
-                    if (baseTB == null) elementos = clUsoGeral.bdInterfaceDataReader(produtoBD, string.Format(selecao, m[2]), conexao);
-                    else elementos = clUsoGeral.bdInterfaceDataReader(produtoBD, string.Format(selecao, m[2]), conexao, baseTB);
+                    if (baseTB == null) elementos = clUsoGeral.bdInterfaceDataReader(produtoBD, string.Format(selecao, m[2].Replace("'", "''")), conexao);
+                    else elementos = clUsoGeral.bdInterfaceDataReader(produtoBD, string.Format(selecao, m[2].Replace("'", "''")), conexao, baseTB);
                     if (elementos == null)
                     {
                         clUsoGeral.bdInterfaceEmTransacao.cancelar();
@@ -255,7 +257,7 @@ namespace Fennotra
             foreach (string[] m in marcados)
             {
                 if (m[0] != m[2])
-                    if (!clUsoGeral.bdInterfaceEmTransacao.incluir(string.Format(qryTrocarChaveCodigo, m[0], clUsoGeral.contexto.Atributo, m[2]))) return;
+                    if (!clUsoGeral.bdInterfaceEmTransacao.incluir(qryTrocarChaveCodigoP, new object[] { m[0], Convert.ToInt64(clUsoGeral.contexto.Atributo), m[2] })) return;
             }
 
             // Linha total (com o comando da seleção, para a pesquisa salva) e uma linha por código

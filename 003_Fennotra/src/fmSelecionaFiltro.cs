@@ -20,15 +20,15 @@ namespace Fennotra
         private string qryObterDadosAtributoFiltro = "select CO.codTabelaBD, CO.txtNome, CO.codColunaTabela, AT.txtNome txtAlias, co.tamMaximo, indRadical, coalesce(tamMinimoRadical,0) AS tamMinimoRadical, coalesce(posInicial,0) AS posInicial, coalesce(posFinal,0) AS posFinal, indListaFiltro, indTipo from fennotra.Atributo AT inner join fennotra.ColunaTabela CO on AT.codColunaTabela = CO.codColunaTabela where AT.indSituacao = 1 and CO.indSituacao = 1 and AT.codAtributo = {0} ";
         private string qryCriarTabelaTemp = "insert into ##CodigoAnalisado (codigo) Select distinct {0} from {1} ";
         private string qryObterTabelaTempP1 = "Select distinct {0} from {1} ";
-        private string qryCriarTabelaTempP1 = "insert into ##CodigoAnalisado (codigo) Values ('{0}') ";
+        private string qryCriarTabelaTempP1 = "insert into ##CodigoAnalisado (codigo) Values (@p0) ";
         /// <summary>
         /// indSelecao is '0' for a value not yet chosen for the attribute, so a second visit shows
         /// the earlier choice ticked.
         /// </summary>
         private string qryAtFiltro = "select coalesce(RS.codigo,'0') indSelecao, CS.codigo txtCodigo from ##CodigoAnalisado CS " +
-                                     "left outer join ##ResumoSelecao RS on RS.codigo = CS.codigo and RS.codAtributo = {0} and RS.indTipo = 1 {1} order by CS.codigo ";
-        private string qryPreencherGridFiltroFiltro = "where upper(CS.codigo) like upper('%{0}%')";
-        private string qryCriarCodigoSelecionado = "insert into ##CodigoAnalisado (codigo, txtSQL) values ('{0}', '{1}') ";
+                                     "left outer join ##ResumoSelecao RS on RS.codigo = CS.codigo and RS.codAtributo = @p0 and RS.indTipo = 1 {0} order by CS.codigo ";
+        private string qryPreencherGridFiltroFiltro = "where upper(CS.codigo) like upper(@p1)";
+        private string qryCriarCodigoSelecionado = "insert into ##CodigoAnalisado (codigo, txtSQL) values (@p0, @p1) ";
         /// <summary>
         /// One command per chosen value, kept as that value's txtSQL: an insert when the theme is
         /// on the repository's server, otherwise a select run on the theme's server, as
@@ -106,15 +106,16 @@ namespace Fennotra
                 if (dt == null) return;
                 foreach (DataRow r in dt.Rows)
                 {
-                    if (!clUsoGeral.bdInterfaceExecuteNonQuery(string.Format(qryCriarTabelaTempP1, r[0].ToString().Replace("'", "''")))) return;
+                    if (!clUsoGeral.bdInterfaceExecuteNonQuery(qryCriarTabelaTempP1, new object[] { r[0].ToString() })) return;
                 }
             }
             carregarGrid("");
         }
 
-        private void carregarGrid(string filtro)
+        private void carregarGrid(string palavra)
         {
-            if (!clUsoGeral.fnCarregaGrid(dtgFiltro, string.Format(qryAtFiltro, clUsoGeral.contexto.Atributo, filtro), labCombo)) return;
+            object[] valores = { Convert.ToInt64(clUsoGeral.contexto.Atributo), "%" + palavra + "%" };
+            if (!clUsoGeral.fnCarregaGrid(dtgFiltro, string.Format(qryAtFiltro, palavra == "" ? "" : qryPreencherGridFiltroFiltro), labCombo, valores)) return;
             for (int i = 0; i < dtgFiltro.RowCount; i++)
             {
                 if (dtgFiltro.Rows[i].Cells["indSelecao"].Value.ToString() != "0")
@@ -130,7 +131,7 @@ namespace Fennotra
         {
             base.btnFiltrar_Click(sender, e);
             clUsoGeral.fnRegistrarDadosAcesso(this, (Button)sender);
-            carregarGrid(txtPalavra.Text == "" ? "" : string.Format(qryPreencherGridFiltroFiltro, txtPalavra.Text.Replace("'", "''")));
+            carregarGrid(txtPalavra.Text);
             txtPalavra.Text = "";
         }
 
@@ -155,13 +156,13 @@ namespace Fennotra
         /// </summary>
         public override void btnFuncao1_Click(object sender, EventArgs e)
         {
-            // value of each ticked row, quotes doubled for the SQL literals
+            // value of each ticked row
             List<string> marcados = new List<string>();
             for (int i = 0; i < dtgFiltro.RowCount; i++)
             {
                 if (dtgFiltro.Rows[i].Cells["chbSelecionar"].Value != null)
                     if (dtgFiltro.Rows[i].Cells["chbSelecionar"].Value.ToString() == "1")
-                        marcados.Add(dtgFiltro.Rows[i].Cells["txtCodigo"].Value.ToString().Replace("'", "''"));
+                        marcados.Add(dtgFiltro.Rows[i].Cells["txtCodigo"].Value.ToString());
             }
             if (marcados.Count == 0)
             {
@@ -195,9 +196,10 @@ namespace Fennotra
             if (!clUsoGeral.bdInterfaceEmTransacao.incluir(qryLimparCodigoAnalisadoWRK)) return;
             foreach (string valor in marcados)
             {
+                // The value is written into the command, kept as its txtSQL and replayed as it is
                 string selecao = string.Format(produtoBDResolve ? qryCriarElementosSelecao : qryCriarElementosSelecaoP1,
-                    clUsoGeral.contexto.Atributo, valor, colElemento, tabelaTema, proximoJoin, colPesquisa, restricao);
-                if (!clUsoGeral.bdInterfaceEmTransacao.incluir(string.Format(qryCriarCodigoSelecionado, valor, selecao.Replace("'", "''")))) return;
+                    clUsoGeral.contexto.Atributo, valor.Replace("'", "''"), colElemento, tabelaTema, proximoJoin, colPesquisa, restricao);
+                if (!clUsoGeral.bdInterfaceEmTransacao.incluir(qryCriarCodigoSelecionado, new object[] { valor, selecao })) return;
 
                 // Elementos do valor marcado
                 if (produtoBDResolve)

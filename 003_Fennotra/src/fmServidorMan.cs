@@ -8,10 +8,10 @@ namespace Fennotra {
 
     public partial class fmServidorMan : fmModeloAlteracaoDetalhe {
 
-        string qryServidor = @"select SE.* from fennotra.Servidor SE where SE.codServidor = {0} ";
+        string qryServidor = @"select SE.* from fennotra.Servidor SE where SE.codServidor = @p0 ";
 
-        string qryUpdateServidor = @"Update fennotra.Servidor set txtNome = '{0}', txtDescricao = '{1}', indSituacao = {2}, txtAlias = '{3}' Where codServidor = {4} ";
-        string qryInsertServidor = @"Insert into fennotra.Servidor (txtNome, txtDescricao, indSituacao, txtAlias) values ('{0}','{1}', {2}, '{3}' )";
+        string qryUpdateServidor = @"Update fennotra.Servidor set txtNome = @p0, txtDescricao = @p1, indSituacao = @p2, txtAlias = @p3 Where codServidor = @p4 ";
+        string qryInsertServidor = @"Insert into fennotra.Servidor (txtNome, txtDescricao, indSituacao, txtAlias) values (@p0, @p1, @p2, @p3 )";
 
         string txtNomeText = "";
         string txtDescricaoText = "";
@@ -33,8 +33,7 @@ namespace Fennotra {
 
             if (this.Tag.ToString() != "0")
             {
-                string qry = string.Format(qryServidor, this.Tag.ToString());
-                DataTable dt = clUsoGeral.bdInterfaceDataReader(qry);
+                DataTable dt = clUsoGeral.bdInterfaceDataReader(qryServidor, new object[] { Convert.ToInt64(this.Tag) });
                 this.txtNome.Text = dt.Rows[0]["txtNome"].ToString();
                 this.txtAlias.Text = dt.Rows[0]["txtAlias"].ToString();
                 this.txtDescricao.Text = dt.Rows[0]["txtDescricao"].ToString();
@@ -49,7 +48,7 @@ namespace Fennotra {
             String mensagensErro = "";
 
             txtNomeText = this.txtNome.Text;
-            txtDescricaoText = clUsoGeral.fnAspas(this.txtDescricao.Text);
+            txtDescricaoText = this.txtDescricao.Text;
             txtAliasText = this.txtAlias.Text;
 
             mensagensErro = clUsoGeral.validaPadraoNome(labNome, txtNome, true, false);
@@ -63,17 +62,10 @@ namespace Fennotra {
                 clUsoGeral.mensagemFennotra(mensagensErro, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else {
-                string qry = "";
                 int indSituacao = this.radVigente.Checked ? 1 : 0;
+                object[] valores = { txtNomeText.Trim(), txtDescricaoText.Trim(), indSituacao, txtAliasText, Convert.ToInt64(this.Tag) };
 
-                if (this.Tag.ToString() != "0") {
-                    qry = string.Format(qryUpdateServidor, clUsoGeral.fnAspas(txtNomeText.Trim()), txtDescricaoText.Trim(), indSituacao.ToString(), clUsoGeral.fnAspas(txtAliasText), this.Tag.ToString());
-                }
-                else {
-                    qry = string.Format(qryInsertServidor, clUsoGeral.fnAspas(txtNomeText.Trim()), txtDescricaoText.Trim(), indSituacao.ToString(), clUsoGeral.fnAspas(txtAliasText));
-                }
-
-                if (!clUsoGeral.bdInterfaceExecuteNonQuery(qry)) return;
+                if (!clUsoGeral.bdInterfaceExecuteNonQuery(this.Tag.ToString() != "0" ? qryUpdateServidor : qryInsertServidor, valores)) return;
 
                 clUsoGeral.mensagemFennotra(clUsoGeral.msgExito, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 if (this.Tag.ToString() != "0") this.Close();

@@ -149,6 +149,27 @@ namespace Fennotra.Tests
         }
 
         [Fact]
+        public void valoresDoAtributoVaoComoParametros()
+        {
+            // Barra invertida e chaves no nome (o formulário recusa aspas nele): gravado e lido como foi
+            // digitado, e o comando registrado no log leva os parâmetros, não o nome.
+            const string nome = "Cidade de Ávila \\ {0}";
+            catalogarAmostra();
+            fmAtributo fm = new fmAtributo { Tag = "0" };
+            fm.Show();
+            Application.DoEvents();
+            clUsoGeral.fnRegistrarDadosAcesso(fm);
+            incluirAtributo(fm, nome, "cliente", "txtCidade", 3);
+            Assert.Equal(new[] { clUsoGeral.msgExito }, mensagens);
+            Assert.Equal(nome, valor("select txtNome from fennotra.Atributo where indClasse = 3 and codColunaTabela = " + codColuna("cliente", "txtCidade")));
+            string comando = valor("select txtSQL from fennotra.LogOperacaoBD where txtSQL like 'Insert into fennotra.Atributo%' order by codOperacaoBD desc limit 1");
+            Assert.StartsWith("Insert into fennotra.Atributo (txtNome, codColunaTabela", comando);
+            Assert.Contains("values (@p0, @p1,", comando);
+            Assert.DoesNotContain("vila", comando);
+            fm.Close();
+        }
+
+        [Fact]
         public void dimensaoIncluidaPeloFormulario()
         {
             catalogarAmostra();

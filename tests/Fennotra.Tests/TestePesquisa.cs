@@ -439,7 +439,8 @@ namespace Fennotra.Tests
         [Fact]
         public void lotesDasTabelasDeTrabalho()
         {
-            // 1001 linhas: um lote de 1000, outro de 1 e nenhum depois; aspas dobradas e decimal com ponto.
+            // 1001 linhas de 6 colunas: lotes de 333 linhas (até 2000 parâmetros), o último de 2, e nenhum depois;
+            // aspas e decimal passam como parâmetros.
             DataTable linhas = new DataTable();
             foreach (string c in new[] { "codAtributo", "indRegistroSelecionado", "qtdRegistros", "codigo", "valor", "codElemento" })
                 linhas.Columns.Add(c, c == "valor" ? typeof(decimal) : c.StartsWith("cod") && c != "codAtributo" ? typeof(string) : typeof(int));
@@ -450,7 +451,7 @@ namespace Fennotra.Tests
             string lote;
             while ((lote = clUsoGeral.fnCriaElementosSelecaoTmp(clUsoGeral.ServidorBD.MySql, ref posicao, linhas)) != "")
                 lotes.Add(lote);
-            Assert.Equal(2, lotes.Count);
+            Assert.Equal(4, lotes.Count);
             Assert.Equal(1001, posicao);
             foreach (string l in lotes)
                 Assert.True(clUsoGeral.bdInterfaceExecuteNonQuery(l));
