@@ -998,19 +998,11 @@ namespace FenraTec
         /// </summary>
         public static void fnRegistrarDadosAcesso(Form formulario, string evento)
         {
-            String sqlSql = "insert into fennotra.HistoricoAcesso (datHoraEvento,txtCodUsuario,txtPerfil,txtAcervo,txtFormulario,txtEvento,txtUnidade,codUsuario,codUnidadeAuditoria,codPerfilUsuario,codAcervo) " +
-                            "values(getdate(),@txtCodUsuario,@txtPerfil,@txtAcervo,@txtFormulario,@txtEvento,@txtUnidade,@codUsuario,@codUnidadeAuditoria,@codPerfilUsuario,@codAcervo)";
-            String sqlOra = "insert into fennotra.HistoricoAcesso (datHoraEvento,txtCodUsuario,txtPerfil,txtAcervo,txtFormulario,txtEvento,txtUnidade,codUsuario,codUnidadeAuditoria,codPerfilUsuario,codAcervo) " +
-                            "values(Sysdate,:txtCodUsuario,:txtPerfil,:txtAcervo,:txtFormulario,:txtEvento,:txtUnidade,:codUsuario,:codUnidadeAuditoria,:codPerfilUsuario,:codAcervo)";
-            String sqlMys = "insert into fennotra.HistoricoAcesso (datHoraEvento,txtCodUsuario,txtPerfil,txtAcervo,txtFormulario,txtEvento,txtUnidade,codUsuario,codUnidadeAuditoria,codPerfilUsuario,codAcervo) " +
-                            "values(sysdate(),@txtCodUsuario,@txtPerfil,@txtAcervo,@txtFormulario,@txtEvento,@txtUnidade,@codUsuario,@codUnidadeAuditoria,@codPerfilUsuario,@codAcervo)";
-            String sqlPgS = "insert into fennotra.HistoricoAcesso (datHoraEvento,txtCodUsuario,txtPerfil,txtAcervo,txtFormulario,txtEvento,txtUnidade,codUsuario,codUnidadeAuditoria,codPerfilUsuario,codAcervo) " +
-                            "values(now(),:txtCodUsuario,:txtPerfil,:txtAcervo,:txtFormulario,:txtEvento,:txtUnidade,:codUsuario,:codUnidadeAuditoria,:codPerfilUsuario,:codAcervo)";
+            String sqlAcesso = "insert into fennotra.HistoricoAcesso (datHoraEvento,txtCodUsuario,txtPerfil,txtAcervo,txtFormulario,txtEvento,txtUnidade,codUsuario,codUnidadeAuditoria,codPerfilUsuario,codAcervo) " +
+                               "values(" + fnDateTimeServidor() + ",@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9)";
 
             // The first six parameters are texts and the last four are integer codes, in the order of
             // the insert above. A code that is not a number (e.g. Acervo "null") is stored as NULL.
-            String[] nomes = { "txtCodUsuario", "txtPerfil", "txtAcervo", "txtFormulario", "txtEvento", "txtUnidade",
-                               "codUsuario", "codUnidadeAuditoria", "codPerfilUsuario", "codAcervo" };
             String[] textos = { usrLogin, usrPerfil, contexto.AcervoNome, formulario.Name, evento, usrSiglaUnidade + " - " + usrNomeUnidade,
                                 codUsrLogin, usrCodigoUnidade, usrCodPerfil, contexto.Acervo };
             object[] valores = new object[textos.Length];
@@ -1029,62 +1021,7 @@ namespace FenraTec
             {
                 // The insert runs on the shared connection, the session in which bdObterUltimoIdentity
                 // reads the identity (PostgreSQL currval needs the same session).
-                if (!ConectaPadrao.abrirConexao(stringConexaoFennotra)) return;
-
-                switch (ServidorBDFennotra)
-                {
-                    case clUsoGeral.ServidorBD.SQLServer:
-                        SqlCommand cmdSql = new SqlCommand(sqlSql, connPadraoSql);
-                        for (int i = 0; i < nomes.Length; i++)
-                            cmdSql.Parameters.Add("@" + nomes[i], i < 6 ? SqlDbType.VarChar : SqlDbType.Int).Value = valores[i];
-                        cmdSql.ExecuteNonQuery();
-                        cmdSql.Dispose();
-                        break;
-
-                    case clUsoGeral.ServidorBD.Oracle:
-                        OracleCommand cmdOra = new OracleCommand(sqlOra, connPadraoOra);
-                        for (int i = 0; i < nomes.Length; i++)
-                        {
-                            // The codes go as text and are converted by Oracle.
-                            OracleParameter opAcesso = new OracleParameter();
-                            opAcesso.OracleDbType = OracleDbType.Varchar2;
-                            opAcesso.ParameterName = nomes[i];
-                            opAcesso.Value = valores[i] is int ? valores[i].ToString() : valores[i];
-                            cmdOra.Parameters.Add(opAcesso);
-                        }
-                        cmdOra.ExecuteNonQuery();
-                        cmdOra.Dispose();
-                        break;
-
-                    case clUsoGeral.ServidorBD.MySql:
-                        MySqlCommand cmdMys = new MySqlCommand(sqlMys, connPadraoMySql);
-                        for (int i = 0; i < nomes.Length; i++)
-                        {
-                            MySqlParameter prmAcesso = new MySqlParameter("@" + nomes[i], i < 6 ? MySqlDbType.VarChar : MySqlDbType.Int32);
-                            prmAcesso.Value = valores[i];
-                            cmdMys.Parameters.Add(prmAcesso);
-                        }
-                        cmdMys.ExecuteNonQuery();
-                        cmdMys.Dispose();
-                        break;
-
-                    case clUsoGeral.ServidorBD.PgSql:
-                        NpgsqlCommand cmdPgS = new NpgsqlCommand(sqlPgS, connPadraoPgSql);
-                        for (int i = 0; i < nomes.Length; i++)
-                        {
-                            NpgsqlParameter npAcesso = new NpgsqlParameter();
-                            npAcesso.NpgsqlDbType = i < 6 ? NpgsqlTypes.NpgsqlDbType.Varchar : NpgsqlTypes.NpgsqlDbType.Integer;
-                            npAcesso.ParameterName = nomes[i];
-                            npAcesso.Value = valores[i];
-                            cmdPgS.Parameters.Add(npAcesso);
-                        }
-                        cmdPgS.ExecuteNonQuery();
-                        cmdPgS.Dispose();
-                        break;
-
-                    default:
-                        return;
-                }
+                if (!bdInterfaceExecuteNonQuery(sqlAcesso, valores)) return;
 
                 Int64 Id = bdObterUltimoIdentity("FENNOTRA", "HistoricoAcesso");
                 if (Id < 0) return;
