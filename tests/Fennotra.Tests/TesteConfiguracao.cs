@@ -159,9 +159,9 @@ namespace Fennotra.Tests
             fm.Show();
             Application.DoEvents();
             clUsoGeral.fnRegistrarDadosAcesso(fm);
-            incluirAtributo(fm, nome, "cliente", "txtCidade", 3);
+            incluirAtributo(fm, nome, "cliente", "nomCliente", 3);
             Assert.Equal(new[] { clUsoGeral.msgExito }, mensagens);
-            Assert.Equal(nome, valor("select txtNome from fennotra.Atributo where indClasse = 3 and codColunaTabela = " + codColuna("cliente", "txtCidade")));
+            Assert.Equal(nome, valor("select txtNome from fennotra.Atributo where indClasse = 3 and codColunaTabela = " + codColuna("cliente", "nomCliente")));
             string comando = valor("select txtSQL from fennotra.LogOperacaoBD where txtSQL like 'Insert into fennotra.Atributo%' order by codOperacaoBD desc limit 1");
             Assert.StartsWith("Insert into fennotra.Atributo (txtNome, codColunaTabela", comando);
             Assert.Contains("values (@p0, @p1,", comando);
