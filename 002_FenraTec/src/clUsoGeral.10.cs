@@ -48,7 +48,8 @@ namespace FenraTec
                 {
                     case ServidorBD.SQLServer:
                         fnRegistraComandoSql(ServidorBDFennotra, conexao, psqlL);
-                        SqlConnection oSQLBDConnection = new SqlConnection(conexao);
+                        using (SqlConnection oSQLBDConnection = new SqlConnection(conexao))
+                        {
                         oSQLBDConnection.Open();
 
                         // The summary table is created first and filled second. Temporary tables
@@ -73,6 +74,7 @@ namespace FenraTec
                         oSQLBDConnection.Close();
 
                         return oResultado;
+                        }
 
                     case ServidorBD.Oracle:
                         fnRegistraComandoSql(ServidorBDFennotra, conexao, psqlL);
@@ -183,7 +185,8 @@ namespace FenraTec
                         // In this overload the summary is read inside each branch, after the
                         // command is logged, and with that branch's own connection string.
                         DataTable tResumoSelecaoSql = fnObterResumoSelecaoLocal(produto, bdStringConexaoSql);
-                        SqlConnection oSQLBDConnection = new SqlConnection(bdStringConexaoSql);
+                        using (SqlConnection oSQLBDConnection = new SqlConnection(bdStringConexaoSql))
+                        {
                         oSQLBDConnection.Open();
                         if (!bdInterfaceExecuteNonQuery(oSQLBDConnection, bdTempNames(ServidorBD.SQLServer, qryCriarResumoSelecao))) return null;
                         if (!bdInterfaceExecuteNonQuery(oSQLBDConnection, fnCriaResumoSelecaoTmp(ServidorBD.SQLServer, tResumoSelecaoSql))) return null;
@@ -199,6 +202,7 @@ namespace FenraTec
                         oSQLBDConnection.Close();
 
                         return oResultado;
+                        }
 
 
                     case ServidorBD.Oracle:
@@ -448,7 +452,8 @@ namespace FenraTec
                         // The server name is taken from the original connection string, before any
                         // rewrite, and is passed to the insert generator.
                         string psqlConexao = fnNomeServidorConexao(produto, conexao);
-                        SqlConnection oSQLBDConnection = new SqlConnection(conexao);
+                        using (SqlConnection oSQLBDConnection = new SqlConnection(conexao))
+                        {
                         oSQLBDConnection.Open();
 
                         if (!bdInterfaceExecuteNonQuery(oSQLBDConnection, bdTempNames(ServidorBD.SQLServer, qryCriarElementosPesquisa))) return null;
@@ -478,11 +483,13 @@ namespace FenraTec
                         oSQLBDConnection.Close();
 
                         return oResultado;
+                        }
 
 
                     case ServidorBD.Oracle:                        
                         fnRegistraComandoSql(produto, conexao, psqlFinal);
-                        OracleConnection oOraBDConnection = new OracleConnection(conexao);
+                        using (OracleConnection oOraBDConnection = new OracleConnection(conexao))
+                        {
                         oOraBDConnection.Open();
                         if (!fnCriaResumoSelecaoTmp(oOraBDConnection, tResumoSelecao)) return null;
                         // The summary is filled before the elements table is cleared. Both steps
@@ -504,7 +511,8 @@ namespace FenraTec
                         // element in a single call. For example, 3 rows in pesquisaBase give
                         // ArrayBindCount 3, and one ExecuteNonQuery inserts 3 rows.
                         orclTblTmp.Value = elementosPesquisa;
-                        OracleCommand oraCommand = oOraBDConnection.CreateCommand();
+                        using (OracleCommand oraCommand = oOraBDConnection.CreateCommand())
+                        {
                         oraCommand.CommandText = bdTempNames(produto, String.Format(psqlIncluirElementosPesquisa, bdServidorTabelaTemp()));
                         oraCommand.ArrayBindCount = elementosPesquisa.Length;
                         oraCommand.Parameters.Add(orclTblTmp);
@@ -522,6 +530,8 @@ namespace FenraTec
                         oOraBDConnection.Close();
 
                         return oResultado;
+                        }
+                        }
 
                     case ServidorBD.MySql:                        
                         fnRegistraComandoSql(produto, conexao, psqlFinal);
@@ -530,7 +540,8 @@ namespace FenraTec
                         // the previous line. The rewritten string is used only to open the
                         // connection.
                         conexao = fnConexaoIP(produto, conexao); // My-SQL fica driblando quando uso outro pc na rede
-                        MySqlConnection oMySqlBDConnection = new MySqlConnection(conexao);
+                        using (MySqlConnection oMySqlBDConnection = new MySqlConnection(conexao))
+                        {
                         oMySqlBDConnection.Open();
 
                         // MySQL uses its own create and index scripts for the elements table, each
@@ -561,6 +572,7 @@ namespace FenraTec
                         oMySqlBDConnection.Close();
 
                         return oResultado;
+                        }
 
 
                     case ServidorBD.PgSql:
