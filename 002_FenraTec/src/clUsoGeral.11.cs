@@ -48,7 +48,8 @@ namespace FenraTec
                     case ServidorBD.SQLServer:
                         fnRegistraComandoSql(produto, conexao, psqlTemp);
                         string txt = fnNomeServidorConexao(produto, conexao);
-                        SqlConnection connSql = new SqlConnection(conexao);
+                        using (SqlConnection connSql = new SqlConnection(conexao))
+                        {
                         connSql.Open();
                         // Any statement that reports failure ends the search with null, the same
                         // result the catch blocks give, so callers only need to test for null.
@@ -76,9 +77,11 @@ namespace FenraTec
                         sqlCmdSql.Dispose();
                         connSql.Close();
                         return pesquisa;
+                        }
                     case ServidorBD.Oracle:
                         fnRegistraComandoSql(produto, conexao, psqlTemp);
-                        OracleConnection connOra = new OracleConnection(conexao);
+                        using (OracleConnection connOra = new OracleConnection(conexao))
+                        {
                         connOra.Open();
                         // On Oracle the summary is loaded through its own overload on the open
                         // connection, and the items table is emptied rather than created.
@@ -94,23 +97,30 @@ namespace FenraTec
                         OracleParameter sqlParamOra = new OracleParameter();
                         sqlParamOra.OracleDbType = OracleDbType.Varchar2;
                         sqlParamOra.Value = elementos;
-                        OracleCommand sqlCmdOra = connOra.CreateCommand();
+                        using (OracleCommand sqlCmdOra = connOra.CreateCommand())
+                        {
                         sqlCmdOra.CommandText = bdTempNames(ServidorBD.Oracle, string.Format(qryInsereElementosPesquisaOra, servidorConexao));
                         // ArrayBindCount must equal the array length; the command runs once per
                         // array element.
                         sqlCmdOra.ArrayBindCount = elementos.Length;
                         sqlCmdOra.Parameters.Add(sqlParamOra);
                         sqlCmdOra.ExecuteNonQuery();
-                        // The same command object is reused for the search, so its parameter stays
-                        // attached when the query runs.
+                        // The same command object is reused for the search, so its parameter and
+                        // bind count are cleared before the query runs.
+                        sqlCmdOra.Parameters.Clear();
+                        sqlCmdOra.ArrayBindCount = 0;
                         sqlCmdOra.CommandText = psqlTemp;
                         sqlCmdOra.CommandTimeout = connOra.ConnectionTimeout;
-                        OracleDataReader readerOra = sqlCmdOra.ExecuteReader();
+                        using (OracleDataReader readerOra = sqlCmdOra.ExecuteReader())
+                        {
                         pesquisa.Load(readerOra);
                         readerOra.Dispose();
                         sqlCmdOra.Dispose();
                         connOra.Close();
                         return pesquisa;
+                        }
+                        }
+                        }
                     case ServidorBD.MySql:
                         fnRegistraComandoSql(produto, conexao, psqlTemp);
                         // The server name is read from the connection string before fnConexaoIP
