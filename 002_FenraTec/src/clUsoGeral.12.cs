@@ -618,7 +618,7 @@ namespace FenraTec
                         return "J021 - Functionality not implemented! \n";
 
                     default:
-                        return clUsoGeral.msgNaoImplementada;
+                        return "J021 - Funcionalidade não Implementada! \n";
                 }
             }
         }
