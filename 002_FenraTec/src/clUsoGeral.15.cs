@@ -729,7 +729,7 @@ namespace FenraTec
                                 MySqlConnection mySqlConn = new MySqlConnection(bdStringConexaoMySql);
                                 mySqlConn.Open();
                                 connPadraoMySql = mySqlConn;
-                                bdInterfaceExecuteNonQuery(clUsoGeral.bdStringConexaoMySql, "set session sql_mode='no_backslash_escapes'");
+                                bdInterfaceExecuteNonQuery(mySqlConn, "set session sql_mode='no_backslash_escapes'");
                                 criarTabelasTemporárias(ServidorBD.MySql);
                             }
                             return true;
