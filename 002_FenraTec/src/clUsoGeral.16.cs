@@ -583,25 +583,25 @@ namespace FenraTec
                   case ServidorBD.SQLServer:
 
                     cmdSql.CommandText = comando;
-                    return cmdSql.ExecuteScalar() != null ? cmdSql.ExecuteScalar().ToString() : null;
+                    return cmdSql.ExecuteScalar()?.ToString();
 
 
                   case ServidorBD.Oracle:
 
                     cmdOra.CommandText = comando;
-                    return cmdOra.ExecuteScalar() != null ? cmdOra.ExecuteScalar().ToString() : null;
+                    return cmdOra.ExecuteScalar()?.ToString();
 
 
                   case ServidorBD.MySql:
                    
                     cmdMySql.CommandText = comando;
-                    return cmdMySql.ExecuteScalar() != null ? cmdMySql.ExecuteScalar().ToString() : null;
+                    return cmdMySql.ExecuteScalar()?.ToString();
 
 
                   case ServidorBD.PgSql:
                       
                     cmdPgSql.CommandText = comando;
-                    return cmdPgSql.ExecuteScalar() != null ? cmdPgSql.ExecuteScalar().ToString() : null;
+                    return cmdPgSql.ExecuteScalar()?.ToString();
 
 
                   default:
@@ -624,6 +624,7 @@ namespace FenraTec
                   // which avoids calling cancelar after concluir or a previous cancel.
                   if (cmdSql.Transaction != null) cancelar();
                   cmdSql.Transaction = null;
+                  clUsoGeral.mensagemFennotra(msgErroBD, ex.Message, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                   return null;
 
 
@@ -631,6 +632,7 @@ namespace FenraTec
 
                   if (cmdOra.Transaction != null) cancelar();
                   cmdOra.Transaction = null;
+                  clUsoGeral.mensagemFennotra(msgErroBD, ex.Message, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                   return null;
 
 
@@ -638,6 +640,7 @@ namespace FenraTec
 
                   if (cmdMySql.Transaction != null) cancelar();
                   cmdMySql.Transaction = null;
+                  clUsoGeral.mensagemFennotra(msgErroBD, ex.Message, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                   return null;
 
 
@@ -645,6 +648,7 @@ namespace FenraTec
 
                   if (cmdPgSql.Transaction != null) cancelar();
                   cmdPgSql.Transaction = null;
+                  clUsoGeral.mensagemFennotra(msgErroBD, ex.Message, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                   return null;
 
 
@@ -729,7 +733,7 @@ namespace FenraTec
                 } // switch - ServidorBDFennotra
 
             }
-            catch (Exception ex) when (ex is OracleException || ex is MySqlException || ex is SqlException)
+            catch (Exception ex) when (ex is OracleException || ex is MySqlException || ex is SqlException || ex is PostgresException)
             {
 
               switch (ServidorBDFennotra)
@@ -824,7 +828,7 @@ namespace FenraTec
                 } // switch - ServidorBDFennotra
 
             }
-            catch (Exception ex) when (ex is OracleException || ex is MySqlException || ex is SqlException)
+            catch (Exception ex) when (ex is OracleException || ex is MySqlException || ex is SqlException || ex is PostgresException)
             {
               switch (ServidorBDFennotra)
               {
@@ -849,6 +853,12 @@ namespace FenraTec
 
                   if (cmdMySql.Transaction != null) cancelar();
                   cmdMySql.Transaction = null;
+                  break;
+
+                case ServidorBD.PgSql:
+
+                  if (cmdPgSql.Transaction != null) cancelar();
+                  cmdPgSql.Transaction = null;
                   break;
                 
               } // switch
