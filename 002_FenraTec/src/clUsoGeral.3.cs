@@ -325,6 +325,11 @@ namespace FenraTec
             {
                 // The login is checked when FindOne contacts the directory. Bad credentials or an
                 // unreachable domain throw, which is the failure path below.
+                if (string.IsNullOrEmpty(password))
+                {
+                    mensagemErroAD = msgUsuarioInvalido.ToString();
+                    return false;
+                }
                 DirectoryEntry de = new DirectoryEntry(dominio, login, password);
                 DirectorySearcher ds = new DirectorySearcher(de);
                 SearchResult result = null;
@@ -470,6 +475,8 @@ namespace FenraTec
             codTema = 0;
             comando = string.Format(sql1, contexto.Acervo);
             DataTable rs = bdInterfaceDataReader(comando), rs1;
+            if (rs == null)
+                return false;
             // The first pass adds themes that have link attributes. Each entry gets a running
             // position as its route, order 0 and reference -1, which marks it as not yet
             // processed.
@@ -528,6 +535,8 @@ namespace FenraTec
                     codAtributo = Convert.ToInt32(rs.Rows[0]["codAtributo"]);
                     comando = string.Format(sql3, codPivot);
                     rs1 = bdInterfaceDataReader(comando);
+                    if (rs1 == null)
+                        return false;
                     // A pivot with no class-5 theme means the configuration is broken, so the
                     // build stops and the theme name is reported.
                     if (rs1.Rows.Count == 0)
