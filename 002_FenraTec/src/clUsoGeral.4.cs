@@ -137,10 +137,11 @@ namespace FenraTec
                     indhiper = IndicadorHiperTema.SubTema;
                     // An entry that has not been ordered yet (order 0) and is already marked 0 is
                     // preferred. Otherwise any entry of that theme that is not a projection entry
-                    // is used. If neither exists, estrut is null and the next line throws.
+                    // is used. If neither exists, the chain ends here.
                     estrut = strut.FirstOrDefault(x => x.nodoTema == Convert.ToInt16(codTema) && x.numOrdem == 0 && x.indicadorReferencia == 0);
 
                     if (estrut == null) estrut = strut.FirstOrDefault(x => x.nodoTema == Convert.ToInt16(codTema) && x.indicadorReferencia <= 0);
+                    if (estrut == null) break;
                     if (estrut.indicadorReferencia < 0) estrut.indicadorReferencia = 0;
 
                     if (estrut.numOrdem == 0)
