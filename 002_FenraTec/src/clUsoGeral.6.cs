@@ -156,7 +156,9 @@ namespace FenraTec
                         cmdInsertOracle.ExecuteNonQuery();
 
                         // The same command object is reused as the SELECT for the adapter. Its
-                        // array-bound parameter is still attached at this point.
+                        // array-bound parameter is removed first.
+                        cmdInsertOracle.Parameters.Clear();
+                        cmdInsertOracle.ArrayBindCount = 0;
                         cmdInsertOracle.CommandText = pqryMySql;
                         OracleDataAdapter adapterOracle = new OracleDataAdapter(cmdInsertOracle);
 
@@ -563,7 +565,7 @@ namespace FenraTec
                     try
                     {
                         //schema = banco
-                        DataTable lstMySql = bdInterfaceDataReader(produto, string.Format(qryMySQL, fnTextoSql(produto, banco.Trim().ToUpper()), fnTextoSql(produto, tabela.Trim().ToUpper())), strConexao);
+                        DataTable lstMySql = bdInterfaceDataReader(produto, string.Format(qryMySQL, fnTextoSql(produto, banco.Trim()), fnTextoSql(produto, tabela.Trim())), strConexao);
                         return lstMySql;
                     }
                     catch (Exception ex)
