@@ -165,14 +165,14 @@ namespace FenraTec
             
             string sqlMy = "update ##ExtratoCadastro{4} EC set nomeElemento = (select T{0}.{3} from {1} T{0} where EC.codElemento = T{0}.{2} ) where exists (select T{0}.{2} from {1} T{0} where EC.codElemento = T{0}.{2} ) ";
             string sqlOra = "update ##ExtratoCadastro{4} EC set EC.nomeElemento = (select T{0}.{3} from {1} T{0} where EC.codElemento = T{0}.{2} ) where exists (select T{0}.{2} from {1} T{0} where EC.codElemento = T{0}.{2} ) ";
-            string sqlSql = "update ##ExtratoCadastro{4} set nomeElemento = (select T{0}.{3} from {1} T{0} where ##ExtratoCadastro.codElemento = T{0}.{2} ) where exists (select T{0}.{2} from {1} T{0} where ##ExtratoCadastro.codElemento = T{0}.{2}) ";
-            string sqlPg = "update ##ExtratoCadastro{4} EC set EC.nomeElemento = (select T{0}.{3} from {1} T{0} where EC.codElemento = T{0}.{2} ) where exists (select T{0}.{2} from {1} T{0} where ##ExtratoCadastro.codElemento = T{0}.{2}) ";
+            string sqlSql = "update ##ExtratoCadastro{4} set nomeElemento = (select T{0}.{3} from {1} T{0} where ##ExtratoCadastro{4}.codElemento = T{0}.{2} ) where exists (select T{0}.{2} from {1} T{0} where ##ExtratoCadastro{4}.codElemento = T{0}.{2}) ";
+            string sqlPg = "update ##ExtratoCadastro{4} EC set nomeElemento = (select T{0}.{3} from {1} T{0} where EC.codElemento = T{0}.{2} ) where exists (select T{0}.{2} from {1} T{0} where EC.codElemento = T{0}.{2}) ";
 
             // Descrição em outra tabela
             string sqlMyT = "update ##ExtratoCadastro{3} EC set EC.nomeElemento = ({0} where EC.codElemento = T{1}.{2}) where exists (select T{1}.{2} from {4} T{1} where EC.codElemento = T{1}.{2}) ";
             string sqlOraT = "update ##ExtratoCadastro{3} EC set EC.nomeElemento = ({0} where EC.codElemento = T{1}.{2}) where exists (select T{1}.{2} from {4} T{1} where EC.codElemento = T{1}.{2}) ";
-            string sqlSqlT = "update ##ExtratoCadastro{3} set nomeElemento = ({0} where ##ExtratoCadastro.codElemento = T{1}.{2}) where exists (select T{1}.{2} from {4} T{1} where ##ExtratoCadastro.codElemento = T{1}.{2}) ";
-            string sqlPgT = "update ##ExtratoCadastro{3} EC set EC.nomeElemento = ({0} where EC.codElemento = T{1}.{2}) ";
+            string sqlSqlT = "update ##ExtratoCadastro{3} set nomeElemento = ({0} where ##ExtratoCadastro{3}.codElemento = T{1}.{2}) where exists (select T{1}.{2} from {4} T{1} where ##ExtratoCadastro{3}.codElemento = T{1}.{2}) ";
+            string sqlPgT = "update ##ExtratoCadastro{3} EC set nomeElemento = ({0} where EC.codElemento = T{1}.{2}) where exists (select T{1}.{2} from {4} T{1} where EC.codElemento = T{1}.{2}) ";
 
             string sqlJuncao = "inner join {3} T{4} ON T{1}.{2} = T{4}.{5} ";
             string sqlJuncaoColuna = "and  {0} T{1}.{2} = T{3}.{4} ";
@@ -236,7 +236,7 @@ namespace FenraTec
 
                 sql = string.Format(sqlTabIn, tabCod);
                 DataTable dtDescricao = bdInterfaceDataReader(sql);
-                if (dtDescricao == null)
+                if (dtDescricao == null || dtDescricao.Rows.Count == 0)
                     return false;
 
                 string tabelaFonteOrigem = tabCod;
@@ -567,7 +567,7 @@ namespace FenraTec
                     case ServidorBD.Oracle:
                         string[] arrayCodElemento = new string[quantidade];
                         string[] arrayNomeElemento = new string[quantidade];
-                        streamRd = new StreamReader(nomeArquivo, Encoding.ASCII);
+                        streamRd = new StreamReader(nomeArquivo, Encoding.UTF8);
                         string Linha = "";
                         string[] campos;
                         int i = 0;
@@ -699,7 +699,7 @@ namespace FenraTec
                         if (executavel == modoOperacao.Demo)
                             return true;
 
-                        StreamWriter myStreamSQL = new StreamWriter(nomeArquivoDados, false, Encoding.ASCII);
+                        StreamWriter myStreamSQL = new StreamWriter(nomeArquivoDados, false, new UTF8Encoding(false));
                         for (int i = 0; i < tabElementos.Rows.Count; i++)
                         {
                             myStreamSQL.Write(tabElementos.Rows[i][0].ToString() + "|" + tabElementos.Rows[i][1].ToString() + "\r\n");
@@ -712,7 +712,7 @@ namespace FenraTec
                         
 
                     case ServidorBD.PgSql:
-                        StreamWriter pgStream = new StreamWriter(nomeArquivoDados, false, Encoding.ASCII);
+                        StreamWriter pgStream = new StreamWriter(nomeArquivoDados, false, new UTF8Encoding(false));
                         for (int i = 0; i < tabElementos.Rows.Count; i++)
                         {
                             // Pgsql
@@ -763,7 +763,7 @@ namespace FenraTec
                         string[][] arrayCampos = new string[8][];
                         for (int c = 0; c < 8; c++) arrayCampos[c] = new string[numLinha];
                         decimal[] arrayValor = new decimal[numLinha];
-                        streamRd = new StreamReader(nomeArquivo, Encoding.ASCII);
+                        streamRd = new StreamReader(nomeArquivo, Encoding.UTF8);
                         string Linha = "";
                         string[] campos;
                         int i = 0;
@@ -848,7 +848,7 @@ namespace FenraTec
 
                     case ServidorBD.Oracle:
                         string[] arrayChave = new string[linhas];
-                        streamRd = new StreamReader(nomeArquivo, Encoding.ASCII);
+                        streamRd = new StreamReader(nomeArquivo, Encoding.UTF8);
                         string Linha = "";
                         int i = 0;
                         while ((Linha = streamRd.ReadLine()) != null)
