@@ -60,7 +60,6 @@ namespace FenraTec
         public static void fnRegistraTableLayout(Int64 Id, TableLayoutPanel tbl)
         {
             Control ctlAtual = null;
-            int iP = 1;
 
             // Only panels with TabIndex from 1 to 49 are recorded. Panels left at TabIndex 0, or
             // set to 50 or more, are skipped together with everything nested inside them.
@@ -69,17 +68,19 @@ namespace FenraTec
 
             for (int i = 0; i < tbl.RowCount; i++)
             {
-               
-             // Every row starts with the span reset to 1, so one tall control only affects the row
-             // it starts in.
-             iP = 1;
-
                 for (int j = 0; j < tbl.ColumnCount; j++)
                 {
                     ctlAtual = tbl.GetControlFromPosition(j, i);
 
                     if (ctlAtual == null) continue;                                      // Nao esta preenchida
                     if (!ctlAtual.Visible) continue;                                     // Esta ocultada
+
+                    // A control that started in an earlier row was already recorded there.
+                    if (tbl.GetPositionFromControl(ctlAtual).Row != i)
+                    {
+                        j += tbl.GetColumnSpan(ctlAtual) - 1;
+                        continue;
+                    }
 
                     // The match is on the exact runtime type name, so subclasses of these
                     // controls, which have different type names, fall through and are not
@@ -136,14 +137,9 @@ namespace FenraTec
                     // column. GetControlFromPosition returns the same spanning control for every
                     // cell it covers, so without this it would be recorded once per spanned cell.
                     j += tbl.GetColumnSpan(ctlAtual) - 1;
-                    // iP keeps the tallest row span seen in this row, so a control spanning 2 rows
-                    // gives iP = 2.
-                    if (tbl.GetRowSpan(ctlAtual) > iP) iP = tbl.GetRowSpan(ctlAtual);
                 }
-                // Jumps past the rows already covered by the tallest spanning control in this row.
-                // With iP = 2 the loop skips row i+1. Any control that starts in a skipped row is
-                // never recorded.
-                i += iP - 1;
+                // Rows covered by a tall control are still visited, so controls that start there
+                // are recorded. The tall control itself is recorded only in its starting row.
             }
         }
 
