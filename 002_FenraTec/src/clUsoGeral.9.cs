@@ -36,13 +36,12 @@ namespace FenraTec
                         var sqlConexao = new SqlConnection(conexao);
                         sqlConexao.Open();
                         var sqlComm = new SqlCommand(tempNames, sqlConexao);
-                        // ExecuteScalar runs twice here, so the statement reaches the server two
-                        // times. A statement with side effects applies them twice, and the value
-                        // returned comes from the second run. Null means no row came back. A
-                        // database NULL arrives as DBNull and becomes its ToString() text rather
-                        // than null.
-                        if (sqlComm.ExecuteScalar() != null)
-                            strY = sqlComm.ExecuteScalar().ToString();
+                        // ExecuteScalar runs once here, and its result is kept. Null means no row
+                        // came back. A database NULL arrives as DBNull and becomes its ToString()
+                        // text rather than null.
+                        var valorSql = sqlComm.ExecuteScalar();
+                        if (valorSql != null)
+                            strY = valorSql.ToString();
                         else
                             strY = null;
                         // Dispose and Close only run on success. An exception skips them, and the
@@ -55,8 +54,9 @@ namespace FenraTec
                         var oraConexao = new OracleConnection(conexao);
                         oraConexao.Open();
                         var oraComm = new OracleCommand(tempNames, oraConexao);
-                        if (oraComm.ExecuteScalar() != null)
-                            strY = oraComm.ExecuteScalar().ToString();
+                        var valorOra = oraComm.ExecuteScalar();
+                        if (valorOra != null)
+                            strY = valorOra.ToString();
                         else
                             strY = null;
                         oraComm.Dispose();
@@ -68,8 +68,9 @@ namespace FenraTec
                         var mySqlConexao = new MySqlConnection(conexao);
                         mySqlConexao.Open();
                         var mySqlComm = new MySqlCommand(tempNames, mySqlConexao);
-                        if (mySqlComm.ExecuteScalar() != null)
-                            strY = mySqlComm.ExecuteScalar().ToString();
+                        var valorMySql = mySqlComm.ExecuteScalar();
+                        if (valorMySql != null)
+                            strY = valorMySql.ToString();
                         else
                             strY = null;
                         mySqlComm.Dispose();
@@ -81,8 +82,9 @@ namespace FenraTec
                         var pgSqlConnection = new NpgsqlConnection(conexao);
                         pgSqlConnection.Open();
                         var pgSqlCommand = new NpgsqlCommand(tempNames, pgSqlConnection);
-                        if (pgSqlCommand.ExecuteScalar() != null)
-                            strY = pgSqlCommand.ExecuteScalar().ToString();
+                        var valorPgSql = pgSqlCommand.ExecuteScalar();
+                        if (valorPgSql != null)
+                            strY = valorPgSql.ToString();
                         else
                             strY = null;
                         pgSqlCommand.Dispose();
@@ -125,8 +127,9 @@ namespace FenraTec
                         var sqlConexao = new SqlConnection(conexao);
                         sqlConexao.Open();
                         var sqlComm = new SqlCommand(tempNames, sqlConexao);
-                        if (sqlComm.ExecuteScalar() != null)
-                            strY = sqlComm.ExecuteScalar().ToString();
+                        var valorSql = sqlComm.ExecuteScalar();
+                        if (valorSql != null)
+                            strY = valorSql.ToString();
                         else
                             strY = null;
                         sqlComm.Dispose();
@@ -137,8 +140,9 @@ namespace FenraTec
                         var oraConexao = new OracleConnection(conexao);
                         oraConexao.Open();
                         var oraComm = new OracleCommand(tempNames, oraConexao);
-                        if (oraComm.ExecuteScalar() != null)
-                            strY = oraComm.ExecuteScalar().ToString();
+                        var valorOra = oraComm.ExecuteScalar();
+                        if (valorOra != null)
+                            strY = valorOra.ToString();
                         else
                             strY = null;
                         oraComm.Dispose();
@@ -150,8 +154,9 @@ namespace FenraTec
                         var mySqlConexao = new MySqlConnection(conexao);
                         mySqlConexao.Open();
                         var mySqlComm = new MySqlCommand(tempNames, mySqlConexao);
-                        if (mySqlComm.ExecuteScalar() != null)
-                            strY = mySqlComm.ExecuteScalar().ToString();
+                        var valorMySql = mySqlComm.ExecuteScalar();
+                        if (valorMySql != null)
+                            strY = valorMySql.ToString();
                         else
                             strY = null;
                         mySqlComm.Dispose();
@@ -163,8 +168,9 @@ namespace FenraTec
                         var pgSqlConnection = new NpgsqlConnection(conexao);
                         pgSqlConnection.Open();
                         var pgSqlCommand = new NpgsqlCommand(tempNames, pgSqlConnection);
-                        if (pgSqlCommand.ExecuteScalar() != null)
-                            strY = pgSqlCommand.ExecuteScalar().ToString();
+                        var valorPgSql = pgSqlCommand.ExecuteScalar();
+                        if (valorPgSql != null)
+                            strY = valorPgSql.ToString();
                         else
                             strY = null;
                         pgSqlCommand.Dispose();
@@ -189,8 +195,7 @@ namespace FenraTec
         }
         /// <summary>
         /// Uses a connection the caller has already opened and owns. It is neither opened nor
-        /// closed here, and it must be open before the call. The scalar query still runs twice, as
-        /// in the string overloads.
+        /// closed here, and it must be open before the call.
         /// </summary>
         public static string bdInterfaceExecuteScalar(SqlConnection conexao, string psql)
         {
@@ -199,8 +204,9 @@ namespace FenraTec
             try
             {
                 var sqlComm = new SqlCommand(tempNames, conexao);
-                if (sqlComm.ExecuteScalar() != null)
-                    strY = sqlComm.ExecuteScalar().ToString();
+                var valorSql = sqlComm.ExecuteScalar();
+                if (valorSql != null)
+                    strY = valorSql.ToString();
                 else
                     strY = null;
                 sqlComm.Dispose();
@@ -228,8 +234,9 @@ namespace FenraTec
             try
             {
                 var oraComm = new OracleCommand(tempNames, conexao);
-                if (oraComm.ExecuteScalar() != null)
-                    strY = oraComm.ExecuteScalar().ToString();
+                var valorOra = oraComm.ExecuteScalar();
+                if (valorOra != null)
+                    strY = valorOra.ToString();
                 else
                     strY = null;
                 oraComm.Dispose();
@@ -257,8 +264,9 @@ namespace FenraTec
             try
             {
                 var mySqlComm = new MySqlCommand(tempNames, conexao);
-                if (mySqlComm.ExecuteScalar() != null)
-                    strY = mySqlComm.ExecuteScalar().ToString();
+                var valorMySql = mySqlComm.ExecuteScalar();
+                if (valorMySql != null)
+                    strY = valorMySql.ToString();
                 else
                     strY = null;
                 mySqlComm.Dispose();
@@ -285,8 +293,9 @@ namespace FenraTec
             try
             {
                 var pgSqlCommand = new NpgsqlCommand(tempNames, conexao);
-                if (pgSqlCommand.ExecuteScalar() != null)
-                    strY = pgSqlCommand.ExecuteScalar().ToString();
+                var valorPgSql = pgSqlCommand.ExecuteScalar();
+                if (valorPgSql != null)
+                    strY = valorPgSql.ToString();
                 else
                     strY = null;
                 pgSqlCommand.Dispose();
@@ -568,7 +577,7 @@ namespace FenraTec
                 // also fails, the user sees the retry's message and then this one as well.
                 // Substring(0, 9) throws when the message is shorter than nine characters, and
                 // that exception leaves this catch block uncaught.
-                if (err.Message.Substring(0, 9) == "ORA-00001")
+                if (err.Message.Substring(0, 9) == "ORA-00001" && conexao != connPadraoOra)
                     if (bdInterfaceExecuteNonQuery(connPadraoOra, tempNames))
                         return true;
                 mensagemFennotra(msgErroBD, err.Message, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Hand);
