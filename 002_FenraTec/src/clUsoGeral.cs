@@ -596,8 +596,7 @@ namespace FenraTec
 
             string resultado = "";
 
-            if (codAtributo != "0")
-                resultado = bdInterfaceExecuteScalar(string.Format(comandoSql, codAtributo, codColuna, codPivot));
+            resultado = bdInterfaceExecuteScalar(string.Format(comandoSql, codAtributo, codColuna, codPivot));
 
             if (resultado != "0")
                 return msgColunaJaUsada;

@@ -120,10 +120,10 @@ namespace Fennotra
                 Resposta += clUsoGeral.msgCamposInconsistentes;
 
             Resposta += clUsoGeral.testeUnicidade("Atributo", "txtNome", txtNome.Text, "codAtributo", Tag.ToString(), "codTabelaBD", cboTabela.SelectedValue.ToString(), "codColunaTabela");
-            // A coluna pivotada pode servir a mais de um pivot; a unicidade dela é pelo pivot (testada só na alteração)
+            // A coluna pivotada pode servir a mais de um pivot; a unicidade dela é pelo pivot
             if (classe != clUsoGeral.TipoAtributo.Pivotado)
                 Resposta += clUsoGeral.testeUnicidade((int)classe, Tag.ToString(), cboColuna.SelectedValue.ToString());
-            else if (Tag.ToString() != "0")
+            else
                 Resposta += clUsoGeral.testeUnicidade(Tag.ToString(), cboColuna.SelectedValue.ToString(), codPivot);
             if (Resposta != "")
             {
