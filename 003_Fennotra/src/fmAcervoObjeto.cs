@@ -140,7 +140,9 @@ namespace Fennotra
                         clUsoGeral.bdInterfaceEmTransacao.incluir(updt);
                     }
             }
-            updt = string.Format(qryObjetosAcervoLoad, Tag.ToString()); ;
+            updt = string.Format(qryObjetosAcervoLoad, Tag.ToString(),
+                clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySql ? "2" : "",
+                clUsoGeral.ServidorBDFennotra == clUsoGeral.ServidorBD.MySql ? "3" : ""); ;
            if( clUsoGeral.bdInterfaceEmTransacao.concluir())
                 if (clUsoGeral.fnCarregaGrid(dtgObjeto, updt, labFuncionalidade))
                 {
