@@ -111,11 +111,11 @@ namespace Fennotra
         string qryHistoricoPesquisa        = @"select * from fennotra.historicoPesquisa where codPesquisa = {0} ";
         string qryNomePesquisa             = clDicionario.palImportar;
         string qrySelecionarHistoricoPesquisaFiltroSql  
-                                           = @"select codPesquisa AS codItem, convert(varchar,codPesquisa) + ' - ' + txtDescricao AS txtItem from fennotra.HistoricoPesquisa where codTipoElemento = {0} {2} and upper(txtDescricao) like upper('%{1}%') OR convert(varchar,codPesquisa) like '%{1}%' order by codPesquisa desc ";                                                
+                                           = @"select codPesquisa AS codItem, convert(varchar,codPesquisa) + ' - ' + txtDescricao AS txtItem from fennotra.HistoricoPesquisa where codTipoElemento = {0} {2} and (upper(txtDescricao) like upper('%{1}%') OR convert(varchar,codPesquisa) like '%{1}%') order by codPesquisa desc ";                                                
         string qrySelecionarHistoricoPesquisaFiltroOra  
-                                           = @"select codPesquisa AS codItem, to_char(codPesquisa) || ' - ' || txtDescricao AS txtItem from fennotra.HistoricoPesquisa where codTipoElemento = {0} {2} and upper(txtDescricao) like upper('%{1}%') OR to_char(codPesquisa) like '%{1}%' order by codPesquisa desc ";                                                
+                                           = @"select codPesquisa AS codItem, to_char(codPesquisa) || ' - ' || txtDescricao AS txtItem from fennotra.HistoricoPesquisa where codTipoElemento = {0} {2} and (upper(txtDescricao) like upper('%{1}%') OR to_char(codPesquisa) like '%{1}%') order by codPesquisa desc ";                                                
         string qrySelecionarHistoricoPesquisaFiltroMy  
-                                           = @"select codPesquisa AS codItem, concat(codPesquisa,' - ', txtDescricao) AS txtItem from fennotra.HistoricoPesquisa where codTipoElemento = {0} {2}  and upper(txtDescricao) like upper('%{1}%') OR CONVERT(codPesquisa,CHAR) like '%{1}%' order by codPesquisa desc ";                                                                
+                                           = @"select codPesquisa AS codItem, concat(codPesquisa,' - ', txtDescricao) AS txtItem from fennotra.HistoricoPesquisa where codTipoElemento = {0} {2}  and (upper(txtDescricao) like upper('%{1}%') OR CONVERT(codPesquisa,CHAR) like '%{1}%') order by codPesquisa desc ";                                                                
         string qryMarcarElementosParticipantes        
                                            = @"update ##ElementosSelecao set indRegistroSelecionado = 1 where codAtributo = {0}  ";        
         string qryCriarCodigoSelecionado   = "insert into ##CodigoAnalisado (codigo, descricao, chave,txtSQL) select codCodigo, txtDescricao, codChave, txtSQL from fennotra.selecao where codPesquisa = {0} and codAtributo = {1} and indTipo = 1 ";
@@ -1357,7 +1357,7 @@ namespace Fennotra
                     clUsoGeral.mensagemFennotra(clUsoGeral.msgErroGerarString, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            bool bValidacao = false;
+            bool bValidacao = qrs == "";
             if (qrs != "")
                 if (clUsoGeral.bdInterfaceEmTransacao.incluir(qryAtualizaIndicadorSelecao))
                     if (clUsoGeral.bdInterfaceEmTransacao.incluir(qryLimparElementosPesquisaWRK))
