@@ -180,6 +180,7 @@ namespace Fennotra
                         txtLogin.Focus();
                         return;
                     }
+                    clUsoGeral.codUsrLogin = varCodUser;
                    break;
 
                 case clUsoGeral.modoAutenticacao.Others:
@@ -190,6 +191,7 @@ namespace Fennotra
                         txtLogin.Focus();
                         return;
                     }
+                    clUsoGeral.codUsrLogin = varCodUser;
                     break;
             }
 
