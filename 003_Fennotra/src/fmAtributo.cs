@@ -134,6 +134,8 @@ namespace Fennotra
         {
             base.btnAlterar_Click(sender, e);
 
+            if (dtgAtributo.CurrentRow == null || dtgAtributo.SelectedRows.Count == 0) return;
+
             fmAtributoMan f2 = new fmAtributoMan();
             f2.Owner = this;
 
