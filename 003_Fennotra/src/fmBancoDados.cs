@@ -74,11 +74,18 @@ namespace Fennotra
             fmBancoDadosMan frm = new fmBancoDadosMan();
             frm.Owner = this;
             frm.Tag = dtgBancoDados.CurrentRow.Cells["codBancoDados"].Value.ToString();
-            int currentRowId = this.dtgBancoDados.SelectedRows[0].Index;
+            string codAtual = dtgBancoDados.CurrentRow.Cells["codBancoDados"].Value.ToString();
             frm.ShowDialog();
             cboPesquisa_SelectedIndexChanged(sender, e);
-            dtgBancoDados.Rows[currentRowId].Selected = true;
-            dtgBancoDados.CurrentCell = dtgBancoDados.Rows[currentRowId].Cells[1];
+            foreach (DataGridViewRow row in dtgBancoDados.Rows)
+            {
+                if (Convert.ToString(row.Cells["codBancoDados"].Value) == codAtual)
+                {
+                    row.Selected = true;
+                    dtgBancoDados.CurrentCell = row.Cells[1];
+                    break;
+                }
+            }
         }
 
         public override void btnExcluir_Click(object sender, EventArgs e)
