@@ -241,7 +241,7 @@ namespace Fennotra
         {
             
             clUsoGeral.usrClickGrid(dtgHistoricoPesquisa, e, "chbSelecionar");
-            if (dtgHistoricoPesquisa.CurrentRow.Index < 0) return;
+            if (e.RowIndex < 0) return;
             labDescricao.Text = dtgHistoricoPesquisa.Rows[e.RowIndex].Cells["txtDescricao"].Value.ToString();
         }
 
