@@ -132,6 +132,7 @@ namespace Fennotra
 
             //Guarda o índice da linha que está selecionada na grid
             int linha = dtgColuna.SelectedRows[0].Index;
+            string codColuna = dtgColuna.CurrentRow.Cells["codColunaTabela"].Value.ToString();
             tela.ShowDialog();
             clUsoGeral.fnCriarEnderecosCombo(cboPesquisa);
 
@@ -140,8 +141,12 @@ namespace Fennotra
                 cboPesquisa_SelectedIndexChanged(sender, e);
 
                 //Após carregar o grid novamente, seleciona a linha que estava selecionada antes de carregar, ou seja traz a linha para o mesmo lugar, onde estava antes.
-                dtgColuna.Rows[linha].Selected = true;
-                dtgColuna.CurrentCell = dtgColuna.Rows[linha].Cells[1];
+                linha = dtgColuna.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["codColunaTabela"].Value) == codColuna).Select(r => r.Index).DefaultIfEmpty(-1).First();
+                if (linha >= 0)
+                {
+                    dtgColuna.Rows[linha].Selected = true;
+                    dtgColuna.CurrentCell = dtgColuna.Rows[linha].Cells[1];
+                }
             }
         }
 
