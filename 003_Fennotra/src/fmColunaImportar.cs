@@ -133,7 +133,7 @@ namespace Fennotra
                                 // the character length, which may be empty.
                                 if ((this.dtgColuna.Rows[this.dtgColuna.Rows.Count - 1].Cells["indTipo"].Value.ToString() == 2.ToString()) && (row["NUMERIC_PRECISION"].ToString() != ""))
                                 {
-                                    this.dtgColuna.Rows[this.dtgColuna.Rows.Count - 1].Cells["tamMaximo"].Value = (Convert.ToInt32(row["NUMERIC_PRECISION"].ToString()) + Convert.ToInt32(row["NUMERIC_SCALE"].ToString())).ToString();
+                                    this.dtgColuna.Rows[this.dtgColuna.Rows.Count - 1].Cells["tamMaximo"].Value = (Convert.ToInt32(row["NUMERIC_PRECISION"].ToString()) + ((row["NUMERIC_SCALE"].ToString() == "") ? 0 : Convert.ToInt32(row["NUMERIC_SCALE"].ToString()))).ToString();
                                 }
                                 else
                                 {
