@@ -67,6 +67,9 @@ namespace Fennotra
                     txtTabela.Tag = clUsoGeral.contexto.codTabela;
             }
             txtTabela.Text = clUsoGeral.caminhoObjeto(clUsoGeral.ObjetoBD.Tabela, txtTabela.Tag.ToString(), clUsoGeral.ObjetoBD.Tabela);
+            // Na inclusão o nome da coluna é digitado; na alteração fica como foi catalogado.
+            txtColuna.ReadOnly = Tag.ToString() != "0";
+            txtColuna.TabStop = !txtColuna.ReadOnly;
         }
         private void cboTipo_SelectedIndexChanged(object sender, EventArgs e)
         {
