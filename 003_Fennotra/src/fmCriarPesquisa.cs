@@ -534,6 +534,10 @@ namespace Fennotra
                 MessageBoxIcon.Information);
             dtgElementos.Rows.Clear();
             linha = 0;
+            //Atualizar ações referentes ao seleção do programa
+            btnExcluir.Enabled = dtgElementos.RowCount > 0;
+            btnSalvar.Enabled = btnExcluir.Enabled;
+            cboTipoElemento.Enabled = !btnExcluir.Enabled;
         }
 
         /// <summary>
