@@ -321,7 +321,7 @@ namespace Fennotra
             clUsoGeral.fnRegistrarDadosAcesso(this, (Button)sender);
 
             // Prepara o envio dos elementos na pesquisa para o extrato de cadastro.
-            string ncbde = clUsoGeral.bdServidorTabelaExtracao(cboTipoElementoDe.SelectedValue.ToString());
+            string ncbde = clUsoGeral.bdServidorTabelaExtracao(cboTipoElementoPara.SelectedValue.ToString());
 
             if (!clUsoGeral.bdInterfaceEmTransacao.iniciar())
                 return;
@@ -532,7 +532,7 @@ namespace Fennotra
         private string qryListHistoricoPesquisaFiltroPgSql =
         "select codPesquisa AS codItem, concat(codPesquisa,' - ', txtDescricao) AS txtItem " +
         "from fennotra.HistoricoPesquisa where codTipoElemento = {0} {2} and " +
-        "(upper(txtDescricao) like upper('%{1}%') OR CONVERT(codPesquisa,CHAR) like '%{1}%') " +
+        "(upper(txtDescricao) like upper('%{1}%') OR CAST(codPesquisa AS VARCHAR) like '%{1}%') " +
         "order by codPesquisa desc ";
 
         private string qryListHistoricoPesquisaFiltro

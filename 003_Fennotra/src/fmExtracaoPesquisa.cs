@@ -76,7 +76,7 @@ namespace Fennotra
         private string qryListHistoricoPesquisaFiltroOra = "select codPesquisa AS codItem, to_char(codPesquisa) || ' - ' || txtDescricao AS txtItem from fennotra.HistoricoPesquisa where codOperacao in (1,5) and codTipoElemento = {0} {2} and (txtDescricao like '%{1}%' OR to_char(codPesquisa) like '%{1}%') order by codPesquisa desc ";
 
         private string qryListHistoricoPesquisaFiltroMy = "select codPesquisa AS codItem, concat(codPesquisa,' - ', txtDescricao) AS txtItem from fennotra.HistoricoPesquisa where codOperacao in (1,5) and codTipoElemento = {0} {2} and (txtDescricao like '%{1}%' OR CONVERT(codPesquisa,CHAR) like '%{1}%') order by codPesquisa desc ";
-        private string qryListHistoricoPesquisaFiltroPgSql = "select codPesquisa AS codItem, concat(codPesquisa,' - ', txtDescricao) AS txtItem from fennotra.HistoricoPesquisa where codOperacao in (1,5) and codTipoElemento = {0} {2} and (txtDescricao like '%{1}%' OR CONVERT(codPesquisa,CHAR) like '%{1}%') order by codPesquisa desc ";
+        private string qryListHistoricoPesquisaFiltroPgSql = "select codPesquisa AS codItem, concat(codPesquisa,' - ', txtDescricao) AS txtItem from fennotra.HistoricoPesquisa where codOperacao in (1,5) and codTipoElemento = {0} {2} and (txtDescricao like '%{1}%' OR cast(codPesquisa as varchar) like '%{1}%') order by codPesquisa desc ";
 
         /// <summary>
         /// This one picks by clUsoGeral.ServidorBDFennotra, not by produto.
