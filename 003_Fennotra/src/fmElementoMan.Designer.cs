@@ -29,6 +29,7 @@ namespace Fennotra
         private void InitializeComponent()
         {
             this.tblCentral = new System.Windows.Forms.TableLayoutPanel();
+            this.tblSituacao = new System.Windows.Forms.TableLayoutPanel();
             this.labSituacao = new System.Windows.Forms.Label();
             this.radVigente = new System.Windows.Forms.RadioButton();
             this.radNaoVigente = new System.Windows.Forms.RadioButton();
@@ -62,8 +63,7 @@ namespace Fennotra
             this.tblCentral.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
             this.tblCentral.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
             this.tblCentral.Controls.Add(this.labSituacao, 1, 7);
-            this.tblCentral.Controls.Add(this.radVigente, 2, 7);
-            this.tblCentral.Controls.Add(this.radNaoVigente, 3, 7);
+            this.tblCentral.Controls.Add(this.tblSituacao, 2, 7);
             this.tblCentral.Controls.Add(this.labElemento, 0, 0);
             this.tblCentral.Controls.Add(this.txtElemento, 1, 0);
             this.tblCentral.Controls.Add(this.txtSigla, 1, 1);
@@ -97,6 +97,21 @@ namespace Fennotra
             this.tblCentral.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
             this.tblCentral.Size = new System.Drawing.Size(917, 386);
             this.tblCentral.TabIndex = 0;
+            // 
+            // tblSituacao
+            // 
+            this.tblSituacao.ColumnCount = 2;
+            this.tblSituacao.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tblSituacao.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tblCentral.SetColumnSpan(this.tblSituacao, 2);
+            this.tblSituacao.Controls.Add(this.radVigente, 0, 0);
+            this.tblSituacao.Controls.Add(this.radNaoVigente, 1, 0);
+            this.tblSituacao.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblSituacao.Margin = new System.Windows.Forms.Padding(0);
+            this.tblSituacao.Name = "tblSituacao";
+            this.tblSituacao.RowCount = 1;
+            this.tblSituacao.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblSituacao.TabIndex = 64;
             // 
             // labSituacao
             // 
@@ -366,6 +381,7 @@ namespace Fennotra
 
         #endregion
         public System.Windows.Forms.TableLayoutPanel tblCentral;
+        private System.Windows.Forms.TableLayoutPanel tblSituacao;
         public System.Windows.Forms.RadioButton radVigente;
         public System.Windows.Forms.RadioButton radNaoVigente;
         private System.Windows.Forms.Label labElemento;

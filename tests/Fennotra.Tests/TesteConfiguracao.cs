@@ -219,13 +219,16 @@ namespace Fennotra.Tests
                 controle<TextBox>(dlg, "txtSigla").Text = "CLIJ9";
                 controle<TextBox>(dlg, "txtElemento").Text = "Cliente J9";
                 controle<TextBox>(dlg, "txtDescricao").Text = "Cliente da amostra";
+                // Marcar o combo a filtrar não desmarca a situação (Vigente)
+                controle<RadioButton>(dlg, "radCboTabela").Checked = true;
                 controle<Button>(dlg, "btnSalvar").PerformClick();
                 dlg.Close();
             });
             fm.btnIncluir_Click(null, EventArgs.Empty);
 
             Assert.Equal(new[] { clUsoGeral.msgExito }, mensagens);
-            var dados = clUsoGeral.bdInterfaceDataReader("select codChaveElemento, codDescricaoElemento from fennotra.TipoElemento where txtSigla = 'CLIJ9'").Rows[0];
+            var dados = clUsoGeral.bdInterfaceDataReader("select codChaveElemento, codDescricaoElemento, indSituacao from fennotra.TipoElemento where txtSigla = 'CLIJ9'").Rows[0];
+            Assert.Equal("1", dados["indSituacao"].ToString());
             Assert.Equal(codColuna("cliente", "codCliente"), dados["codChaveElemento"].ToString());
             Assert.Equal(codColuna("cliente", "nomCliente"), dados["codDescricaoElemento"].ToString());
             Assert.Contains(controle<DataGridView>(fm, "dtgElemento").Rows.Cast<DataGridViewRow>(), r => r.Cells["txtSigla"].Value.ToString() == "CLIJ9");
