@@ -85,9 +85,11 @@ namespace Fennotra {
 			}
 			// Label width is the average name length plus a third: 120 characters over 10 names
 			// gives 12, then 16, so the minimum horizontal step is 112.
-			comptoTexto=comprimentoTotal/comprimentoQtd;
-			comptoTexto+=comptoTexto/3;
-			passoHorizontalMin=comptoTexto*7;
+			if (comprimentoQtd>0) {
+				comptoTexto=comprimentoTotal/comprimentoQtd;
+				comptoTexto+=comptoTexto/3;
+				passoHorizontalMin=comptoTexto*7;
+			}
 
 			cboPesquisa.Refresh();
 			cboPesquisa.Items.Add(clUsoGeral.contexto.AcervoNome);
@@ -119,7 +121,7 @@ namespace Fennotra {
 				if (txtPalavra.Text.Trim()!="" && txtPalavra.Text.Length<=tema.Length && tema.ToUpper().IndexOf(txtPalavra.Text.ToUpper())>-1) parteDoFiltro=true;
 				// With comptoTexto 16, a 20-character name is drawn as its first 15 characters
 				// plus "...".
-				if (temasGraf[i].NumOrdem!=(dtg.Rows.Count-1) && tema.Length>comptoTexto) tema=tema.Substring(0,comptoTexto-1)+"...";
+				if (comptoTexto>0 && temasGraf[i].NumOrdem!=(dtg.Rows.Count-1) && tema.Length>comptoTexto) tema=tema.Substring(0,comptoTexto-1)+"...";
 				canvas.FillEllipse(brocha, posX-retanguloX/2, posY-retanguloY/2, retanguloX, retanguloY);
 				if (parteDoFiltro) canvas.DrawString(tema, fonte, brochaFiltro, new Point(posX+retanguloX/2+passoTexto, posY-passoTexto));
 				else canvas.DrawString(tema, fonte, brocha, new Point(posX+retanguloX/2+passoTexto, posY-passoTexto));
@@ -179,6 +181,7 @@ namespace Fennotra {
 							// When a theme is already placed, the next cell to the left is drawn
 							// one step below it and linked to it.
 							j--;
+							if (j<1 || dtg.Rows[i].Cells[j].Value==null || dtg.Rows[i].Cells[j].Value.ToString().Length<2) continue;
 							conteudo=dtg.Rows[i].Cells[j].Value.ToString();
 							tema=conteudo.Substring(0,conteudo.Length-2).Trim();
 							posY=graf.PosY+passoVertical;
