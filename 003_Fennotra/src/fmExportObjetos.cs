@@ -461,7 +461,7 @@ namespace Fennotra
                             gerarDadosTabela(tbColuna, 24);
 
                             // 25: Atributos
-                            tbObjetoTabelaBD = clUsoGeral.bdInterfaceDataReader(String.Format(qryAtributos, dtgTabela.Rows[j].Cells["codTabelaBD"].Value.ToString()));
+                            tbObjetoTabelaBD = clUsoGeral.bdInterfaceDataReader(String.Format(qryAtributos, strTabelaBD));
 
                             select = gerarSelectClause(tbObjetoTabelaBD);
                             linha = String.Format(fmtLinhaDados, ++nLinha, 25, 1) + select;
