@@ -220,10 +220,10 @@ namespace Fennotra
         /// visibility fragment. The word is matched against the description and against the search
         /// code as text.
         /// </summary>
-        private string qryListHistoricoPesquisaFiltroSql = "select codPesquisa AS codItem, convert(varchar,codPesquisa) + ' - ' + txtDescricao AS txtItem from fennotra.HistoricoPesquisa where codTipoElemento = {0} {2} and txtDescricao like '%{1}%' OR convert(varchar,codPesquisa) like '%{1}%' order by codPesquisa desc ";
-        private string qryListHistoricoPesquisaFiltroOra = "select codPesquisa AS codItem, to_char(codPesquisa) || ' - ' || txtDescricao AS txtItem from fennotra.HistoricoPesquisa where codTipoElemento = {0} {2} and txtDescricao like '%{1}%' OR to_char(codPesquisa) like '%{1}%' order by codPesquisa desc ";
-        private string qryListHistoricoPesquisaFiltroMy = "select codPesquisa AS codItem, concat(codPesquisa,' - ', txtDescricao) AS txtItem from fennotra.HistoricoPesquisa where codTipoElemento = {0} {2} and txtDescricao like '%{1}%' OR CONVERT(codPesquisa,CHAR) like '%{1}%' order by codPesquisa desc ";
-        private string qryListHistoricoPesquisaFiltroPgSql = "select codPesquisa AS codItem, concat(codPesquisa,' - ', txtDescricao) AS txtItem from fennotra.HistoricoPesquisa where codTipoElemento = {0} {2} and txtDescricao like '%{1}%' OR CONVERT(codPesquisa,CHAR) like '%{1}%' order by codPesquisa desc ";
+        private string qryListHistoricoPesquisaFiltroSql = "select codPesquisa AS codItem, convert(varchar,codPesquisa) + ' - ' + txtDescricao AS txtItem from fennotra.HistoricoPesquisa where codTipoElemento = {0} {2} and (txtDescricao like '%{1}%' OR convert(varchar,codPesquisa) like '%{1}%') order by codPesquisa desc ";
+        private string qryListHistoricoPesquisaFiltroOra = "select codPesquisa AS codItem, to_char(codPesquisa) || ' - ' || txtDescricao AS txtItem from fennotra.HistoricoPesquisa where codTipoElemento = {0} {2} and (txtDescricao like '%{1}%' OR to_char(codPesquisa) like '%{1}%') order by codPesquisa desc ";
+        private string qryListHistoricoPesquisaFiltroMy = "select codPesquisa AS codItem, concat(codPesquisa,' - ', txtDescricao) AS txtItem from fennotra.HistoricoPesquisa where codTipoElemento = {0} {2} and (txtDescricao like '%{1}%' OR CONVERT(codPesquisa,CHAR) like '%{1}%') order by codPesquisa desc ";
+        private string qryListHistoricoPesquisaFiltroPgSql = "select codPesquisa AS codItem, concat(codPesquisa,' - ', txtDescricao) AS txtItem from fennotra.HistoricoPesquisa where codTipoElemento = {0} {2} and (txtDescricao like '%{1}%' OR cast(codPesquisa as varchar) like '%{1}%') order by codPesquisa desc ";
         /// <summary>
         /// {0} is the element type and {1} the acervo; only models with indSituacao = 1 are listed.
         /// </summary>
@@ -951,7 +951,7 @@ namespace Fennotra
                     codPivot = RowTemp2["codPivot"].ToString();
 
                     // obtem o servidor para o acesso à tabela elemento
-                    sql = string.Format(qryObterServidorTabelaAcervo, clUsoGeral.contexto.Acervo, codTabelaElementoChave);
+                    sql = string.Format(qryObterServidorTabelaAcervo, clUsoGeral.contexto.Acervo, codTabela);
                     DataTable TBTemaServ2 = clUsoGeral.bdInterfaceDataReader(sql);
                     if (TBTemaServ2.Rows.Count == 0)
                     {

@@ -480,6 +480,13 @@ namespace Fennotra.Tests
 
             fmExtracaoInformacao fm = abrir<fmExtracaoInformacao>("Extração de Informação", "Extração de Informação");
             escolher(fm, "cboTipoElemento", "2");
+            // A palavra do filtro que casa com o número de uma pesquisa de clientes não a traz para os produtos
+            clUsoGeral.bdInterfaceExecuteNonQuery("insert into fennotra.HistoricoPesquisa (codOperacao, codUsuario, codTipoElemento, txtDescricao, codAcervo) values (1, 1, 1, 'Clientes de outro tipo', 1)");
+            string outra = clUsoGeral.bdObterUltimoIdentity("fennotra", "HistoricoPesquisa").ToString();
+            controle<TextBox>(fm, "txtPalavra").Text = outra;
+            clicar(fm, "btnFiltrar");
+            Assert.DoesNotContain(controle<ComboBox>(fm, "cboPesquisa").Items.Cast<clUsoGeral.ComboItem>(), i => i.codItem == outra);
+            clicar(fm, "btnFiltrar");
             escolher(fm, "cboPesquisa", pesquisa);
             escolher(fm, "cboModelo", modelo.ToString());
             string[] parametros = null;
