@@ -822,12 +822,15 @@ namespace Fennotra
                                 return;
                             }
 
-                            if (!FenraTec.clUsoGeral.bdInterfaceEmTransacao.incluir(qryDesmarcarElementosNaoParticipantes)) return;
-
-                            blnGerarElementosSelecao = true;
+                            if (FenraTec.clUsoGeral.bdInterfaceEmTransacao.incluir(qryDesmarcarElementosNaoParticipantes))
+                                blnGerarElementosSelecao = true;
                         }
 
-            if (!blnGerarElementosSelecao) return;
+            if (!blnGerarElementosSelecao)
+            {
+                clUsoGeral.bdInterfaceEmTransacao.cancelar();
+                return;
+            }
 
             if (!FenraTec.clUsoGeral.atualizarResumoSelecao()) return;
 
