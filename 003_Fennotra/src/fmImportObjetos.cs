@@ -182,8 +182,8 @@ namespace Fennotra
                                             int posAtr = posicao(colsTabAtributo, "txtNome");
                                                 string _ele = campos[posEle];
                                                 tabelaItem = dados.FirstOrDefault(x => x.codigoTab == 31 && x.operacao == 3 && x.pkOrigem.ToString() == _ele); //Elemento de origem
-                                                string textoAtr = tabelaItem.texto.Split(';')[posAtr];
-                                            if (tabelaItem.pkObjeto < 0)
+                                                string textoAtr = tabelaItem == null ? _ele : tabelaItem.texto.Split(';')[posAtr];
+                                            if (tabelaItem != null && tabelaItem.pkObjeto < 0)
                                                 tabelaItem = dados.FirstOrDefault(x => x.codigoTab == 8 && x.operacao == 3 && x.pkOrigem.ToString() == _ele); //Elemento de destino
                                             if (tabelaItem == null)
                                             {
@@ -203,8 +203,8 @@ namespace Fennotra
                                             int posDimTxt = posicao(colsTabDimensao, "txtNome");
                                             string _dim = campos[posDim];
                                             tabelaItem = dados.FirstOrDefault(x => x.codigoTab == 32 && x.operacao == 3 && x.pkOrigem.ToString() == _dim); //Dimensão de origem
-                                            string textoAtr1 = tabelaItem.texto.Split(';')[posDimTxt];
-                                            if (tabelaItem.pkObjeto < 0)
+                                            string textoAtr1 = tabelaItem == null ? _dim : tabelaItem.texto.Split(';')[posDimTxt];
+                                            if (tabelaItem != null && tabelaItem.pkObjeto < 0)
                                                 tabelaItem = dados.FirstOrDefault(x => x.codigoTab == 9 && x.operacao == 3 && x.pkOrigem.ToString() == _dim); //Dimensão de destino
                                             if (tabelaItem == null)
                                             {
@@ -256,7 +256,7 @@ namespace Fennotra
                                 int chaveTabela = Convert.ToInt32(campos[posTabela]);
                                 int posTemaNome = posicao(colsTabTema, "txtNome");
                                 string _Tema = campos[posTemaNome];
-                                dtAux = clUsoGeral.bdInterfaceEmTransacao.executeDataReader(String.Format(qryTema, _Tema));
+                                dtAux = clUsoGeral.bdInterfaceEmTransacao.executeDataReader(String.Format(qryTema, sqlTexto(_Tema)));
                                 if (dtAux == null)
                                     return;
                                 if (dtAux.Rows.Count > 0)
@@ -330,7 +330,7 @@ namespace Fennotra
                             {
                                     int posNome = posicao(colsTabTabela, "txtNome");
                                 campos = obj.texto.Split(';');
-                                _codTabela = clUsoGeral.bdInterfaceEmTransacao.executeScalar(String.Format(qryCodTabela, campos[posNome], _codEsquema));
+                                _codTabela = clUsoGeral.bdInterfaceEmTransacao.executeScalar(String.Format(qryCodTabela, sqlTexto(campos[posNome]), _codEsquema));
                                 if ( _codTabela == null)
                                 {
                                     if (clUsoGeral.mensagemFennotra(clUsoGeral.msgObjetoInexistente + campos[posNome], "FENNOTRA", MessageBoxButtons.OKCancel, MessageBoxIcon.Error) == DialogResult.Cancel) cancel = true;
@@ -519,7 +519,7 @@ namespace Fennotra
                             if (obj.operacao == 3)
                         {
                             campos = obj.texto.Split(';');
-                            txtNomeColuna = campos[posicao(colsTabTabela, "txtNome")];
+                            txtNomeColuna = campos[posicao(colsTabColuna, "txtNome")];
                             if (clUsoGeral.fnObterColunasTabelaBD(produto, strConexao, databaseName, databaseSchema, txtNome, txtNomeColuna, servidor) == null)
                                 return false;
                             if (clUsoGeral.fnObterColunasTabelaBD(
@@ -576,7 +576,7 @@ namespace Fennotra
                     {
                         campos = obj.texto.Split(';');
                         txtNome = campos[posicao(colsTabElemento, "txtNome")];
-                        txtIdTipo = clUsoGeral.bdInterfaceEmTransacao.executeScalar(String.Format(qryTipoElemento, txtNome));
+                        txtIdTipo = clUsoGeral.bdInterfaceEmTransacao.executeScalar(String.Format(qryTipoElemento, sqlTexto(txtNome)));
                         if ((txtIdTipo == null))
                         {
                             //Insere na tabela do FENNOTRA
@@ -627,7 +627,7 @@ namespace Fennotra
                     {
                         campos = obj.texto.Split(';');
                         txtNome = campos[posicao(colsTabDimensao, "txtNome")];
-                        txtIdTipo = clUsoGeral.bdInterfaceEmTransacao.executeScalar(String.Format(qryDimensao, txtNome));
+                        txtIdTipo = clUsoGeral.bdInterfaceEmTransacao.executeScalar(String.Format(qryDimensao, sqlTexto(txtNome)));
                         if ((txtIdTipo == null))
                         {
                             //Insere na tabela do FENNOTRA
@@ -714,7 +714,7 @@ namespace Fennotra
                     return;
                 }
                 if (txt.Substring(0, 6).All(char.IsDigit) && txt.Substring(7, 2).All(char.IsDigit) && txt.Substring(10, 1).All(char.IsDigit))
-                    dados.Add(new dadosFennotra(Convert.ToInt32(txt.Substring(0, 6)), Convert.ToInt16(txt.Substring(7, 2)), Convert.ToInt16(txt.Substring(10, 1)), txt.Substring(12)));
+                    dados.Add(new dadosFennotra(Convert.ToInt32(txt.Substring(0, 6)), Convert.ToInt16(txt.Substring(7, 2)), Convert.ToInt16(txt.Substring(10, 1)), txt.Length > 11 ? txt.Substring(12) : ""));
                 else
                 {
                     clUsoGeral.mensagemFennotra(clUsoGeral.msgArquivoInvalido, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -807,7 +807,7 @@ namespace Fennotra
                             int posCodAtributo = posicao(colsTabAtributo, "codAtributo");
                             campos = item.texto.Split(';');
                             item.pkOrigem = Convert.ToInt32(campos[posCodAtributo]);
-                            string txtidClasse = clUsoGeral.bdInterfaceEmTransacao.executeScalar(String.Format(qryClasse, campos[posClasse]));
+                            string txtidClasse = clUsoGeral.bdInterfaceEmTransacao.executeScalar(String.Format(qryClasse, Convert.ToInt32(campos[posClasse])));
                             dtgImport.Rows.Add(new object[] { clDicionario.palAtributo, campos[posNome], "N/A", txtidClasse, "", item.sequencia });
                         }
                         break;
@@ -844,7 +844,7 @@ namespace Fennotra
                             if (item.operacao == 3)
                         {
                             int posNome = posicao(colsTabElemento, "txtNome");
-                            int posDescricao = posicao(colsTabColuna, "txtDescricao");
+                            int posDescricao = posicao(colsTabElemento, "txtDescricao");
                             campos = item.texto.Split(';');
                             campos[posDescricao] = campos[posDescricao].Replace("/n", "\n").Replace("/r", "\r").Replace("''", "'").Replace(".,", ";");
                             item.pkOrigem = Convert.ToInt32(campos[posicao(colsTabElemento, "codTipoElemento")]);
@@ -944,11 +944,11 @@ namespace Fennotra
                             if (item.operacao == 3)
                         {
                             int posNome = posicao(colsTabElemento, "txtNome");
-                            int posDescricao = posicao(colsTabColuna, "txtDescricao");
+                            int posDescricao = posicao(colsTabElemento, "txtDescricao");
                             campos = item.texto.Split(';');
                             campos[posDescricao] = campos[posDescricao].Replace("/n", "\n").Replace("/r", "\r").Replace("''", "'").Replace(".,", ";");
                             item.pkOrigem = Convert.ToInt32(campos[posicao(colsTabElemento, "codTipoElemento")]);
-                            string txtidTipo = clUsoGeral.bdInterfaceEmTransacao.executeScalar(String.Format(qryTipoElemento, campos[posNome]));
+                            string txtidTipo = clUsoGeral.bdInterfaceEmTransacao.executeScalar(String.Format(qryTipoElemento, sqlTexto(campos[posNome])));
                             if (txtidTipo == null)
                                 item.pkObjeto = -1;
                             else
@@ -962,12 +962,12 @@ namespace Fennotra
                         else
                             if (item.operacao == 3)
                         {
-                            int posNome = posicao(colsTabElemento, "txtNome");
-                            int posDescricao = posicao(colsTabColuna, "txtDescricao");
+                            int posNome = posicao(colsTabDimensao, "txtNome");
+                            int posDescricao = posicao(colsTabDimensao, "txtDescricao");
                             campos = item.texto.Split(';');
                             campos[posDescricao] = campos[posDescricao].Replace("/n", "\n").Replace("/r", "\r").Replace("''", "'").Replace(".,", ";");
                             item.pkOrigem = Convert.ToInt32(campos[posicao(colsTabDimensao, "codDimensao")]);
-                            string txtidTipo = clUsoGeral.bdInterfaceEmTransacao.executeScalar(String.Format(qryDimensao, campos[posNome]));
+                            string txtidTipo = clUsoGeral.bdInterfaceEmTransacao.executeScalar(String.Format(qryDimensao, sqlTexto(campos[posNome])));
                             if (txtidTipo == null)
                                 item.pkObjeto = -1;
                             else
@@ -1023,6 +1023,13 @@ namespace Fennotra
                 if (cols[ind].ToUpper() == qry.ToUpper())
                     return ind;
             return -1;
+        }
+
+        private string sqlTexto(string valor)
+        {
+            if (valor == null)
+                return valor;
+            return valor.Replace("''", "'").Replace("'", "''");
         }
 
         private void dtgImport_SelectionChanged(object sender, EventArgs e)
