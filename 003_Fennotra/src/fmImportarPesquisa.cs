@@ -194,7 +194,7 @@ namespace Fennotra
 
                     if (clUsoGeral.executavel == clUsoGeral.modoOperacao.Demo)
                     {
-                        qry = string.Format(qryInserirCodigoElementoWork, codigoElemento.Replace("'", "''"), "");
+                        qry = string.Format(qryInserirCodigoElementoWork, codigoElemento.Replace("'", "''"), FiltroTabela);
                         if (!clUsoGeral.bdInterfaceExecuteNonQuery(qry)) return;
                     }
                 }
