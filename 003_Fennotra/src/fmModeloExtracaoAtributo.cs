@@ -55,7 +55,7 @@ namespace Fennotra
         /// When the model has no attributes, this returns 10. The first row saved then gets 10, the
         /// next 12, then 14.
         /// </summary>
-        private string qryNumOrdem = "select coalesce(max(numOrdem),10) from fennotra.ModeloAtributo where codModeloExtracao = {0} ";
+        private string qryNumOrdem = "select coalesce(max(numOrdem) + 2,10) from fennotra.ModeloAtributo where codModeloExtracao = {0} ";
         /// <summary>
         /// btnNovo_Click asks for confirmation only when this is not 0.
         /// </summary>
