@@ -111,6 +111,8 @@ namespace Fennotra
         {
             base.btnAlterar_Click(sender, e);
 
+            if (dtgPerfil.CurrentRow == null || dtgPerfil.SelectedRows.Count == 0) { return; }
+
             //Formulario de Perfil na opçao de alteração
             fmPerfilMan formulario = new fmPerfilMan();
             
@@ -141,7 +143,7 @@ namespace Fennotra
         {
             base.btnExcluir_Click(sender, e);
 
-            if (FenraTec.clUsoGeral.fnExcluirTabela(qryDeletePerfil, dtgPerfil.CurrentRow.Cells["codPerfilUsuario"].Value.ToString()))
+            if (dtgPerfil.CurrentRow != null && FenraTec.clUsoGeral.fnExcluirTabela(qryDeletePerfil, dtgPerfil.CurrentRow.Cells["codPerfilUsuario"].Value.ToString()))
             {
                 //Recarrega o grid?
                 if (!FenraTec.clUsoGeral.fnCarregaGrid(dtgPerfil, qryLoadPerfil, labCombo)) { this.Close(); }
