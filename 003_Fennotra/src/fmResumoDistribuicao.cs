@@ -150,7 +150,7 @@ namespace Fennotra
         /// </summary>
         private bool validarValores()
         {
-            if ((!txtFaixas.Text.Trim().All(char.IsDigit)) || txtFaixas.Text.Trim() == "0")
+            if ((!txtFaixas.Text.Trim().All(char.IsDigit)) || txtFaixas.Text.Trim() == "0" || txtFaixas.Text.Trim() == "")
             {
                 clUsoGeral.mensagemFennotra(clUsoGeral.msgValorInvalido, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 txtFaixas.Focus();
