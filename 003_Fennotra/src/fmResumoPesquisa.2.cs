@@ -53,25 +53,25 @@ namespace Fennotra
         string qryListHistoricoPesquisaFiltroSql = "select codPesquisa AS codItem, convert(varchar,codPesquisa) + ' - ' + txtDescricao AS txtItem " +
                                           "from fennotra.HistoricoPesquisa " +
                                           "where codOperacao in (1,5) and codTipoElemento = {0} {2} " +
-                                          "and txtDescricao like '%{1}%' OR convert(varchar,codPesquisa) like '%{1}%' " +
+                                          "and (txtDescricao like '%{1}%' OR convert(varchar,codPesquisa) like '%{1}%') " +
                                           "order by codPesquisa desc ";
 
         string qryListHistoricoPesquisaFiltroOra = "select codPesquisa AS codItem, to_char(codPesquisa) || ' - ' || txtDescricao AS txtItem " +
                                           "from fennotra.HistoricoPesquisa " +
                                           "where codOperacao in (1,5) and codTipoElemento = {0} {2} " +
-                                          "and txtDescricao like '%{1}%' OR to_char(codPesquisa) like '%{1}%' " +
+                                          "and (txtDescricao like '%{1}%' OR to_char(codPesquisa) like '%{1}%') " +
                                           "order by codPesquisa desc ";
 
         string qryListHistoricoPesquisaFiltroMy = "select codPesquisa AS codItem, concat(codPesquisa,' - ', txtDescricao) AS txtItem " +
                                           "from fennotra.HistoricoPesquisa " +
                                           "where codOperacao in (1,5) and codTipoElemento = {0} {2} " +
-                                          "and txtDescricao like '%{1}%' OR CONVERT(codPesquisa,CHAR) like '%{1}%' " +
+                                          "and (txtDescricao like '%{1}%' OR CONVERT(codPesquisa,CHAR) like '%{1}%') " +
                                           "order by codPesquisa desc ";
 
         string qryListHistoricoPesquisaFiltroPgSql = "select codPesquisa AS codItem, concat(codPesquisa,' - ', txtDescricao) AS txtItem " +
                                           "from fennotra.HistoricoPesquisa " +
                                           "where codOperacao in (1,5) and codTipoElemento = {0} {2} " +
-                                          "and txtDescricao like '%{1}%' OR CONVERT(codPesquisa,CHAR) like '%{1}%' " +
+                                          "and (txtDescricao like '%{1}%' OR cast(codPesquisa as varchar) like '%{1}%') " +
                                           "order by codPesquisa desc ";
 
         string qryAtributoElementoLinCol = "select codLinha,codColuna, count(distinct codElemento) AS Elementos " +
