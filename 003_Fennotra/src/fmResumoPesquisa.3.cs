@@ -493,12 +493,14 @@ namespace Fennotra
                                             "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     return false;
                                 }
-                                if (!clUsoGeral.bdInterfaceEmTransacao.incluir(qryDesmarcarElementosNaoParticipantes))
-                                    return false;
-                                result = true;
+                                if (clUsoGeral.bdInterfaceEmTransacao.incluir(qryDesmarcarElementosNaoParticipantes))
+                                    result = true;
                             }
                 if (!result)
+                {
+                    clUsoGeral.bdInterfaceEmTransacao.cancelar();
                     return false;
+                }
 
                 // The selection summary is refreshed before concluir, so it is committed together
                 // with the rebuilt tables.
