@@ -240,7 +240,8 @@ namespace Fennotra
                                 return "";
                             }
                         }
-                        codigosSelecionados = codigosSelecionados.Substring(0, codigosSelecionados.Length - 1);
+                        if (codigosSelecionados.Length > 0)
+                            codigosSelecionados = codigosSelecionados.Substring(0, codigosSelecionados.Length - 1);
                     }
                 switch (Convert.ToInt16(indClasse))
                 {
