@@ -244,7 +244,7 @@ namespace Fennotra
         {
             string str= clUsoGeral.geraRestricoesAtributos(clUsoGeral.contexto.ProdutoBDTabelaProjecao, clUsoGeral.contexto.Atributo);
 
-            proximoJoin = " where ";
+            proximoJoin = clUsoGeral.contexto.TabelaProjecao.ToUpper().Contains(" WHERE ") ? " and " : " where ";
             if (str == "") return clUsoGeral.contexto.TabelaProjecao;
 
             proximoJoin = " and ";
@@ -462,8 +462,8 @@ namespace Fennotra
 
             btnFiltrar.Enabled = validarOperacoes();
             if (!btnFiltrar.Enabled) return;
-            decimal dValorInicial = System.Convert.ToDecimal(txtMinimo.Text);
-            decimal dValorFinal = System.Convert.ToDecimal(txtMaximo.Text);
+            decimal dValorInicial = txtMinimo.Text.Trim() == "" ? 0 : System.Convert.ToDecimal(txtMinimo.Text);
+            decimal dValorFinal = txtMaximo.Text.Trim() == "" ? 0 : System.Convert.ToDecimal(txtMaximo.Text);
             string str = "";
             int iFaixas = System.Convert.ToInt32(txtFaixas.Text);
             decimal dMax = (dValorFinal - dValorInicial) / iFaixas;
@@ -1202,8 +1202,8 @@ namespace Fennotra
             btnFiltrar.Enabled = validarOperacoes();
             if (!btnFiltrar.Enabled) return;
 
-            decimal dValorInicial = System.Convert.ToDecimal(txtMinimo.Text);
-            decimal dValorFinal = System.Convert.ToDecimal(txtMaximo.Text);
+            decimal dValorInicial = txtMinimo.Text.Trim() == "" ? 0 : System.Convert.ToDecimal(txtMinimo.Text);
+            decimal dValorFinal = txtMaximo.Text.Trim() == "" ? 0 : System.Convert.ToDecimal(txtMaximo.Text);
             decimal p1, p2;
             string str = "";
             int fatorFaixa = System.Convert.ToInt32(txtFaixas.Text);
@@ -1235,6 +1235,7 @@ namespace Fennotra
             {
                 fatorFaixa = 1;
             }
+            if (fatorFaixa > dtgMetrica.RowCount - 1) fatorFaixa = dtgMetrica.RowCount - 1;
             for (int i = 0; i < fatorFaixa; i++)
             {
                 if (dtgMetrica.Rows[i + 1].Cells["chbSelecionar"].Value == null) { }
@@ -1372,7 +1373,6 @@ namespace Fennotra
                     for (int k = 0; k < dtgMetrica.RowCount; k++)
                     {
                         if (dtgMetrica.Rows[k].Cells["indTotal"].Value.ToString() == "1")
-                            if (dtgMetrica.Rows[k].Cells["chbSelecionar"].Value.ToString() == "1")
                             {
                                 bd = string.Format(qryMarcarGruposSelecionadosCodigoResumo,
                                     clUsoGeral.contexto.Atributo, dtgMetrica.Rows[k].Cells["chbSelecionar"].Value.ToString(),
@@ -1380,7 +1380,7 @@ namespace Fennotra
                                 if (!clUsoGeral.bdInterfaceEmTransacao.incluir(bd)) return;
                                 bd = bd.Replace("'", "''");
                                 
-                                cont++;
+                                if (dtgMetrica.Rows[k].Cells["chbSelecionar"].Value.ToString() == "1") cont++;
                             }
 
                     }
