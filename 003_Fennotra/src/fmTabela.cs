@@ -308,8 +308,13 @@ namespace Fennotra
                dlg.ShowDialog();
                FenraTec.clUsoGeral.fnCriarEnderecosCombo(cboPesquisa);
                if (!FenraTec.clUsoGeral.fnCarregaGrid(dtgTabela, qryLoadTabelas, labCombo))
+               {
                     Close();
+                    return;
+               }
                cboPesquisa_SelectedIndexChanged(sender, e); ;
+               if (posSelect >= dtgTabela.Rows.Count)
+                    return;
                dtgTabela.Rows[posSelect].Selected = true;
                // Cells[1] is the visible Alias column. Setting CurrentCell also moves the keyboard
                // position, not just the highlight.
