@@ -105,6 +105,7 @@ namespace Fennotra
             // realiza os testes de validação e unicidade indicados
             validacao = validaPadraoNome(labTema, txtTema, true, true);
             validacao += validaPadraoNome(labDescricao, txtDescricao, false, true, true);
+            if (cboTabela.SelectedValue == null) validacao += msgTabelaNaoInformada;
             if (validacao == "") validacao += testeUnicidade("Tema", "txtNome",
                                                               txtTema.Text,
                                                               "codTema",
@@ -144,8 +145,8 @@ namespace Fennotra
                                                         cboTabela.SelectedValue.ToString());
             }
             // faz o SQL
-            if (bdInterfaceExecuteNonQuery(qryString))
-                mensagemFennotra(msgExito, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (!bdInterfaceExecuteNonQuery(qryString)) return;
+            mensagemFennotra(msgExito, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             // se veio chave, isso significa que está em fase de alteração e a instância do form deve ser desfeita, por isso Close()
             // se não veio chave, prepara para prox. inclusão
