@@ -311,7 +311,7 @@ namespace Fennotra
 
 		private bool existeUsr()
 		{
-			DataTable dtUsr = clUsoGeral.bdInterfaceDataReader(String.Format(qryDadosUsr, txtLoginAcessoText.Replace("'", "''")));
+			DataTable dtUsr = clUsoGeral.bdInterfaceDataReader(String.Format(qryDadosUsr, txtLoginAcesso.Text.Replace("'", "''")));
 			if (dtUsr == null) return false;
 			DataRow DRelUsr = null;
 			if (txtLoginAcesso.Text.Trim() == "") return false;
