@@ -370,6 +370,19 @@ namespace FenraTec
             return dtg.Rows[ind].Cells[dtg.Columns[observacao].Index].Value.ToString();
         }
 
+        /// Descrição: Seleciona de novo, depois de recarregar a grade, a linha cuja coluna tem o valor dado (a chave
+        /// do registro, já que a ordem e o filtro da grade podem mudar); sem essa linha nada é selecionado.
+        public static void fnSelecionarLinha(DataGridView dtg, string coluna, object valor, int celula)
+        {
+            foreach (DataGridViewRow linha in dtg.Rows)
+                if (Convert.ToString(linha.Cells[coluna].Value) == Convert.ToString(valor))
+                {
+                    linha.Selected = true;
+                    dtg.CurrentCell = linha.Cells[celula];
+                    return;
+                }
+        }
+
         // ---------------------
         //  Data base and DataRow
         //  -------------------

@@ -144,17 +144,15 @@ namespace Fennotra
         public override void btnAlterar_Click(object sender, EventArgs e)
         {
             base.btnAlterar_Click(sender, e);
-            // Needs a selected row, since SelectedRows[0] throws on an empty selection; the index
-            // is taken before the reload so selection can be restored by position.
-            int linha = dtgAcervo.SelectedRows[0].Index;
+            // The acervo code is taken before the reload so the same row can be selected again.
+            string chave = Convert.ToString(dtgAcervo.CurrentRow.Cells["codAcervo"].Value);
 
             fmAcervoMan frmManutencao = new fmAcervoMan() { Owner = this };
             frmManutencao.Tag = dtgAcervo.CurrentRow.Cells[dtgAcervo.Columns["codAcervo"].Index].Value;
             frmManutencao.ShowDialog();
 
             fmModeloAlteracao_Load(sender, e);
-            dtgAcervo.Rows[linha].Selected = true;
-            dtgAcervo.CurrentCell = dtgAcervo.Rows[linha].Cells[1];
+            clUsoGeral.fnSelecionarLinha(dtgAcervo, "codAcervo", chave, 1);
         }
 
         //--- aao do boto de apagar item ------
@@ -184,7 +182,7 @@ namespace Fennotra
         {
             // Uses the base edit handler, as the edit and server actions do.
             base.btnAlterar_Click(sender, e);
-            int linha = dtgAcervo.SelectedRows[0].Index;
+            string chave = Convert.ToString(dtgAcervo.CurrentRow.Cells["codAcervo"].Value);
 
             fmAcervoTema frmTema = new fmAcervoTema() { Owner = this };
             frmTema.Tag = dtgAcervo.CurrentRow.Cells[dtgAcervo.Columns["codAcervo"].Index].Value;
@@ -198,15 +196,14 @@ namespace Fennotra
             frmTema.ShowDialog();
 
             fmModeloAlteracao_Load(sender, e);
-            dtgAcervo.Rows[linha].Selected = true;
-            dtgAcervo.CurrentCell = dtgAcervo.Rows[linha].Cells[1];
+            clUsoGeral.fnSelecionarLinha(dtgAcervo, "codAcervo", chave, 1);
         }
 
         //--- configurao do servidor ------
         public override void btnFuncao1_Click(object sender, EventArgs e)
         {
             base.btnAlterar_Click(sender, e);
-            int linha = dtgAcervo.SelectedRows[0].Index;
+            string chave = Convert.ToString(dtgAcervo.CurrentRow.Cells["codAcervo"].Value);
 
             fmAcervoObjeto frmObjeto = new fmAcervoObjeto();
             frmObjeto.Tag = dtgAcervo.CurrentRow.Cells[dtgAcervo.Columns["codAcervo"].Index].Value;
@@ -220,8 +217,7 @@ namespace Fennotra
             frmObjeto.ShowDialog();
 
             fmModeloAlteracao_Load(sender, e);
-            dtgAcervo.Rows[linha].Selected = true;
-            dtgAcervo.CurrentCell = dtgAcervo.Rows[linha].Cells[1];
+            clUsoGeral.fnSelecionarLinha(dtgAcervo, "codAcervo", chave, 1);
         }
 
         //--- exibe a descrio do acervo selecionado ------

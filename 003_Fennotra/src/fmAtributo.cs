@@ -143,16 +143,12 @@ namespace Fennotra
 
             f2.Tag = dtgAtributo.CurrentRow.Cells[dtgAtributo.Columns["codAtributo"].Index].Value;
 
-            int selIndex = dtgAtributo.SelectedRows[0].Index;
+            string chave = Convert.ToString(dtgAtributo.CurrentRow.Cells["codAtributo"].Value);
             f2.ShowDialog();
 
             clUsoGeral.fnCriarEnderecosCombo(cboPesquisa);
             btnFiltrar_Click(sender, e);
-            if (selIndex < dtgAtributo.Rows.Count)
-            {
-                dtgAtributo.Rows[selIndex].Selected = true;
-                dtgAtributo.CurrentCell = dtgAtributo.Rows[selIndex].Cells[0];
-            }
+            clUsoGeral.fnSelecionarLinha(dtgAtributo, "codAtributo", chave, 0);
         }
 
         public override void btnExcluir_Click(object sender, EventArgs e)

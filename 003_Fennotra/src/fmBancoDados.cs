@@ -77,15 +77,7 @@ namespace Fennotra
             string codAtual = dtgBancoDados.CurrentRow.Cells["codBancoDados"].Value.ToString();
             frm.ShowDialog();
             cboPesquisa_SelectedIndexChanged(sender, e);
-            foreach (DataGridViewRow row in dtgBancoDados.Rows)
-            {
-                if (Convert.ToString(row.Cells["codBancoDados"].Value) == codAtual)
-                {
-                    row.Selected = true;
-                    dtgBancoDados.CurrentCell = row.Cells[1];
-                    break;
-                }
-            }
+            FenraTec.clUsoGeral.fnSelecionarLinha(dtgBancoDados, "codBancoDados", codAtual, 1);
         }
 
         public override void btnExcluir_Click(object sender, EventArgs e)

@@ -130,8 +130,7 @@ namespace Fennotra
             tela.Tag = dtgColuna.CurrentRow.Cells["codColunaTabela"].Value.ToString();
             clUsoGeral.contexto.codTabela = dtgColuna.CurrentRow.Cells["codTabelaBD"].Value.ToString();
 
-            //Guarda o índice da linha que está selecionada na grid
-            int linha = dtgColuna.SelectedRows[0].Index;
+            //Guarda a chave da linha que está selecionada na grid
             string codColuna = dtgColuna.CurrentRow.Cells["codColunaTabela"].Value.ToString();
             tela.ShowDialog();
             clUsoGeral.fnCriarEnderecosCombo(cboPesquisa);
@@ -141,12 +140,7 @@ namespace Fennotra
                 cboPesquisa_SelectedIndexChanged(sender, e);
 
                 //Após carregar o grid novamente, seleciona a linha que estava selecionada antes de carregar, ou seja traz a linha para o mesmo lugar, onde estava antes.
-                linha = dtgColuna.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["codColunaTabela"].Value) == codColuna).Select(r => r.Index).DefaultIfEmpty(-1).First();
-                if (linha >= 0)
-                {
-                    dtgColuna.Rows[linha].Selected = true;
-                    dtgColuna.CurrentCell = dtgColuna.Rows[linha].Cells[1];
-                }
+                clUsoGeral.fnSelecionarLinha(dtgColuna, "codColunaTabela", codColuna, 1);
             }
         }
 

@@ -93,14 +93,13 @@ namespace Fennotra
         public override void btnAlterar_Click(object sender, System.EventArgs e)
         {
             base.btnAlterar_Click(sender, e);
-            int indLinha = dtgDimensao.SelectedRows[0].Index;
+            string chave = Convert.ToString(dtgDimensao.CurrentRow.Cells["codDimensao"].Value);
             fmDimensaoMan fDimensaoMan = new fmDimensaoMan();
             fDimensaoMan.Owner = this;
             fDimensaoMan.Tag = dtgDimensao.CurrentRow.Cells[dtgDimensao.Columns["codDimensao"].Index].Value; ;
             fDimensaoMan.ShowDialog();
             fmModeloAlteracao_Load(sender, e);
-            this.dtgDimensao.Rows[indLinha].Selected = true;
-            dtgDimensao.CurrentCell = this.dtgDimensao.Rows[indLinha].Cells[1];
+            clUsoGeral.fnSelecionarLinha(this.dtgDimensao, "codDimensao", chave, 1);
         }
 
         public override void btnExcluir_Click(object sender, System.EventArgs e)

@@ -84,13 +84,12 @@ namespace Fennotra
         public override void btnAlterar_Click(object sender, EventArgs e)
         {
             base.btnAlterar_Click(sender, e);
-            int row = dtgElemento.SelectedRows[0].Index;
+            string chave = Convert.ToString(dtgElemento.CurrentRow.Cells["codTipoElemento"].Value);
             fmElementoMan var = new fmElementoMan() { Owner = this };
             var.Tag = dtgElemento.CurrentRow.Cells[dtgElemento.Columns["codTipoElemento"].Index].Value;
             var.ShowDialog();
             fmModeloAlteracao_Load(sender, e);
-            dtgElemento.Rows[row].Selected = true;
-            dtgElemento.CurrentCell = dtgElemento.Rows[row].Cells[1];
+            clUsoGeral.fnSelecionarLinha(dtgElemento, "codTipoElemento", chave, 1);
         }
         public override void btnExcluir_Click(object sender, EventArgs e)
         {

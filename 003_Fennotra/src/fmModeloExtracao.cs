@@ -84,16 +84,13 @@ namespace Fennotra {
 
         public override void btnAlterar_Click(object sender, EventArgs e) {
             base.btnAlterar_Click(sender, e);
-            int index = this.dtgModelo.SelectedRows[0].Index;
+            string chave = Convert.ToString(this.dtgModelo.CurrentRow.Cells["codModeloExtracao"].Value);
             fmModeloExtracaoMan man = new fmModeloExtracaoMan();
             man.Owner = this;
             man.Tag = this.dtgModelo.CurrentRow.Cells["codModeloExtracao"].Value.ToString();
             man.ShowDialog();
             this.btnFiltrar_Click(sender, e);
-            if (index < this.dtgModelo.Rows.Count) {
-                this.dtgModelo.Rows[index].Selected = true;
-                this.dtgModelo.CurrentCell = this.dtgModelo.Rows[index].Cells[1];
-            }
+            clUsoGeral.fnSelecionarLinha(this.dtgModelo, "codModeloExtracao", chave, 1);
         }
 
         public override void btnConsultar_Click(object sender, EventArgs e) {
@@ -127,14 +124,11 @@ namespace Fennotra {
             sigla.Text = linha.Cells["txtSigla"].Value.ToString();
             man.Controls.Find("txtElemento", true)[0].Text = linha.Cells["txtElemento"].Value.ToString();
             man.Controls.Find("labModelo", true)[0].Text = linha.Cells["txtNome"].Value.ToString();
-            int index = linha.Index;
+            string chave = Convert.ToString(linha.Cells["codModeloExtracao"].Value);
             man.ShowDialog();
             //O tema do modelo é gravado junto com os atributos
             this.btnFiltrar_Click(sender, e);
-            if (index < this.dtgModelo.Rows.Count) {
-                this.dtgModelo.Rows[index].Selected = true;
-                this.dtgModelo.CurrentCell = this.dtgModelo.Rows[index].Cells[1];
-            }
+            clUsoGeral.fnSelecionarLinha(this.dtgModelo, "codModeloExtracao", chave, 1);
         }
 
         //Parâmetros do atributo: o código do atributo do modelo vai em Tag, o atributo e o tema no contexto

@@ -120,7 +120,7 @@ namespace Fennotra
             formulario.Tag = dtgPerfil.CurrentRow.Cells["codPerfilUsuario"].Value.ToString();
 
             //Guarda o valor original do grid
-            int posLinha = dtgPerfil.SelectedRows[0].Index;
+            string chave = Convert.ToString(dtgPerfil.CurrentRow.Cells["codPerfilUsuario"].Value);
 
             formulario.ShowDialog();
 
@@ -131,8 +131,7 @@ namespace Fennotra
             }
 
             //Posiciona novamente o grid na mesma linha
-            dtgPerfil.Rows[posLinha].Selected = true;
-            dtgPerfil.CurrentCell = dtgPerfil.Rows[posLinha].Cells[1]; //Row = posLinha e Column = 1
+            FenraTec.clUsoGeral.fnSelecionarLinha(dtgPerfil, "codPerfilUsuario", chave, 1);
 
             /*Simula ter mudado de linha sem mudar, apenas para deixar a descriçao resetada*/
             cboPesquisa_SelectedIndexChanged(sender, e);

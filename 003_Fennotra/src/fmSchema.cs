@@ -155,14 +155,13 @@ namespace Fennotra
             fmSchemaMan anc = new fmSchemaMan();
             anc.Owner = this;
             anc.Tag = dtgSchema.CurrentRow.Cells["codEsquemaBD"].Value.ToString();
-            int p = dtgSchema.SelectedRows[0].Index;
+            string chave = Convert.ToString(dtgSchema.CurrentRow.Cells["codEsquemaBD"].Value);
 
             anc.ShowDialog();
 
             cboPesquisa_SelectedIndexChanged(sender, e);
 
-            dtgSchema.Rows[p].Selected = true;
-            dtgSchema.CurrentCell = dtgSchema.Rows[p].Cells[1];
+            clUsoGeral.fnSelecionarLinha(dtgSchema, "codEsquemaBD", chave, 1);
         }
         public override void btnExcluir_Click(object sender, EventArgs e)
         {

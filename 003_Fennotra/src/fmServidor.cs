@@ -30,11 +30,10 @@ namespace Fennotra {
             fmServidorMan man = new fmServidorMan();
             man.Owner = this;
             man.Tag = this.dtgServidor.CurrentRow.Cells["codServidor"].Value.ToString();
-            int index = this.dtgServidor.SelectedRows[0].Index;
+            string chave = Convert.ToString(this.dtgServidor.CurrentRow.Cells["codServidor"].Value);
             man.ShowDialog();
             if (clUsoGeral.fnCarregaGrid(this.dtgServidor, this.qryLoadServidor, base.labCombo)) {
-                this.dtgServidor.Rows[index].Selected = true;
-                this.dtgServidor.CurrentCell = this.dtgServidor.Rows[index].Cells[1];
+                clUsoGeral.fnSelecionarLinha(this.dtgServidor, "codServidor", chave, 1);
             }
         }
 

@@ -301,9 +301,9 @@ namespace Fennotra
                // shared context.
                dlg.Tag = dtgTabela.CurrentRow.Cells["codTabelaBD"].Value.ToString();
                FenraTec.clUsoGeral.contexto.codSchema = dtgTabela.CurrentRow.Cells["codEsquemaBD"].Value.ToString();
-               // The row index is saved before the dialog so the same position can be selected
-               // again after the grid reloads. The grid allows one full-row selection at a time.
-               int posSelect = dtgTabela.SelectedRows[0].Index;
+               // The table code is saved before the dialog so the same row can be selected again
+               // after the grid reloads.
+               string chave = Convert.ToString(dtgTabela.CurrentRow.Cells["codTabelaBD"].Value);
 
                dlg.ShowDialog();
                FenraTec.clUsoGeral.fnCriarEnderecosCombo(cboPesquisa);
@@ -313,12 +313,9 @@ namespace Fennotra
                     return;
                }
                cboPesquisa_SelectedIndexChanged(sender, e); ;
-               if (posSelect >= dtgTabela.Rows.Count)
-                    return;
-               dtgTabela.Rows[posSelect].Selected = true;
                // Cells[1] is the visible Alias column. Setting CurrentCell also moves the keyboard
                // position, not just the highlight.
-               dtgTabela.CurrentCell = dtgTabela.Rows[posSelect].Cells[1];
+               FenraTec.clUsoGeral.fnSelecionarLinha(dtgTabela, "codTabelaBD", chave, 1);
 
           }
 
@@ -383,7 +380,7 @@ namespace Fennotra
                // are already in place when it reads them.
                FenraTec.clUsoGeral.itemMenuFennotra = FenraTec.clDicionario.palColunasTabela;
                FenraTec.clUsoGeral.contexto.codTabela = dtgTabela.CurrentRow.Cells[dtgTabela.Columns["codTabelaBD"].Index].Value.ToString();
-               int posSelect = dtgTabela.SelectedRows[0].Index;
+               string chave = Convert.ToString(dtgTabela.CurrentRow.Cells["codTabelaBD"].Value);
                // Only one Columns window is kept, found by form name. When it is already open, it
                // is only given the new table code and activated. This relies on the form's Name
                // being "fmColuna".
@@ -405,8 +402,7 @@ namespace Fennotra
                FenraTec.clUsoGeral.fnCriarEnderecosCombo(cboPesquisa);
                cboPesquisa_SelectedIndexChanged(sender, e);
                // Restores the row that was selected before the grid reload.
-               dtgTabela.Rows[posSelect].Selected = true;
-               dtgTabela.CurrentCell = dtgTabela.Rows[posSelect].Cells[1];
+               FenraTec.clUsoGeral.fnSelecionarLinha(dtgTabela, "codTabelaBD", chave, 1);
           }
 
           public override void btnFuncao1_Click(object sender, EventArgs e)
@@ -442,7 +438,7 @@ namespace Fennotra
           {
                base.btnFuncao3_Click(sender, e);
                FenraTec.clUsoGeral.itemMenuFennotra = FenraTec.clDicionario.palAtributosTabela;
-               int posSelect = dtgTabela.SelectedRows[0].Index;
+               string chave = Convert.ToString(dtgTabela.CurrentRow.Cells["codTabelaBD"].Value);
                // Same single-window rule as Columns, found by the name "fmAtributo".
                Form oFormAtributo = Application.OpenForms.Cast<Form>().Where(x => x.Name == "fmAtributo").FirstOrDefault();
                if (oFormAtributo == null)
@@ -462,8 +458,7 @@ namespace Fennotra
                }
                FenraTec.clUsoGeral.fnCriarEnderecosCombo(cboPesquisa);
                cboPesquisa_SelectedIndexChanged(sender, e);
-               dtgTabela.Rows[posSelect].Selected = true;
-               dtgTabela.CurrentCell = dtgTabela.Rows[posSelect].Cells[1];
+               FenraTec.clUsoGeral.fnSelecionarLinha(dtgTabela, "codTabelaBD", chave, 1);
           }
           private void dtgTabela_SelectionChanged(object sender, EventArgs e)
           {

@@ -143,8 +143,8 @@ namespace Fennotra
         public override void btnAlterar_Click(object sender, EventArgs e)
         {
             base.btnAlterar_Click(sender, e);
-            // The row index is taken before the dialog because the reload rebuilds every row.
-            int ndxPosicao = dtgTema.SelectedRows[0].Index;
+            // The codTema is taken before the dialog because the reload rebuilds every row.
+            string chave = Convert.ToString(dtgTema.CurrentRow.Cells["codTema"].Value);
             fmTemaMan fm = new fmTemaMan();
             fm.Owner = this;
             // Tag carries the codTema of the current row. The cell is found by column name, so
@@ -152,10 +152,9 @@ namespace Fennotra
             fm.Tag = dtgTema.CurrentRow.Cells[dtgTema.Columns["codTema"].Index].Value;
             fm.ShowDialog();
             fmModeloAlteracao_Load(sender, e);
-            // Selection is restored by position, not by codTema. Cells[1] is the visible Descrição
+            // Selection is restored by codTema. Cells[1] is the visible Descrição
             // column, because CurrentCell cannot be set to a hidden cell.
-            dtgTema.Rows[ndxPosicao].Selected = true;
-            dtgTema.CurrentCell = dtgTema.Rows[ndxPosicao].Cells[1];
+            FenraTec.clUsoGeral.fnSelecionarLinha(dtgTema, "codTema", chave, 1);
         }
         /// <summary>
         /// Evento que trata o botão Excluir
@@ -195,15 +194,14 @@ namespace Fennotra
         public override void btnFuncao1_Click(object sender, EventArgs e)
         {
             base.btnFuncao1_Click(sender, e);
-            // Same position save and restore as in btnAlterar_Click, around the attributes dialog.
-            int ndxPosicao = dtgTema.SelectedRows[0].Index;
+            // Same save and restore of the row as in btnAlterar_Click, around the attributes dialog.
+            string chave = Convert.ToString(dtgTema.CurrentRow.Cells["codTema"].Value);
             fmTemaAtr fm = new fmTemaAtr();
             fm.Owner = this;
             fm.Tag = dtgTema.CurrentRow.Cells[dtgTema.Columns["codTema"].Index].Value;
             fm.ShowDialog();
             fmModeloAlteracao_Load(sender, e);
-            dtgTema.Rows[ndxPosicao].Selected = true;
-            dtgTema.CurrentCell = dtgTema.Rows[ndxPosicao].Cells[1];
+            FenraTec.clUsoGeral.fnSelecionarLinha(dtgTema, "codTema", chave, 1);
         }
         /// <summary>
         /// Atualiza a descrição e habilita o botão funcao1 conforme o botão Alterar quando a seleção na grid muda

@@ -62,14 +62,13 @@ namespace Fennotra
                 Owner = this,
                 Tag = dtgUnidades.CurrentRow.Cells["codUnidadeAuditoria"].Value.ToString()
             };
-            int i = dtgUnidades.SelectedRows[0].Index;
+            string chave = Convert.ToString(dtgUnidades.CurrentRow.Cells["codUnidadeAuditoria"].Value);
             f.ShowDialog();
 
             if (!clUsoGeral.fnCarregaGrid(dtgUnidades, qryLoadUnidade, labCombo))
                 Close();
 
-            dtgUnidades.Rows[i].Selected = true;
-            dtgUnidades.CurrentCell = dtgUnidades.Rows[i].Cells[1];
+            clUsoGeral.fnSelecionarLinha(dtgUnidades, "codUnidadeAuditoria", chave, 1);
         }
 
         public override void btnIncluir_Click(object sender, EventArgs e)

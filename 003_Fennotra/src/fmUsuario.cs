@@ -161,15 +161,14 @@ namespace Fennotra
             base.btnAlterar_Click(sender, e);
             var f1 = new fmUsuarioMan() { Owner = this };
             f1.Tag = dtgUsuario.CurrentRow.Cells["codUsuario"].Value.ToString();
-            int LinhaAAlterar = dtgUsuario.SelectedRows[0].Index;
+            string chave = Convert.ToString(dtgUsuario.CurrentRow.Cells["codUsuario"].Value);
             f1.ShowDialog();
 
             if (!clUsoGeral.fnCarregaGrid(dtgUsuario, string.Format(qryLoadUsuario, qryVisibilidadeUsuario), labCombo))
                     base.Close();
 
             // Mantem a linha de foco
-            dtgUsuario.Rows[LinhaAAlterar].Selected = true;
-            dtgUsuario.CurrentCell = dtgUsuario.Rows[LinhaAAlterar].Cells[1];
+            clUsoGeral.fnSelecionarLinha(dtgUsuario, "codUsuario", chave, 1);
         }
 
         public override void btnConsultar_Click(object sender, EventArgs e)
