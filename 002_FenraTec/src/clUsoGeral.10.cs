@@ -78,7 +78,8 @@ namespace FenraTec
 
                     case ServidorBD.Oracle:
                         fnRegistraComandoSql(ServidorBDFennotra, conexao, psqlL);
-                        OracleConnection oOraBDConnection = new OracleConnection(conexao);
+                        using (OracleConnection oOraBDConnection = new OracleConnection(conexao))
+                        {
                         oOraBDConnection.Open();
 
                         // On Oracle, creating and filling the summary go through one helper that
@@ -97,10 +98,12 @@ namespace FenraTec
                         oOraBDConnection.Close();
 
                         return oResultado;
+                        }
 
                     case ServidorBD.MySql:
                         fnRegistraComandoSql(ServidorBDFennotra, conexao, psqlL);
-                        MySqlConnection oMySqlBDConnection = new MySqlConnection(conexao);
+                        using (MySqlConnection oMySqlBDConnection = new MySqlConnection(conexao))
+                        {
                         oMySqlBDConnection.Open();
                         // MySQL has its own summary helper, which receives the open connection so
                         // that its temporary table lives in the same session as the query below.
@@ -116,11 +119,13 @@ namespace FenraTec
                         oMySqlBDConnection.Close();
 
                         return oResultado;
+                        }
 
 
                     case ServidorBD.PgSql:
                         fnRegistraComandoSql(ServidorBDFennotra, conexao, psqlL);
-                        NpgsqlConnection oPgSqlBDConnection = new NpgsqlConnection(conexao);
+                        using (NpgsqlConnection oPgSqlBDConnection = new NpgsqlConnection(conexao))
+                        {
                         oPgSqlBDConnection.Open();
 
                         // PostgreSQL uses its own create script, qryCriarResumoSelecaoPgSql,
@@ -139,6 +144,7 @@ namespace FenraTec
                         oPgSqlBDConnection.Close();
 
                         return oResultado;
+                        }
                     default:
                         // Any product outside the four handled above is reported to the user and
                         // yields null. The query is never logged or run for it.
@@ -208,7 +214,8 @@ namespace FenraTec
                     case ServidorBD.Oracle:
                         fnRegistraComandoSql(produto, bdStringConexaoOra, psqlL);
                         DataTable tResumoSelecaoOra = fnObterResumoSelecaoLocal(produto, bdStringConexaoOra);
-                        OracleConnection oOraBDConnection = new OracleConnection(bdStringConexaoOra);
+                        using (OracleConnection oOraBDConnection = new OracleConnection(bdStringConexaoOra))
+                        {
                         oOraBDConnection.Open();
                         if (!fnCriaResumoSelecaoTmp(oOraBDConnection, tResumoSelecaoOra)) return null;
 
@@ -223,11 +230,13 @@ namespace FenraTec
                         oOraBDConnection.Close();
 
                         return oResultado;
+                        }
 
                     case ServidorBD.MySql:
                         fnRegistraComandoSql(produto, bdStringConexaoMySql, psqlL);
                         DataTable tResumoSelecaoMy = fnObterResumoSelecaoLocal(produto, bdStringConexaoMySql);
-                        MySqlConnection oMySqlBDConnection = new MySqlConnection(bdStringConexaoMySql);
+                        using (MySqlConnection oMySqlBDConnection = new MySqlConnection(bdStringConexaoMySql))
+                        {
                         oMySqlBDConnection.Open();
                         if (!bdCriaResumoSelecaoMy(oMySqlBDConnection, tResumoSelecaoMy)) return null;                        
                                                 
@@ -241,12 +250,14 @@ namespace FenraTec
                         oMySqlBDConnection.Close();
 
                         return oResultado;
+                        }
 
 
                     case ServidorBD.PgSql:
                         fnRegistraComandoSql(produto, bdStringConexaoPgSql, psqlL);
                         DataTable tResumoSelecaoPg = fnObterResumoSelecaoLocal(produto, bdStringConexaoPgSql);
-                        NpgsqlConnection oPgSqlBDConnection = new NpgsqlConnection(bdStringConexaoPgSql);
+                        using (NpgsqlConnection oPgSqlBDConnection = new NpgsqlConnection(bdStringConexaoPgSql))
+                        {
                         oPgSqlBDConnection.Open();
 
                         if (!bdInterfaceExecuteNonQuery(oPgSqlBDConnection, bdTempNames(ServidorBD.PgSql, qryCriarResumoSelecaoPgSql))) return null;
@@ -262,6 +273,7 @@ namespace FenraTec
                         oPgSqlBDConnection.Close();
 
                         return oResultado;
+                        }
                     default:
                         mensagemFennotra(msgProdutoBancoDadosInvalido, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return null;
@@ -307,7 +319,8 @@ namespace FenraTec
                 {
                     case ServidorBD.SQLServer:                        
                         fnRegistraComandoSql(produto, conexao, psqlTmp);
-                        SqlConnection oSQLBDConnection = new SqlConnection(conexao);
+                        using (SqlConnection oSQLBDConnection = new SqlConnection(conexao))
+                        {
                         oSQLBDConnection.Open();
                         if (!bdInterfaceExecuteNonQuery(oSQLBDConnection, bdTempNames(ServidorBD.SQLServer, qryCriarResumoSelecao))) return null;
                         if (!bdInterfaceExecuteNonQuery(oSQLBDConnection, fnCriaResumoSelecaoTmp(ServidorBD.SQLServer, tResumoSelecao))) return null;
@@ -323,11 +336,13 @@ namespace FenraTec
                         oSQLBDConnection.Close();
 
                         return oResultado;
+                        }
 
 
                     case ServidorBD.Oracle:                        
                         fnRegistraComandoSql(produto, conexao, psqlTmp);
-                        OracleConnection oOraBDConnection = new OracleConnection(conexao);
+                        using (OracleConnection oOraBDConnection = new OracleConnection(conexao))
+                        {
                         oOraBDConnection.Open();
                         if (!fnCriaResumoSelecaoTmp(oOraBDConnection, tResumoSelecao)) return null;
 
@@ -342,6 +357,7 @@ namespace FenraTec
                         oOraBDConnection.Close();
 
                         return oResultado;
+                        }
 
                     case ServidorBD.MySql:
                         fnRegistraComandoSql(produto, conexao, psqlTmp);
@@ -349,7 +365,8 @@ namespace FenraTec
                         // keeps the caller's string, while the connection opens with the string
                         // returned by fnConexaoIP.
                         conexao = fnConexaoIP(produto, conexao); // My-SQL fica driblando quando uso outro pc na rede
-                        MySqlConnection oMySqlBDConnection = new MySqlConnection(conexao);
+                        using (MySqlConnection oMySqlBDConnection = new MySqlConnection(conexao))
+                        {
                         oMySqlBDConnection.Open();
                         if (!bdCriaResumoSelecaoMy(oMySqlBDConnection, tResumoSelecao)) return null;                        
                         
@@ -368,6 +385,7 @@ namespace FenraTec
                         oMySqlBDConnection.Close();
 
                         return oResultado;
+                        }
 
 
                     case ServidorBD.PgSql:
@@ -375,7 +393,8 @@ namespace FenraTec
                         // PostgreSQL also opens with the connection string rewritten by
                         // fnConexaoIP, applied after logging as in the MySQL branch.
                         conexao = fnConexaoIP(produto, conexao);
-                        NpgsqlConnection oPgSqlBDConnection = new NpgsqlConnection(conexao);
+                        using (NpgsqlConnection oPgSqlBDConnection = new NpgsqlConnection(conexao))
+                        {
                         oPgSqlBDConnection.Open();
                         if (!bdInterfaceExecuteNonQuery(oPgSqlBDConnection, bdTempNames(ServidorBD.PgSql, qryCriarResumoSelecaoPgSql))) return null;
                         if (!bdInterfaceExecuteNonQuery(oPgSqlBDConnection, fnCriaResumoSelecaoTmp(ServidorBD.PgSql, tResumoSelecao))) return null;
@@ -391,6 +410,7 @@ namespace FenraTec
                         oPgSqlBDConnection.Close();
 
                         return oResultado;
+                        }
                     default:
                         mensagemFennotra(msgProdutoBancoDadosInvalido, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return null;
@@ -579,7 +599,8 @@ namespace FenraTec
                         fnRegistraComandoSql(produto, conexao, psqlFinal);
                         psqlConexao = fnNomeServidorConexao(produto, conexao);
                         conexao = fnConexaoIP(produto, conexao);
-                        NpgsqlConnection oPgSqlBDConnection = new NpgsqlConnection(conexao);
+                        using (NpgsqlConnection oPgSqlBDConnection = new NpgsqlConnection(conexao))
+                        {
                         oPgSqlBDConnection.Open();
                         // PostgreSQL creates the elements table, fills it in generated batches,
                         // indexes it, and then builds the summary. The final query needs both
@@ -603,6 +624,7 @@ namespace FenraTec
                         oPgSqlBDConnection.Close();
 
                         return oResultado;
+                        }
                     default:
                         mensagemFennotra(msgProdutoBancoDadosInvalido, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return null;

@@ -127,7 +127,8 @@ namespace FenraTec
                         // replaces it, so the name matches the text the caller passed in.
                         string txtMy = fnNomeServidorConexao(produto, conexao);
                         conexao = fnConexaoIP(produto, conexao);
-                        MySqlConnection connSqlMy = new MySqlConnection(conexao);
+                        using (MySqlConnection connSqlMy = new MySqlConnection(conexao))
+                        {
                         connSqlMy.Open();
                         if (!bdInterfaceExecuteNonQuery(connSqlMy, bdTempNames(ServidorBD.MySql, qryCriarElementosPesquisaMy))) return null;
                         // On MySQL the summary table is created before the items are loaded, and
@@ -152,13 +153,15 @@ namespace FenraTec
                         sqlCmdMySql.Dispose();
                         connSqlMy.Close();
                         return pesquisa;
+                        }
                     case ServidorBD.PgSql:
                         fnRegistraComandoSql(produto, conexao, psqlTemp);
                         // As with MySQL, the server name is taken before the connection string is
                         // rewritten.
                         string txtPgSql = fnNomeServidorConexao(produto, conexao);
                         conexao = fnConexaoIP(produto, conexao);
-                        NpgsqlConnection connPgSql = new NpgsqlConnection(conexao);
+                        using (NpgsqlConnection connPgSql = new NpgsqlConnection(conexao))
+                        {
                         connPgSql.Open();
                         if (!bdInterfaceExecuteNonQuery(connPgSql, bdTempNames(ServidorBD.PgSql, qryCriarElementosPesquisaPgSql))) return null;
                         if (!bdInterfaceExecuteNonQuery(connPgSql, bdTempNames(ServidorBD.PgSql, qryCriarElementosSelecaoPgSql))) return null;
@@ -177,6 +180,7 @@ namespace FenraTec
                         sqlCmdPgSql.Dispose();
                         connPgSql.Close();
                         return pesquisa;
+                        }
                     default:
                         // An unknown product shows a message and returns null, the same failure
                         // signal as an exception.
