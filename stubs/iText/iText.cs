@@ -1,5 +1,5 @@
 // Substituto pequeno e funcional do iText 7 (itext7 não é servido aqui), escrito a partir dos chamadores
-// (clUsoGeral.5.cs fnImprimeModelo e clUsoGeral.15.cs tamanhosPapel/TabelaPDF): só os membros que o
+// (clUsoGeral.GradeImpressao.cs fnImprimeModelo e clUsoGeral.Classes.cs tamanhosPapel/TabelaPDF): só os membros que o
 // programa chama. O trabalho de verdade é de MigraDocCore.Rendering (texto, tabela, PDF) e de
 // SixLabors.ImageSharp (imagem). Os namespaces que só aparecem em usings ficam como marcadores vazios.
 using System;
