@@ -479,13 +479,12 @@ namespace FenraTec
           public static bool incluir(string pcomando, object[] valores = null)
           {
 
-            // Tarefa 1279
             string cmd = bdTempNames(pcomando);
 
             try
             {
 
-              ConectaPadrao.abrirConexao(stringConexaoFennotra);  // Tarefa 1629, lestabe() recebe a conexão ativa e caso desative emTransação , fecha mesmo se estiver habilitada - aqui não é opção
+              ConectaPadrao.abrirConexao(stringConexaoFennotra);  // lestabe() recebe a conexão ativa e caso desative emTransação , fecha mesmo se estiver habilitada - aqui não é opção
 
               switch (ServidorBDFennotra)
                 {
@@ -568,7 +567,6 @@ namespace FenraTec
           public static string executeScalar(string pcomando)
           {
                         
-            // Tarefa 1279
             string comando = bdTempNames(pcomando);
 
             try
@@ -672,7 +670,6 @@ namespace FenraTec
           public static DataTable executeDataReader(string psql)
           {
 
-            // Tarefa 1279
             string sql = bdTempNames(psql);
 
             // The table is created before the query runs. A failure returns null rather than an
@@ -776,7 +773,6 @@ namespace FenraTec
           public static bool executeNonQuery(string pcomando)
           {
 
-            // Tarefa 1279
             string comando = bdTempNames(pcomando);
 
             try

@@ -12,7 +12,7 @@ namespace Fennotra.Tests
 {
     /// <summary>
     /// Base dos testes. Na primeira instância da execução recarrega o repositório dos arquivos de db/
-    /// e deixa em clUsoGeral o estado que uma partida e um login bem-sucedidos deixariam (JOBS §1.6):
+    /// e deixa em clUsoGeral o estado que uma partida e um login bem-sucedidos deixariam:
     /// conexão e produto do fennotra.ini, valores de Parametros, usuário 1 ("admin"), unidade, perfil,
     /// níveis de Autoriza, acervo corrente, menu e o comando de transação. Começa atrás das verificações
     /// de licença (hash do cliente, registro, contador de uso) e não passa por nenhuma delas.

@@ -8,7 +8,7 @@ using Xunit;
 namespace Fennotra.Tests
 {
     /// <summary>
-    /// Configuração do FENNOTRA (JOBS §2.3 J7-J11): atributos, dimensões, tipos de elemento, temas e acervos,
+    /// Configuração do FENNOTRA: atributos, dimensões, tipos de elemento, temas e acervos,
     /// cada um pelo seu formulário como o menu o abre, sobre as tabelas da amostra MariaDB catalogadas aqui.
     /// </summary>
     public class TesteConfiguracao : BaseTeste

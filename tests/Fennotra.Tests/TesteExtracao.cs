@@ -16,7 +16,7 @@ using Xunit;
 namespace Fennotra.Tests
 {
     /// <summary>
-    /// Resumo e extração (JOBS §2.3 J24-J27) sobre o catálogo da amostra (dados/catalogo.sql) e uma pesquisa
+    /// Resumo e extração sobre o catálogo da amostra (dados/catalogo.sql) e uma pesquisa
     /// feita pela Análise de Informação: os 10 produtos do tema Produtos pelo preço, em três faixas de 0 a 30.
     /// Como um usuário brasileiro, com a cultura pt-BR (vírgula decimal).
     /// </summary>
@@ -140,7 +140,7 @@ namespace Fennotra.Tests
         }
 
         /// <summary>
-        /// Análise de Informação (J19) como o usuário a faz: tipo PRD, tema Produtos, métrica Preço em três faixas
+        /// Análise de Informação como o usuário a faz: tipo PRD, tema Produtos, métrica Preço em três faixas
         /// de 0 a 30 (5, 4 e 1 produtos), todas marcadas, salva como "Preços". Devolve o código da pesquisa.
         /// </summary>
         private static string criarPesquisaPorPreco()

@@ -10,7 +10,7 @@ using static Fennotra.Tests.TesteConfiguracao;
 namespace Fennotra.Tests
 {
     /// <summary>
-    /// Navegação (JOBS §2.3 J15) num acervo de quatro temas da amostra: Vendas -> Clientes -> UF, ligados
+    /// Navegação num acervo de quatro temas da amostra: Vendas -> Clientes -> UF, ligados
     /// por atributos pivotado/pivot, e Cidades sem ligação. O acervo passa a ser o corrente durante o teste.
     /// </summary>
     public class TesteNavegacao : BaseTeste, IDisposable

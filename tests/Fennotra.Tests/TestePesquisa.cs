@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Fennotra.Tests
 {
-    /// <summary>Seleção de Informação (JOBS §2.3 J17-J23) sobre o catálogo da amostra (dados/catalogo.sql).</summary>
+    /// <summary>Seleção de Informação sobre o catálogo da amostra (dados/catalogo.sql).</summary>
     public class TestePesquisa : BaseTeste, IDisposable
     {
         public TestePesquisa()

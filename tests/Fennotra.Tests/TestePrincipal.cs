@@ -222,7 +222,7 @@ namespace Fennotra.Tests
         [Fact]
         public void acervoCorrenteEscolhidoNaJanelaPrincipal()
         {
-            // Acervo J14 autorizado ao admin e a outro usuário, para quem ele não é o corrente.
+            // Um acervo autorizado ao admin e a outro usuário, para quem ele não é o corrente.
             executar("insert into fennotra.Acervo (txtNome, txtDescricao, indVisibilidade) values ('Acervo J14', 'Escolha', 3)");
             string acervo = valor("select codAcervo from fennotra.Acervo where txtNome = 'Acervo J14'");
             executar("insert into fennotra.Usuario (codLoginAcesso, txtNome, codUnidadeAuditoria, codPerfilUsuario) values ('oj14', 'Outro J14', 1, 1)");
