@@ -73,15 +73,15 @@ namespace Fennotra
             {
                 comandoSql = string.Format(qryUpdateAcervo, FenraTec.clUsoGeral.fnAspas(txtAcervo.Text).Trim(), FenraTec.clUsoGeral.fnAspas(txtDescricao.Text).Trim(),
                     indSituacao.ToString(), cboVisibilidade.SelectedValue.ToString(), Tag.ToString());
-                if (FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(comandoSql))
-                    FenraTec.clUsoGeral.mensagemFennotra(FenraTec.clUsoGeral.msgExito, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (!FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(comandoSql)) return;
+                FenraTec.clUsoGeral.mensagemFennotra(FenraTec.clUsoGeral.msgExito, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
                 comandoSql = string.Format(qryInsertAcervo, FenraTec.clUsoGeral.fnAspas(txtAcervo.Text).Trim(), FenraTec.clUsoGeral.fnAspas(txtDescricao.Text).Trim(),
                     indSituacao.ToString(), cboVisibilidade.SelectedValue.ToString());
-                if (FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(comandoSql))
-                    FenraTec.clUsoGeral.mensagemFennotra(FenraTec.clUsoGeral.msgExito, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (!FenraTec.clUsoGeral.bdInterfaceExecuteNonQuery(comandoSql)) return;
+                FenraTec.clUsoGeral.mensagemFennotra(FenraTec.clUsoGeral.msgExito, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             if (Tag.ToString() != "0") Close();
 

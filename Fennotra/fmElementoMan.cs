@@ -325,8 +325,8 @@ namespace Fennotra
 
             }
 
-            if (clUsoGeral.bdInterfaceExecuteNonQuery(Qry))
-                clUsoGeral.mensagemFennotra(clUsoGeral.msgExito, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (!clUsoGeral.bdInterfaceExecuteNonQuery(Qry)) return;
+            clUsoGeral.mensagemFennotra(clUsoGeral.msgExito, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             if (Tag.ToString() != "0")
                 Close();

@@ -47,8 +47,8 @@ namespace Fennotra
                     sQry = String.Format(qriCriarModelo, sNome, sDescricao, sSitVigente.ToString(), cboTipoElemento.SelectedValue.ToString(),
                                          clUsoGeral.contexto.Acervo, clUsoGeral.codUsrLogin, clUsoGeral.usrCodigoUnidade);             //incluindo
 
-                if (clUsoGeral.bdInterfaceExecuteNonQuery(sQry))
-                    clUsoGeral.mensagemFennotra(clUsoGeral.msgExito, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (!clUsoGeral.bdInterfaceExecuteNonQuery(sQry)) return;
+                clUsoGeral.mensagemFennotra(clUsoGeral.msgExito, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 this.Close();
             }

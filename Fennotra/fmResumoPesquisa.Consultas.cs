@@ -317,7 +317,7 @@ namespace Fennotra
                                                   + "inner join fennotra.ColunaTabela CO on CO.codColunaTabela = DI.codCodigoTabela "
                                                   + "inner join fennotra.ColunaTabela DE on DE.codColunaTabela = DI.codDescricaoCodigo "
                                                   + "inner join fennotra.tabelaBD TB on TB.codTabelaBD = CO.codTabelaBD "
-                                                  + "right outer join fennotra.ColunaTabela CH on CH.codColunaTabela = DI.codChaveTabela "
+                                                  + "left outer join fennotra.ColunaTabela CH on CH.codColunaTabela = DI.codChaveTabela "
                                                   + "where AT.codAtributo = {0}";
 
         string qryContaElementosPesquisaWRK = "Select count(distinct codElemento) from ##ElementosPesquisa where codElemento !=' ' ";

@@ -81,7 +81,7 @@ namespace Fennotra
         {
             string str = clUsoGeral.geraRestricoesAtributos(clUsoGeral.contexto.ProdutoBDTabelaProjecao, clUsoGeral.contexto.Atributo);
 
-            proximoJoin = " where ";
+            proximoJoin = clUsoGeral.contexto.TabelaProjecao.ToUpper().Contains(" WHERE ") ? " and " : " where ";
             if (str == "") return clUsoGeral.contexto.TabelaProjecao;
 
             proximoJoin = " and ";

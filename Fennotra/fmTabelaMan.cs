@@ -151,7 +151,8 @@ namespace Fennotra
                 query = string.Format(qryInsertTabela, fnAspas(txtNomeText.Trim()), txtDescricaoText.Trim(), codSituacao.ToString(), txtSchema.Tag.ToString(), fnAspas(txtAliasText), txtMaxElementosPesquisa.Text.Trim() == "" ? "Null" : txtMaxElementosPesquisa.Text, cboCardinalidade.SelectedValue.ToString(), chbCadastroBase.Checked ? 1 : 0, sinonimo);
             }
 
-            if (bdInterfaceExecuteNonQuery(query)) mensagemFennotra(msgExito,"FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (!bdInterfaceExecuteNonQuery(query)) return;
+            mensagemFennotra(msgExito,"FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             if (this.Tag.ToString() != "0") this.Close();
             
