@@ -150,7 +150,8 @@ namespace FenraTec
                                 return "";
                             }
                         }
-                        restAux = restAux.Substring(0, restAux.Length - 1);
+                        if (restAux.Length > 0)
+                            restAux = restAux.Substring(0, restAux.Length - 1);
                     }
                 }
                 switch (Convert.ToInt16(indClasse))
