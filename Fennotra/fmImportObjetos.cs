@@ -667,21 +667,24 @@ namespace Fennotra
         }
         public int execSqlCmd(string pk, string[] colsDef, string cmd, string[] dados, string tabela)
         {
+            // The INSERT is built from the table and the column line, with the values as
+            // parameters; the statement text read from the file (cmd) is not run.
+            string _colunas = "";
             string _sqlValues = "";
-            string _text = "";
+            List<object> valores = new List<object>();
             foreach (string cpo in colsDef)
             {
                 if (cpo.ToUpper() != pk.ToUpper())
                 {
-                    _text = "'" + dados[posicao(colsDef,cpo)].Replace("/n", "\n").Replace("/r", "\r").Replace(".,", ";") + "',";
-                    if (_text == "'',")
-                        _text = "Null,";
-                    _sqlValues += _text;
+                    if (!cpo.All(char.IsLetterOrDigit)) { cancel = true; return -1; }
+                    string _text = dados[posicao(colsDef,cpo)].Replace("/n", "\n").Replace("/r", "\r").Replace(".,", ";").Replace("''", "'");
+                    _colunas += cpo + ",";
+                    _sqlValues += "@p" + valores.Count + ",";
+                    valores.Add(_text == "" ? null : _text);
                 }
             }
-            _sqlValues = " values (" + _sqlValues.Substring(0, _sqlValues.Length - 1) + ")";
-            string _sql = cmd + _sqlValues;
-            if (clUsoGeral.bdInterfaceEmTransacao.incluir(_sql) == false)
+            string _sql = "insert into fennotra." + tabela + " (" + _colunas.TrimEnd(',') + ") values (" + _sqlValues.TrimEnd(',') + ")";
+            if (clUsoGeral.bdInterfaceEmTransacao.incluir(_sql, valores.ToArray()) == false)
             {
                 cancel = true;
                 return -1;

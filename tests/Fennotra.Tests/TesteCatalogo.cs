@@ -305,7 +305,7 @@ namespace Fennotra.Tests
             string origem = novaTabela(novoSchema(novoBanco("amostra", "J16A", "3", conexaoMy), "amostra"), "cliente");
             string schDestino = novoSchema(novoBanco("amostra", "J16B", "3", conexaoMy), "amostra");
             clUsoGeral.bdInterfaceExecuteNonQuery($"insert into fennotra.ColunaTabela (codTabelaBD, txtNome, txtAlias, txtDescricao, indTipo, tamMaximo) values " +
-                $"({origem}, 'codCliente', 'Código', 'Chave; do cliente', 2, 10), ({origem}, 'nomCliente', 'Nome', 'Nome do cliente', 1, 100)");
+                $"({origem}, 'codCliente', 'Código', 'Chave; do cliente', 2, 10), ({origem}, 'nomCliente', 'Nome', 'Nome d''Ávila do cliente', 1, 100)");
             clUsoGeral.bdInterfaceExecuteNonQuery("insert into fennotra.Atributo (txtNome, codColunaTabela, indClasse) select concat('Atr ', txtNome), codColunaTabela, indTipo + 2 " +
                 "from fennotra.ColunaTabela where codTabelaBD = " + origem);
             string arquivo = Path.Combine(Path.GetTempPath(), "j16-" + Guid.NewGuid().ToString("N") + ".csv");
@@ -320,13 +320,15 @@ namespace Fennotra.Tests
             Assert.Equal("00;0 01;1 02;1 03;1 03;2 03;3 04;1 04;2 04;3 04;3 05;1 05;2 05;3 05;3 99;9",
                          string.Join(" ", File.ReadAllLines(arquivo).Select(l => l.Substring(7, 4))));
 
+            // Uma descrição editada à mão no arquivo, com a aspa simples sem dobrar.
+            File.WriteAllText(arquivo, File.ReadAllText(arquivo).Replace("Chave., do cliente", "Chave., d'o cliente"));
             fmImportObjetos imp = abrir(new fmImportObjetos());
             escolherArquivo(arquivo);
             controle<Button>(imp, "btnFuncao2").PerformClick();      // ler o arquivo
             controle<ComboBox>(imp, "cboPesquisa").SelectedValue = schDestino;
             controle<Button>(imp, "btnIncluir").PerformClick();      // criar os objetos no schema escolhido
             Assert.Equal(new[] { "Ok", "Ok", "Ok", "Ok", "Ok" }, coluna(imp, "dtgImport", "txtObserva"));
-            Assert.Equal("cliente codCliente Código Chave; do cliente 2 10 Atr codCliente 4,cliente nomCliente Nome Nome do cliente 1 100 Atr nomCliente 3", valor(
+            Assert.Equal("cliente codCliente Código Chave; d'o cliente 2 10 Atr codCliente 4,cliente nomCliente Nome Nome d'Ávila do cliente 1 100 Atr nomCliente 3", valor(
                 "select group_concat(concat_ws(' ', TB.txtNome, CO.txtNome, CO.txtAlias, CO.txtDescricao, CO.indTipo, CO.tamMaximo, AT.txtNome, AT.indClasse) order by CO.txtNome) " +
                 "from fennotra.TabelaBD TB inner join fennotra.ColunaTabela CO on CO.codTabelaBD = TB.codTabelaBD inner join fennotra.Atributo AT on AT.codColunaTabela = CO.codColunaTabela where TB.codEsquemaBD = " + schDestino));
             Assert.Equal(new[] { "J016", "J107", "J016" }, mensagens.Select(m => m.Substring(0, 4)));   // exportado, confirmar criação, importado
