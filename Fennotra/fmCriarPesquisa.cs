@@ -500,7 +500,7 @@ namespace Fennotra
                 dtgElementos.RowCount,
                 "Null",
                 clUsoGeral.contexto.Acervo,
-                clUsoGeral.codUsrLogin
+                clUsoGeral.usrCodigoUnidade
                 );
 
             if (!clUsoGeral.bdInterfaceEmTransacao.incluir(cmdSql))

@@ -174,9 +174,11 @@ namespace Fennotra.Tests
             Assert.StartsWith(clUsoGeral.msgRegistroInexistente, mensagens.Single());
             controle<TextBox>(fm, "txtNomePesquisa").Text = "Criada";
             respostaMensagem = DialogResult.Yes;
+            clUsoGeral.usrCodigoUnidade = "7";     // um usuário cujo código difere do da sua unidade
             controle<Button>(fm, "btnSalvar").PerformClick();
+            clUsoGeral.usrCodigoUnidade = "1";
             Assert.Equal(new[] { "1", "3" }, elementos(ultimaPesquisa()));
-            Assert.Equal("Criada", clUsoGeral.bdInterfaceExecuteScalar("select txtDescricao from fennotra.HistoricoPesquisa where codPesquisa = " + ultimaPesquisa()));
+            Assert.Equal("Criada 1 7", clUsoGeral.bdInterfaceExecuteScalar("select concat_ws(' ', txtDescricao, codUsuario, codUnidadeAuditoria) from fennotra.HistoricoPesquisa where codPesquisa = " + ultimaPesquisa()));
             fm.Close();
         }
 
