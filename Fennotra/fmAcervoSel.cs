@@ -22,6 +22,7 @@ namespace Fennotra
                                                                          and AC.indSituacao = 1
                                                                          order by txtItem";
         private string qryAcervo = @"select indVisibilidade from fennotra.Acervo where codAcervo = {0} ";
+        private string qryVisibilidadeUsuario = @"select indVisibilidade from fennotra.Usuario where codUsuario = @p0 ";
         /// <summary>
         /// Runs before qryAtualizaAcervoCorrente2 so that the user's previous current collection is
         /// cleared before the new one is flagged.
@@ -95,8 +96,9 @@ namespace Fennotra
                                                                                                     qryAcervo,
                                                                                                     cboAcervo.SelectedValue.ToString())));
 
-                // A user visibility of zero is replaced by the collection's visibility.
-                if (clUsoGeral.indVisibilidadeUsuario == 0)   //Há usuários sem grupo
+                // A user visibility of zero is replaced by the collection's visibility. It is read
+                // from the user's record, as an earlier selection has already replaced the zero.
+                if (clUsoGeral.bdInterfaceExecuteScalar(qryVisibilidadeUsuario, new object[] { clUsoGeral.codUsrLogin }) == "0")   //Há usuários sem grupo
                 {
                     clUsoGeral.indVisibilidadeUsuario = clUsoGeral.indVisibilidadeAcervo;
                 }

@@ -29,6 +29,7 @@ namespace Fennotra.Tests
             clUsoGeral.pastaArquivosTempFennotra = pastaTemp;
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
             clUsoGeral.bdInterfaceExecuteNonQuery("update fennotra.UsuarioAcervo set indAcervoCorrente = case when codAcervo = 1 then 1 else 0 end where codUsuario = 1");
+            clUsoGeral.bdInterfaceExecuteNonQuery("update fennotra.Usuario set indVisibilidade = 1 where codUsuario = 1");
             iniciarSessao();
         }
 
@@ -241,6 +242,15 @@ namespace Fennotra.Tests
             Assert.Equal(clUsoGeral.Visbilidade.MesmoAcervo, clUsoGeral.indVisibilidadeAcervo);
             Assert.Equal(acervo, valor("select group_concat(codAcervo) from fennotra.UsuarioAcervo where codUsuario = 1 and indAcervoCorrente = 1"));
             Assert.Equal("0", valor("select indAcervoCorrente from fennotra.UsuarioAcervo where codUsuario = " + outro));
+
+            // Usuário sem grupo (visibilidade 0 no cadastro): cada escolha lhe dá a visibilidade do acervo escolhido.
+            executar("update fennotra.Usuario set indVisibilidade = 0 where codUsuario = 1");
+            foreach (string a in new[] { "1", acervo })
+            {
+                controle<ComboBox>(sel, "cboAcervo").SelectedValue = a;
+                controle<Button>(sel, "btnSalvar").PerformClick();
+            }
+            Assert.Equal(clUsoGeral.Visbilidade.MesmoAcervo, clUsoGeral.indVisibilidadeUsuario);
 
             // Com outro formulário aberto a troca é recusada.
             clicar(fm, "cadastroUnidades");
