@@ -644,12 +644,12 @@ namespace FenraTec
                 switch (produto)
                 {
                     case ServidorBD.SQLServer:
-                        SqlConnection conn = new SqlConnection(conexao);
+                        using (SqlConnection conn = new SqlConnection(conexao))
+                        {
                         conn.Open();
                         // The summary table must exist on this same connection before it is filled
                         // and before qry2 runs, because qry2 is expected to read it; a false
-                        // result ends the load with the grid unchanged and the connection left
-                        // open.
+                        // result ends the load with the grid unchanged.
                         if(!bdInterfaceExecuteNonQuery(conn, bdTempNames(ServidorBD.SQLServer, qryCriarResumoSelecao))) return false;
                         // Fills the summary table from selecaoLocal on the connection that will
                         // run qry2; order matters because the insert needs the table created just
@@ -659,8 +659,6 @@ namespace FenraTec
                         SqlDataAdapter da = new SqlDataAdapter(cmd);
                         DataTable dt = new DataTable();
                         da.Fill(dt);
-                        // The connection is closed only on success; a throw from Fill skips this
-                        // line.
                         conn.Close();
 
                         if (dt == null)
@@ -672,9 +670,11 @@ namespace FenraTec
                         pesquisa.Tag = dtg.Rows.Count.ToString();
 
                         return true;
+                        }
 
                     case ServidorBD.Oracle:
-                        OracleConnection conn2 = new OracleConnection(conexao);
+                        using (OracleConnection conn2 = new OracleConnection(conexao))
+                        {
                         conn2.Open();
                         // Oracle creates and fills the summary in one call on conn2, unlike SQL
                         // Server and PostgreSQL, which take two separate statements.
@@ -694,12 +694,14 @@ namespace FenraTec
                         pesquisa.Tag = dtg.Rows.Count.ToString();
 
                         return true;
+                        }
 
                     case ServidorBD.MySql:
                         // MySQL alone rewrites the connection string with fnConexaoIP before
                         // connecting; the rewritten value replaces conexao only for this call.
                         conexao = fnConexaoIP(produto, conexao);
-                        MySqlConnection conn3 = new MySqlConnection(conexao);
+                        using (MySqlConnection conn3 = new MySqlConnection(conexao))
+                        {
                         conn3.Open();
                         // Creates the summary on conn3, the connection qry2 runs on, so the query
                         // can see it.
@@ -719,9 +721,11 @@ namespace FenraTec
                         pesquisa.Tag = dtg.Rows.Count.ToString();
 
                         return true;
+                        }
 
                     case ServidorBD.PgSql:
-                        NpgsqlConnection conn4 = new NpgsqlConnection(conexao);
+                        using (NpgsqlConnection conn4 = new NpgsqlConnection(conexao))
+                        {
                         conn4.Open();
                         // PostgreSQL uses its own creation script, qryCriarResumoSelecaoPgSql,
                         // instead of qryCriarResumoSelecao, but follows the same create-then-fill
@@ -743,6 +747,7 @@ namespace FenraTec
                         pesquisa.Tag = dtg.Rows.Count.ToString();
 
                         return true;
+                        }
 
                     default:
                         mensagemFennotra(msgProdutoBancoDadosInvalido, "FENNOTRA", MessageBoxButtons.OK, MessageBoxIcon.Hand);
