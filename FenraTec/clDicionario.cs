@@ -289,16 +289,15 @@ namespace FenraTec
         }
 
         /// <summary>
-        /// Linear search that compares text with the second column of verbetes, ignoring case. On a
-        /// match it returns the column at index codIdioma, without the minus one that the other
-        /// methods apply. When nothing matches, the input is returned unchanged, with no "???"
-        /// prefix.
+        /// Linear search that compares text with the Portuguese column of verbetes, ignoring case.
+        /// On a match it returns the column of codIdioma, less one as in the other methods. When
+        /// nothing matches, the input is returned unchanged, with no "???" prefix.
         /// </summary>
         public static string fnVerbete(string texto)
         {
-            int indiceIdioma = Convert.ToInt32(clUsoGeral.codIdioma);
+            int indiceIdioma = Convert.ToInt32(clUsoGeral.codIdioma) - 1;
             for (int i = 0; i < verbetes.GetLength(0); i++)
-                if (verbetes[i, 1].ToUpper() == texto.ToUpper()) return verbetes[i, indiceIdioma];
+                if (verbetes[i, 0].ToUpper() == texto.ToUpper()) return verbetes[i, indiceIdioma];
             return texto;
         }
 

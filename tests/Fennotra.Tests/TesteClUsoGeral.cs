@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Fennotra.Tests
 {
-    /// <summary>Regras de clUsoGeral que não dependem de banco: MD5, hash do cliente e nomes temporários.</summary>
+    /// <summary>Regras de clUsoGeral que não dependem de banco: MD5, hash do cliente, nomes temporários e verbetes do dicionário.</summary>
     public class TesteClUsoGeral
     {
         [Fact]
@@ -32,6 +32,17 @@ namespace Fennotra.Tests
             Assert.Equal("select chave from fennotra.X$Trabalho", clUsoGeral.bdTempNames(clUsoGeral.ServidorBD.MySql, sql));
             Assert.Equal("select chave from fennotra.#Trabalho", clUsoGeral.bdTempNames(clUsoGeral.ServidorBD.SQLServer, sql));
             Assert.Equal("select chave from fennotra.X$Trabalho", clUsoGeral.bdTempNames(clUsoGeral.ServidorBD.PgSql, sql));
+        }
+
+        [Fact]
+        public void verbetePelaChaveEmPortuguesNoIdiomaEscolhido()
+        {
+            string idioma = clUsoGeral.codIdioma;
+            clUsoGeral.codIdioma = "3";
+            Assert.Equal("Column", clDicionario.fnVerbete("coluna"));
+            clUsoGeral.codIdioma = "1";
+            Assert.Equal("Coluna", clDicionario.fnVerbete("COLUNA"));
+            clUsoGeral.codIdioma = idioma;
         }
     }
 }
