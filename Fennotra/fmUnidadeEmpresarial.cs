@@ -48,7 +48,7 @@ namespace Fennotra
         {
             base.btnExcluir_Click(sender, e);
 
-            if (clUsoGeral.fnExcluirTabela(qryDeleteUnidade, dtgUnidades.CurrentRow.Cells["codUnidadeAuditoria"].Value.ToString()))
+            if (dtgUnidades.CurrentRow != null && clUsoGeral.fnExcluirTabela(qryDeleteUnidade, dtgUnidades.CurrentRow.Cells["codUnidadeAuditoria"].Value.ToString()))
                 if (!clUsoGeral.fnCarregaGrid(dtgUnidades, qryLoadUnidade, labCombo))
                     Close();
         }
@@ -56,6 +56,8 @@ namespace Fennotra
         public override void btnAlterar_Click(object sender, EventArgs e)
         {
             base.btnAlterar_Click(sender, e);
+
+            if (dtgUnidades.CurrentRow == null) { return; }
 
             fmUnidadeEmpresarialMan f = new fmUnidadeEmpresarialMan
             {
