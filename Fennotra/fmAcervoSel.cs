@@ -98,7 +98,7 @@ namespace Fennotra
 
                 // A user visibility of zero is replaced by the collection's visibility. It is read
                 // from the user's record, as an earlier selection has already replaced the zero.
-                if (clUsoGeral.bdInterfaceExecuteScalar(qryVisibilidadeUsuario, new object[] { clUsoGeral.codUsrLogin }) == "0")   //Há usuários sem grupo
+                if (clUsoGeral.bdInterfaceExecuteScalar(qryVisibilidadeUsuario, new object[] { Convert.ToInt64(clUsoGeral.codUsrLogin) }) == "0")   //Há usuários sem grupo
                 {
                     clUsoGeral.indVisibilidadeUsuario = clUsoGeral.indVisibilidadeAcervo;
                 }
